@@ -1,0 +1,18 @@
+namespace Wellavio.Shared.Interface
+{
+    /// <summary>
+    /// The numbers are explicit. Error and Processing come after Interrupted, so the values do not
+    /// follow the order of a download.
+    /// </summary>
+    public enum DownloadStatus
+    {
+        NotStarted = 0,
+        Started = 1,
+        Completed = 2,
+        Paused = 3,
+        Cancelled = 4,
+        Interrupted = 5,
+        Processing = 6,
+        Error = 7,
+    }
+}

@@ -1,0 +1,10 @@
+namespace Wellavio.Shared.Model
+{
+    public enum ImMessageType
+    {
+        /// <summary>
+        /// Server, value 10, is the only member.
+        /// </summary>
+        Server=10,
+    }
+}

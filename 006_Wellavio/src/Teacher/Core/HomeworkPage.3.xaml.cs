@@ -1,0 +1,8 @@
+using Wellavio.Shared.Core;
+
+namespace Wellavio.Teacher.Core
+{
+    public partial class HomeworkPage : ContentPageBase<HomeworkViewModel>
+    {
+    }
+}
