@@ -14,7 +14,7 @@ namespace Wellavio.Teacher.Core
     public partial class ToClassPage : ContentPageBase<ToClassViewModel>
     {
         private bool _isSearchBarVisible = false;
-        private CarouselView _carousel;
+        private Xamarin.Forms.CarouselView _carousel;
         private ListView _list;
 
         public ToClassPage()
@@ -45,7 +45,7 @@ namespace Wellavio.Teacher.Core
                 if (_list != null) _list.IsVisible = false;
                 if (_carousel == null)
                 {
-                    _carousel = new CarouselView
+                    _carousel = new Xamarin.Forms.CarouselView
                     {
                         ItemsLayout = new LinearItemsLayout(ItemsLayoutOrientation.Vertical)
                         {
@@ -62,7 +62,7 @@ namespace Wellavio.Teacher.Core
                     _carousel.SetBinding(ItemsView.ItemsSourceProperty, "ClassList", BindingMode.OneWay);
                     // Two-way binding lets a position set in the view model move the carousel, and
                     // lets a swipe update the view model.
-                    _carousel.SetBinding(CarouselView.PositionProperty, "Pos", BindingMode.TwoWay);
+                    _carousel.SetBinding(Xamarin.Forms.CarouselView.PositionProperty, "Pos", BindingMode.TwoWay);
                     _listContainer.Children.Add(_carousel);
                 }
 

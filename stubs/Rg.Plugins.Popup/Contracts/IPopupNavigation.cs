@@ -1,0 +1,20 @@
+// Stand-in for Rg.Plugins.Popup (not served here): the popup navigation the app calls.
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Rg.Plugins.Popup.Pages;
+
+namespace Rg.Plugins.Popup.Contracts
+{
+    public interface IPopupNavigation
+    {
+        IReadOnlyList<PopupPage> PopupStack { get; }
+
+        Task PushAsync(PopupPage page, bool animate = true);
+
+        Task PopAsync(bool animate = true);
+
+        Task PopAllAsync(bool animate = true);
+
+        Task RemovePageAsync(PopupPage page, bool animate = true);
+    }
+}
