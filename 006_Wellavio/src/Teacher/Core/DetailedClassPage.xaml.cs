@@ -67,7 +67,7 @@ namespace Wellavio.Teacher.Core
             }
         }
 
-        void SfListView_SwipeStarted(object sender, SwipeStartedEventArgs e)
+        void SfListView_SwipeStarted(object sender, Syncfusion.ListView.XForms.SwipeStartedEventArgs e)
         {
             // The add row cannot be swiped.
             if (ViewModel.StudentList[e.ItemIndex].IsAdd)

@@ -25,7 +25,7 @@ namespace Wellavio.Teacher.Core
         {
             // Long-press only enters multi-select. While already in it, holding does nothing, so
             // existing ticks survive.
-            if (listView.SelectionMode != SelectionMode.Multiple)
+            if (listView.SelectionMode != Syncfusion.ListView.XForms.SelectionMode.Multiple)
             {
                 UpdateSelectionTempate();
 
@@ -53,7 +53,7 @@ namespace Wellavio.Teacher.Core
             if (listView.SelectedItems.Count > 0 ||
                 selectionEdit.IsVisible)
             {
-                listView.SelectionMode = SelectionMode.Multiple;
+                listView.SelectionMode = Syncfusion.ListView.XForms.SelectionMode.Multiple;
                 listView.SelectionBackgroundColor = Color.Transparent;
                 // Clearing here empties the list before callers pre-tick the assigned items.
                 // Callers must therefore call this method before adding to SelectedItems, or their
@@ -68,7 +68,7 @@ namespace Wellavio.Teacher.Core
             }
             else
             {
-                listView.SelectionMode = SelectionMode.None;
+                listView.SelectionMode = Syncfusion.ListView.XForms.SelectionMode.None;
                 listView.SelectionBackgroundColor = Color.FromRgb(228, 228, 228);
                 ViewModel.HeaderInfo = "";
                 ViewModel.TitleInfo = "错题列表";
@@ -80,7 +80,7 @@ namespace Wellavio.Teacher.Core
 
         private void listView_SelectionChanged(object sender, ItemSelectionChangedEventArgs e)
         {
-            if (listView.SelectionMode == SelectionMode.Multiple)
+            if (listView.SelectionMode == Syncfusion.ListView.XForms.SelectionMode.Multiple)
             {
                 ViewModel.HeaderInfo = listView.SelectedItems.Count.ToString() + " 选中";
 

@@ -631,7 +631,7 @@ namespace Wellavio.Teacher.Core
         });
         public ICommand ItemTappedCommand => new FreshAwaitCommand(async (item, tcs) =>
         {
-            if (item is ItemTappedEventArgs args)
+            if (item is Syncfusion.ListView.XForms.ItemTappedEventArgs args)
             {
                 // Only workbook mistakes open an exercise. A word mistake or any other tapped item
                 // just completes the command.

@@ -19,7 +19,7 @@ namespace Wellavio.Teacher.Core
             _main.Margin = new Thickness(0, CommonConstant.SafeTopMargin, 0, 0);
         }
 
-        private void SfListView_SwipeStarted(object sender, SwipeStartedEventArgs e)
+        private void SfListView_SwipeStarted(object sender, Syncfusion.ListView.XForms.SwipeStartedEventArgs e)
         {          
             // The add tile is the last item in TeacherInfos, so cancelling its swipe keeps the
             // delete button from ever reaching it.

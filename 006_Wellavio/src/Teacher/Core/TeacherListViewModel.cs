@@ -139,7 +139,7 @@ namespace Wellavio.Teacher.Core
 
         public ICommand ItemTappedCommand => new FreshAwaitCommand(async (item, tcs) =>
         {
-            if (item is ItemTappedEventArgs cm)
+            if (item is Syncfusion.ListView.XForms.ItemTappedEventArgs cm)
             {
                 if (cm.ItemData is TeacherInfo ti)
                 {
