@@ -58,7 +58,7 @@ namespace Wellavio.Teacher.Core
             {
                 return;
             }
-            RestService.SendRequest(new Dictionary<string, string>()
+            Shared.RestService.SendRequest(new Dictionary<string, string>()
             {
                 { "id", id},
                 { "content", comment},

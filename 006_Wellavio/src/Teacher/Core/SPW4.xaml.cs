@@ -118,7 +118,7 @@ namespace Wellavio.Teacher.Core
             {
                 // Draws a random index up to Count - 1 and moves that item across, so every parsed
                 // question ends up in _tests exactly once.
-                var index = CommonConstant.GetRandomNumber(0, temp.Count - 1);
+                var index = Shared.CommonConstant.GetRandomNumber(0, temp.Count - 1);
                 _tests.Add(temp[index]);
                 temp.RemoveAt(index);
             }
