@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Android.Runtime;
 using Java.Interop;
 
-namespace Fennenor.OkDownloadLib
+namespace Com.Fennenor.Okdownload
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext']"
 	[global::Android.Runtime.Register ("com/fennenor/okdownload/DownloadContext", DoNotGenerateAcw=true)]
@@ -78,9 +78,9 @@ namespace Fennenor.OkDownloadLib
 			{
 				// Every argument from Java is borrowed, hence DoNotTransfer: Java keeps ownership
 				// and these lookups must not free the references.
-				global::Fennenor.OkDownloadLib.DownloadContext.AlterContext __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.AlterContext> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Fennenor.OkDownloadLib.DownloadTask oldTask = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadTask> (native_oldTask, JniHandleOwnership.DoNotTransfer);
-				global::Fennenor.OkDownloadLib.DownloadTask newTask = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadTask> (native_newTask, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.AlterContext __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.AlterContext> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadTask oldTask = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadTask> (native_oldTask, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadTask newTask = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadTask> (native_newTask, JniHandleOwnership.DoNotTransfer);
 				// The Java caller expects a local reference it can own, so the managed result is
 				// turned into a new local handle rather than returning the wrapper's own handle.
 				return JNIEnv.ToLocalJniHandle (__this.ReplaceTask (oldTask, newTask));
@@ -89,7 +89,7 @@ namespace Fennenor.OkDownloadLib
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext.AlterContext']/method[@name='replaceTask' and count(parameter)=2 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='com.fennenor.okdownload.DownloadTask']]"
 			[Register ("replaceTask", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/DownloadTask;)Lcom/fennenor/okdownload/DownloadContext$AlterContext;", "GetReplaceTask_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_DownloadTask_Handler")]
-			public virtual unsafe DownloadContext.AlterContext ReplaceTask (global::Fennenor.OkDownloadLib.DownloadTask oldTask, global::Fennenor.OkDownloadLib.DownloadTask newTask)
+			public virtual unsafe DownloadContext.AlterContext ReplaceTask (global::Com.Fennenor.Okdownload.DownloadTask oldTask, global::Com.Fennenor.Okdownload.DownloadTask newTask)
 			{
 				// The name and JNI signature must match the Java method exactly; a mismatch makes
 				// the lookup fail when the method is first called.
@@ -108,7 +108,7 @@ namespace Fennenor.OkDownloadLib
 					// TransferLocalRef gives the returned local reference to the wrapper so it is
 					// released once; passing DoNotTransfer here would leak one local reference per
 					// call.
-					return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.AlterContext> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.AlterContext> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -171,7 +171,7 @@ namespace Fennenor.OkDownloadLib
 
 			// Metadata.xml XPath constructor reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext.Builder']/constructor[@name='DownloadContext.Builder' and count(parameter)=1 and parameter[1][@type='com.fennenor.okdownload.DownloadContext.QueueSet']]"
 			[Register (".ctor", "(Lcom/fennenor/okdownload/DownloadContext$QueueSet;)V", "")]
-			public unsafe Builder (global::Fennenor.OkDownloadLib.DownloadContext.QueueSet set) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			public unsafe Builder (global::Com.Fennenor.Okdownload.DownloadContext.QueueSet set) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				// Same rule as the parameterless constructor: a handle already set means an
 				// existing Java object is being wrapped, so construction stops before a second
@@ -193,7 +193,7 @@ namespace Fennenor.OkDownloadLib
 
 			// Metadata.xml XPath constructor reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext.Builder']/constructor[@name='DownloadContext.Builder' and count(parameter)=2 and parameter[1][@type='com.fennenor.okdownload.DownloadContext.QueueSet'] and parameter[2][@type='java.util.ArrayList']]"
 			[Register (".ctor", "(Lcom/fennenor/okdownload/DownloadContext$QueueSet;Ljava/util/ArrayList;)V", "")]
-			public unsafe Builder (global::Fennenor.OkDownloadLib.DownloadContext.QueueSet set, global::System.Collections.Generic.IList<global::Fennenor.OkDownloadLib.DownloadTask> taskArrayList) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			public unsafe Builder (global::Com.Fennenor.Okdownload.DownloadContext.QueueSet set, global::System.Collections.Generic.IList<global::Com.Fennenor.Okdownload.DownloadTask> taskArrayList) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				// A nonzero handle means an existing Java object is being wrapped, so the
 				// conversion and constructor call below are skipped entirely.
@@ -202,7 +202,7 @@ namespace Fennenor.OkDownloadLib
 
 				// The list is converted before the try so the finally block always has a handle to
 				// release; a null list gives a zero handle and the Java constructor receives null.
-				IntPtr native_taskArrayList = global::Android.Runtime.JavaList<global::Fennenor.OkDownloadLib.DownloadTask>.ToLocalJniHandle (taskArrayList);
+				IntPtr native_taskArrayList = global::Android.Runtime.JavaList<global::Com.Fennenor.Okdownload.DownloadTask>.ToLocalJniHandle (taskArrayList);
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 					__args [0] = new JniArgumentValue ((set == null) ? IntPtr.Zero : ((global::Java.Lang.Object) set).Handle);
@@ -239,15 +239,15 @@ namespace Fennenor.OkDownloadLib
 			/// </summary>
 			static IntPtr n_Bind_Lcom_fennenor_okdownload_DownloadTask_Builder_ (IntPtr jnienv, IntPtr native__this, IntPtr native_taskBuilder)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.Builder __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Fennenor.OkDownloadLib.DownloadTask.Builder taskBuilder = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadTask.Builder> (native_taskBuilder, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.Builder __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadTask.Builder taskBuilder = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadTask.Builder> (native_taskBuilder, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.Bind (taskBuilder));
 			}
 #pragma warning restore 0169
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext.Builder']/method[@name='bind' and count(parameter)=1 and parameter[1][@type='com.fennenor.okdownload.DownloadTask.Builder']]"
 			[Register ("bind", "(Lcom/fennenor/okdownload/DownloadTask$Builder;)Lcom/fennenor/okdownload/DownloadTask;", "GetBind_Lcom_fennenor_okdownload_DownloadTask_Builder_Handler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.DownloadTask Bind (global::Fennenor.OkDownloadLib.DownloadTask.Builder taskBuilder)
+			public virtual unsafe global::Com.Fennenor.Okdownload.DownloadTask Bind (global::Com.Fennenor.Okdownload.DownloadTask.Builder taskBuilder)
 			{
 				// The JNI signature distinguishes this overload from bind(String); both share the
 				// Java name.
@@ -258,7 +258,7 @@ namespace Fennenor.OkDownloadLib
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
 					// The returned task reference is taken over by the wrapper; a null result from
 					// Java comes back as null.
-					return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadTask> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadTask> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -278,7 +278,7 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_Bind_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_url)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.Builder __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.Builder __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				// The Java string is read into a managed copy; the reference itself still belongs
 				// to the Java caller.
 				string url = JNIEnv.GetString (native_url, JniHandleOwnership.DoNotTransfer);
@@ -288,7 +288,7 @@ namespace Fennenor.OkDownloadLib
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext.Builder']/method[@name='bind' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 			[Register ("bind", "(Ljava/lang/String;)Lcom/fennenor/okdownload/DownloadTask;", "GetBind_Ljava_lang_String_Handler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.DownloadTask Bind (string url)
+			public virtual unsafe global::Com.Fennenor.Okdownload.DownloadTask Bind (string url)
 			{
 				// The Java string is created before the try so the finally block can always delete
 				// it; a null url is passed through as a null reference.
@@ -298,7 +298,7 @@ namespace Fennenor.OkDownloadLib
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue (native_url);
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-					return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadTask> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadTask> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 					// The string is a local reference this method created, so it is freed here
 					// whether or not the Java call succeeds.
@@ -321,15 +321,15 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_BindSetTask_Lcom_fennenor_okdownload_DownloadTask_ (IntPtr jnienv, IntPtr native__this, IntPtr native_task)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.Builder __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Fennenor.OkDownloadLib.DownloadTask task = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.Builder __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadTask task = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.BindSetTask (task));
 			}
 #pragma warning restore 0169
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext.Builder']/method[@name='bindSetTask' and count(parameter)=1 and parameter[1][@type='com.fennenor.okdownload.DownloadTask']]"
 			[Register ("bindSetTask", "(Lcom/fennenor/okdownload/DownloadTask;)Lcom/fennenor/okdownload/DownloadContext$Builder;", "GetBindSetTask_Lcom_fennenor_okdownload_DownloadTask_Handler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.DownloadContext.Builder BindSetTask (global::Fennenor.OkDownloadLib.DownloadTask task)
+			public virtual unsafe global::Com.Fennenor.Okdownload.DownloadContext.Builder BindSetTask (global::Com.Fennenor.Okdownload.DownloadTask task)
 			{
 				// Returns the builder so calls can be chained.
 				const string __id = "bindSetTask.(Lcom/fennenor/okdownload/DownloadTask;)Lcom/fennenor/okdownload/DownloadContext$Builder;";
@@ -337,7 +337,7 @@ namespace Fennenor.OkDownloadLib
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue ((task == null) ? IntPtr.Zero : ((global::Java.Lang.Object) task).Handle);
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-					return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -360,21 +360,21 @@ namespace Fennenor.OkDownloadLib
 			/// </summary>
 			static IntPtr n_Build (IntPtr jnienv, IntPtr native__this)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.Builder __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.Builder __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.Build ());
 			}
 #pragma warning restore 0169
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext.Builder']/method[@name='build' and count(parameter)=0]"
 			[Register ("build", "()Lcom/fennenor/okdownload/DownloadContext;", "GetBuildHandler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.DownloadContext Build ()
+			public virtual unsafe global::Com.Fennenor.Okdownload.DownloadContext Build ()
 			{
 				// Build returns a DownloadContext wrapper over whatever Java object the Java
 				// builder creates.
 				const string __id = "build.()Lcom/fennenor/okdownload/DownloadContext;";
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -393,17 +393,17 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_SetListener_Lcom_fennenor_okdownload_DownloadContextListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_listener)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.Builder __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.Builder __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				// The listener is obtained as the managed interface type, so a managed
 				// implementation comes back as itself rather than a new wrapper.
-				global::Fennenor.OkDownloadLib.IDownloadContextListener listener = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.IDownloadContextListener> (native_listener, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.IDownloadContextListener listener = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.IDownloadContextListener> (native_listener, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.SetListener (listener));
 			}
 #pragma warning restore 0169
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext.Builder']/method[@name='setListener' and count(parameter)=1 and parameter[1][@type='com.fennenor.okdownload.DownloadContextListener']]"
 			[Register ("setListener", "(Lcom/fennenor/okdownload/DownloadContextListener;)Lcom/fennenor/okdownload/DownloadContext$Builder;", "GetSetListener_Lcom_fennenor_okdownload_DownloadContextListener_Handler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.DownloadContext.Builder SetListener (global::Fennenor.OkDownloadLib.IDownloadContextListener listener)
+			public virtual unsafe global::Com.Fennenor.Okdownload.DownloadContext.Builder SetListener (global::Com.Fennenor.Okdownload.IDownloadContextListener listener)
 			{
 				// Returns the builder so calls can be chained; a null listener reaches Java as
 				// null.
@@ -412,7 +412,7 @@ namespace Fennenor.OkDownloadLib
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue ((listener == null) ? IntPtr.Zero : ((global::Java.Lang.Object) listener).Handle);
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-					return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -435,15 +435,15 @@ namespace Fennenor.OkDownloadLib
 			/// </summary>
 			static void n_Unbind_Lcom_fennenor_okdownload_DownloadTask_ (IntPtr jnienv, IntPtr native__this, IntPtr native_task)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.Builder __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Fennenor.OkDownloadLib.DownloadTask task = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.Builder __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadTask task = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
 				__this.Unbind (task);
 			}
 #pragma warning restore 0169
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext.Builder']/method[@name='unbind' and count(parameter)=1 and parameter[1][@type='com.fennenor.okdownload.DownloadTask']]"
 			[Register ("unbind", "(Lcom/fennenor/okdownload/DownloadTask;)V", "GetUnbind_Lcom_fennenor_okdownload_DownloadTask_Handler")]
-			public virtual unsafe void Unbind (global::Fennenor.OkDownloadLib.DownloadTask task)
+			public virtual unsafe void Unbind (global::Com.Fennenor.Okdownload.DownloadTask task)
 			{
 				// Signature selects the DownloadTask overload of unbind.
 				const string __id = "unbind.(Lcom/fennenor/okdownload/DownloadTask;)V";
@@ -469,7 +469,7 @@ namespace Fennenor.OkDownloadLib
 
 			static void n_Unbind_I (IntPtr jnienv, IntPtr native__this, int id)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.Builder __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.Builder __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				__this.Unbind (id);
 			}
 #pragma warning restore 0169
@@ -494,7 +494,7 @@ namespace Fennenor.OkDownloadLib
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext.QueueAttachListener']"
 		[global::Android.Runtime.Register ("com/fennenor/okdownload/DownloadContext$QueueAttachListener", DoNotGenerateAcw=true)]
-		public class QueueAttachListener : global::Fennenor.OkDownloadLib.Core.Listener.DownloadListener2 {
+		public class QueueAttachListener : global::Com.Fennenor.Okdownload.Core.Listener.DownloadListener2 {
 			/// <summary>
 			/// Member table for DownloadContext$QueueAttachListener, which extends the wrapper for
 			/// DownloadListener2.
@@ -541,9 +541,9 @@ namespace Fennenor.OkDownloadLib
 			/// </summary>
 			static void n_TaskEnd_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_cause_EndCause_Ljava_lang_Exception_ (IntPtr jnienv, IntPtr native__this, IntPtr native_task, IntPtr native_cause, IntPtr native_realCause)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueAttachListener __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueAttachListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Fennenor.OkDownloadLib.DownloadTask task = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
-				global::Fennenor.OkDownloadLib.Core.Cause.EndCause cause = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Cause.EndCause> (native_cause, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueAttachListener __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueAttachListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadTask task = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.Core.Cause.EndCause cause = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Cause.EndCause> (native_cause, JniHandleOwnership.DoNotTransfer);
 				global::Java.Lang.Exception realCause = global::Java.Lang.Object.GetObject<global::Java.Lang.Exception> (native_realCause, JniHandleOwnership.DoNotTransfer);
 				__this.TaskEnd (task, cause, realCause);
 			}
@@ -551,7 +551,7 @@ namespace Fennenor.OkDownloadLib
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext.QueueAttachListener']/method[@name='taskEnd' and count(parameter)=3 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='com.fennenor.okdownload.core.cause.EndCause'] and parameter[3][@type='java.lang.Exception']]"
 			[Register ("taskEnd", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/cause/EndCause;Ljava/lang/Exception;)V", "GetTaskEnd_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_cause_EndCause_Ljava_lang_Exception_Handler")]
-			public override unsafe void TaskEnd (global::Fennenor.OkDownloadLib.DownloadTask task, global::Fennenor.OkDownloadLib.Core.Cause.EndCause cause, global::Java.Lang.Exception realCause)
+			public override unsafe void TaskEnd (global::Com.Fennenor.Okdownload.DownloadTask task, global::Com.Fennenor.Okdownload.Core.Cause.EndCause cause, global::Java.Lang.Exception realCause)
 			{
 				// The signature must match taskEnd exactly, including the Exception parameter
 				// type, or the lookup fails.
@@ -587,15 +587,15 @@ namespace Fennenor.OkDownloadLib
 			/// </summary>
 			static void n_TaskStart_Lcom_fennenor_okdownload_DownloadTask_ (IntPtr jnienv, IntPtr native__this, IntPtr native_task)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueAttachListener __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueAttachListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Fennenor.OkDownloadLib.DownloadTask task = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueAttachListener __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueAttachListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadTask task = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
 				__this.TaskStart (task);
 			}
 #pragma warning restore 0169
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext.QueueAttachListener']/method[@name='taskStart' and count(parameter)=1 and parameter[1][@type='com.fennenor.okdownload.DownloadTask']]"
 			[Register ("taskStart", "(Lcom/fennenor/okdownload/DownloadTask;)V", "GetTaskStart_Lcom_fennenor_okdownload_DownloadTask_Handler")]
-			public override unsafe void TaskStart (global::Fennenor.OkDownloadLib.DownloadTask task)
+			public override unsafe void TaskStart (global::Com.Fennenor.Okdownload.DownloadTask task)
 			{
 				// Signature must match taskStart(DownloadTask) on the Java class.
 				const string __id = "taskStart.(Lcom/fennenor/okdownload/DownloadTask;)V";
@@ -676,7 +676,7 @@ namespace Fennenor.OkDownloadLib
 			/// </summary>
 			static IntPtr n_GetDirUri (IntPtr jnienv, IntPtr native__this)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.DirUri);
 			}
 #pragma warning restore 0169
@@ -713,7 +713,7 @@ namespace Fennenor.OkDownloadLib
 
 			static int n_GetFlushBufferSize (IntPtr jnienv, IntPtr native__this)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return __this.FlushBufferSize;
 			}
 #pragma warning restore 0169
@@ -748,7 +748,7 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_GetHeaderMapFields (IntPtr jnienv, IntPtr native__this)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				// The managed dictionary is copied into a Java map for the caller on the Java
 				// side; a null dictionary yields a null handle.
 				return global::Android.Runtime.JavaDictionary<string, global::System.Collections.Generic.IList<string>>.ToLocalJniHandle (__this.HeaderMapFields);
@@ -769,7 +769,7 @@ namespace Fennenor.OkDownloadLib
 
 			static void n_SetHeaderMapFields_Ljava_util_Map_ (IntPtr jnienv, IntPtr native__this, IntPtr native_headerMapFields)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				// The incoming map is borrowed from the Java caller, so ownership stays with Java
 				// and the wrapper must not free it.
 				var headerMapFields = global::Android.Runtime.JavaDictionary<string, global::System.Collections.Generic.IList<string>>.FromJniHandle (native_headerMapFields, JniHandleOwnership.DoNotTransfer);
@@ -828,7 +828,7 @@ namespace Fennenor.OkDownloadLib
 
 			static bool n_IsAutoCallbackToUIThread (IntPtr jnienv, IntPtr native__this)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return __this.IsAutoCallbackToUIThread;
 			}
 #pragma warning restore 0169
@@ -863,7 +863,7 @@ namespace Fennenor.OkDownloadLib
 
 			static bool n_IsPassIfAlreadyCompleted (IntPtr jnienv, IntPtr native__this)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return __this.IsPassIfAlreadyCompleted;
 			}
 #pragma warning restore 0169
@@ -898,7 +898,7 @@ namespace Fennenor.OkDownloadLib
 
 			static bool n_IsWifiRequired (IntPtr jnienv, IntPtr native__this)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return __this.IsWifiRequired;
 			}
 #pragma warning restore 0169
@@ -933,7 +933,7 @@ namespace Fennenor.OkDownloadLib
 
 			static int n_GetMinIntervalMillisCallbackProcess (IntPtr jnienv, IntPtr native__this)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return __this.MinIntervalMillisCallbackProcess;
 			}
 #pragma warning restore 0169
@@ -968,7 +968,7 @@ namespace Fennenor.OkDownloadLib
 
 			static int n_GetReadBufferSize (IntPtr jnienv, IntPtr native__this)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return __this.ReadBufferSize;
 			}
 #pragma warning restore 0169
@@ -1000,7 +1000,7 @@ namespace Fennenor.OkDownloadLib
 
 			static int n_GetSyncBufferIntervalMillis (IntPtr jnienv, IntPtr native__this)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return __this.SyncBufferIntervalMillis;
 			}
 #pragma warning restore 0169
@@ -1035,7 +1035,7 @@ namespace Fennenor.OkDownloadLib
 
 			static int n_GetSyncBufferSize (IntPtr jnienv, IntPtr native__this)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return __this.SyncBufferSize;
 			}
 #pragma warning restore 0169
@@ -1067,7 +1067,7 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_GetTag (IntPtr jnienv, IntPtr native__this)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.Tag);
 			}
 #pragma warning restore 0169
@@ -1103,21 +1103,21 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_Commit (IntPtr jnienv, IntPtr native__this)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.Commit ());
 			}
 #pragma warning restore 0169
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext.QueueSet']/method[@name='commit' and count(parameter)=0]"
 			[Register ("commit", "()Lcom/fennenor/okdownload/DownloadContext$Builder;", "GetCommitHandler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.DownloadContext.Builder Commit ()
+			public virtual unsafe global::Com.Fennenor.Okdownload.DownloadContext.Builder Commit ()
 			{
 				// Commit returns a Builder, so the chain of QueueSet setters ends here and
 				// continues on the builder.
 				const string __id = "commit.()Lcom/fennenor/okdownload/DownloadContext$Builder;";
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -1136,7 +1136,7 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_SetAutoCallbackToUIThread_Ljava_lang_Boolean_ (IntPtr jnienv, IntPtr native__this, IntPtr native_autoCallbackToUIThread)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				// A Java Boolean object rather than a primitive, so Java may pass null here.
 				global::Java.Lang.Boolean autoCallbackToUIThread = global::Java.Lang.Object.GetObject<global::Java.Lang.Boolean> (native_autoCallbackToUIThread, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.SetAutoCallbackToUIThread (autoCallbackToUIThread));
@@ -1145,7 +1145,7 @@ namespace Fennenor.OkDownloadLib
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext.QueueSet']/method[@name='setAutoCallbackToUIThread' and count(parameter)=1 and parameter[1][@type='java.lang.Boolean']]"
 			[Register ("setAutoCallbackToUIThread", "(Ljava/lang/Boolean;)Lcom/fennenor/okdownload/DownloadContext$QueueSet;", "GetSetAutoCallbackToUIThread_Ljava_lang_Boolean_Handler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.DownloadContext.QueueSet SetAutoCallbackToUIThread (global::Java.Lang.Boolean autoCallbackToUIThread)
+			public virtual unsafe global::Com.Fennenor.Okdownload.DownloadContext.QueueSet SetAutoCallbackToUIThread (global::Java.Lang.Boolean autoCallbackToUIThread)
 			{
 				// Takes a nullable Java Boolean; null is passed through so the Java side can treat
 				// it as not set.
@@ -1154,7 +1154,7 @@ namespace Fennenor.OkDownloadLib
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue ((autoCallbackToUIThread == null) ? IntPtr.Zero : ((global::Java.Lang.Object) autoCallbackToUIThread).Handle);
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-					return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -1173,14 +1173,14 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_SetFlushBufferSize_I (IntPtr jnienv, IntPtr native__this, int flushBufferSize)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.SetFlushBufferSize (flushBufferSize));
 			}
 #pragma warning restore 0169
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext.QueueSet']/method[@name='setFlushBufferSize' and count(parameter)=1 and parameter[1][@type='int']]"
 			[Register ("setFlushBufferSize", "(I)Lcom/fennenor/okdownload/DownloadContext$QueueSet;", "GetSetFlushBufferSize_IHandler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.DownloadContext.QueueSet SetFlushBufferSize (int flushBufferSize)
+			public virtual unsafe global::Com.Fennenor.Okdownload.DownloadContext.QueueSet SetFlushBufferSize (int flushBufferSize)
 			{
 				// Returns the QueueSet so setters can be chained.
 				const string __id = "setFlushBufferSize.(I)Lcom/fennenor/okdownload/DownloadContext$QueueSet;";
@@ -1188,7 +1188,7 @@ namespace Fennenor.OkDownloadLib
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue (flushBufferSize);
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-					return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -1207,7 +1207,7 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_SetMinIntervalMillisCallbackProcess_Ljava_lang_Integer_ (IntPtr jnienv, IntPtr native__this, IntPtr native_minIntervalMillisCallbackProcess)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Java.Lang.Integer minIntervalMillisCallbackProcess = global::Java.Lang.Object.GetObject<global::Java.Lang.Integer> (native_minIntervalMillisCallbackProcess, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.SetMinIntervalMillisCallbackProcess (minIntervalMillisCallbackProcess));
 			}
@@ -1215,7 +1215,7 @@ namespace Fennenor.OkDownloadLib
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext.QueueSet']/method[@name='setMinIntervalMillisCallbackProcess' and count(parameter)=1 and parameter[1][@type='java.lang.Integer']]"
 			[Register ("setMinIntervalMillisCallbackProcess", "(Ljava/lang/Integer;)Lcom/fennenor/okdownload/DownloadContext$QueueSet;", "GetSetMinIntervalMillisCallbackProcess_Ljava_lang_Integer_Handler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.DownloadContext.QueueSet SetMinIntervalMillisCallbackProcess (global::Java.Lang.Integer minIntervalMillisCallbackProcess)
+			public virtual unsafe global::Com.Fennenor.Okdownload.DownloadContext.QueueSet SetMinIntervalMillisCallbackProcess (global::Java.Lang.Integer minIntervalMillisCallbackProcess)
 			{
 				// Takes a nullable Java Integer; null is passed through to Java unchanged.
 				const string __id = "setMinIntervalMillisCallbackProcess.(Ljava/lang/Integer;)Lcom/fennenor/okdownload/DownloadContext$QueueSet;";
@@ -1223,7 +1223,7 @@ namespace Fennenor.OkDownloadLib
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue ((minIntervalMillisCallbackProcess == null) ? IntPtr.Zero : ((global::Java.Lang.Object) minIntervalMillisCallbackProcess).Handle);
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-					return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -1242,7 +1242,7 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_SetParentPath_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_parentPath)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				// The path is read into a managed string; the Java reference stays owned by the
 				// caller.
 				string parentPath = JNIEnv.GetString (native_parentPath, JniHandleOwnership.DoNotTransfer);
@@ -1252,7 +1252,7 @@ namespace Fennenor.OkDownloadLib
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext.QueueSet']/method[@name='setParentPath' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
 			[Register ("setParentPath", "(Ljava/lang/String;)Lcom/fennenor/okdownload/DownloadContext$QueueSet;", "GetSetParentPath_Ljava_lang_String_Handler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.DownloadContext.QueueSet SetParentPath (string parentPath)
+			public virtual unsafe global::Com.Fennenor.Okdownload.DownloadContext.QueueSet SetParentPath (string parentPath)
 			{
 				// The path string is created before the try so the finally block can always free
 				// it; a null path reaches Java as null.
@@ -1262,7 +1262,7 @@ namespace Fennenor.OkDownloadLib
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue (native_parentPath);
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-					return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 					// The string's local reference belongs only to this call and is freed even if
 					// the Java method throws.
@@ -1284,7 +1284,7 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_SetParentPathFile_Ljava_io_File_ (IntPtr jnienv, IntPtr native__this, IntPtr native_parentPathFile)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Java.IO.File parentPathFile = global::Java.Lang.Object.GetObject<global::Java.IO.File> (native_parentPathFile, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.SetParentPathFile (parentPathFile));
 			}
@@ -1292,7 +1292,7 @@ namespace Fennenor.OkDownloadLib
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext.QueueSet']/method[@name='setParentPathFile' and count(parameter)=1 and parameter[1][@type='java.io.File']]"
 			[Register ("setParentPathFile", "(Ljava/io/File;)Lcom/fennenor/okdownload/DownloadContext$QueueSet;", "GetSetParentPathFile_Ljava_io_File_Handler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.DownloadContext.QueueSet SetParentPathFile (global::Java.IO.File parentPathFile)
+			public virtual unsafe global::Com.Fennenor.Okdownload.DownloadContext.QueueSet SetParentPathFile (global::Java.IO.File parentPathFile)
 			{
 				// A null File is passed to Java as null.
 				const string __id = "setParentPathFile.(Ljava/io/File;)Lcom/fennenor/okdownload/DownloadContext$QueueSet;";
@@ -1300,7 +1300,7 @@ namespace Fennenor.OkDownloadLib
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue ((parentPathFile == null) ? IntPtr.Zero : ((global::Java.Lang.Object) parentPathFile).Handle);
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-					return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -1319,7 +1319,7 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_SetParentPathUri_Landroid_net_Uri_ (IntPtr jnienv, IntPtr native__this, IntPtr native_uri)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Android.Net.Uri uri = global::Java.Lang.Object.GetObject<global::Android.Net.Uri> (native_uri, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.SetParentPathUri (uri));
 			}
@@ -1327,7 +1327,7 @@ namespace Fennenor.OkDownloadLib
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext.QueueSet']/method[@name='setParentPathUri' and count(parameter)=1 and parameter[1][@type='android.net.Uri']]"
 			[Register ("setParentPathUri", "(Landroid/net/Uri;)Lcom/fennenor/okdownload/DownloadContext$QueueSet;", "GetSetParentPathUri_Landroid_net_Uri_Handler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.DownloadContext.QueueSet SetParentPathUri (global::Android.Net.Uri uri)
+			public virtual unsafe global::Com.Fennenor.Okdownload.DownloadContext.QueueSet SetParentPathUri (global::Android.Net.Uri uri)
 			{
 				// A null Uri is passed to Java as null.
 				const string __id = "setParentPathUri.(Landroid/net/Uri;)Lcom/fennenor/okdownload/DownloadContext$QueueSet;";
@@ -1335,7 +1335,7 @@ namespace Fennenor.OkDownloadLib
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue ((uri == null) ? IntPtr.Zero : ((global::Java.Lang.Object) uri).Handle);
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-					return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -1355,21 +1355,21 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_SetPassIfAlreadyCompleted_Z (IntPtr jnienv, IntPtr native__this, bool passIfAlreadyCompleted)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.SetPassIfAlreadyCompleted (passIfAlreadyCompleted));
 			}
 #pragma warning restore 0169
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext.QueueSet']/method[@name='setPassIfAlreadyCompleted' and count(parameter)=1 and parameter[1][@type='boolean']]"
 			[Register ("setPassIfAlreadyCompleted", "(Z)Lcom/fennenor/okdownload/DownloadContext$QueueSet;", "GetSetPassIfAlreadyCompleted_ZHandler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.DownloadContext.QueueSet SetPassIfAlreadyCompleted (bool passIfAlreadyCompleted)
+			public virtual unsafe global::Com.Fennenor.Okdownload.DownloadContext.QueueSet SetPassIfAlreadyCompleted (bool passIfAlreadyCompleted)
 			{
 				const string __id = "setPassIfAlreadyCompleted.(Z)Lcom/fennenor/okdownload/DownloadContext$QueueSet;";
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue (passIfAlreadyCompleted);
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-					return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -1388,21 +1388,21 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_SetReadBufferSize_I (IntPtr jnienv, IntPtr native__this, int readBufferSize)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.SetReadBufferSize (readBufferSize));
 			}
 #pragma warning restore 0169
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext.QueueSet']/method[@name='setReadBufferSize' and count(parameter)=1 and parameter[1][@type='int']]"
 			[Register ("setReadBufferSize", "(I)Lcom/fennenor/okdownload/DownloadContext$QueueSet;", "GetSetReadBufferSize_IHandler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.DownloadContext.QueueSet SetReadBufferSize (int readBufferSize)
+			public virtual unsafe global::Com.Fennenor.Okdownload.DownloadContext.QueueSet SetReadBufferSize (int readBufferSize)
 			{
 				const string __id = "setReadBufferSize.(I)Lcom/fennenor/okdownload/DownloadContext$QueueSet;";
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue (readBufferSize);
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-					return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -1421,21 +1421,21 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_SetSyncBufferIntervalMillis_I (IntPtr jnienv, IntPtr native__this, int syncBufferIntervalMillis)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.SetSyncBufferIntervalMillis (syncBufferIntervalMillis));
 			}
 #pragma warning restore 0169
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext.QueueSet']/method[@name='setSyncBufferIntervalMillis' and count(parameter)=1 and parameter[1][@type='int']]"
 			[Register ("setSyncBufferIntervalMillis", "(I)Lcom/fennenor/okdownload/DownloadContext$QueueSet;", "GetSetSyncBufferIntervalMillis_IHandler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.DownloadContext.QueueSet SetSyncBufferIntervalMillis (int syncBufferIntervalMillis)
+			public virtual unsafe global::Com.Fennenor.Okdownload.DownloadContext.QueueSet SetSyncBufferIntervalMillis (int syncBufferIntervalMillis)
 			{
 				const string __id = "setSyncBufferIntervalMillis.(I)Lcom/fennenor/okdownload/DownloadContext$QueueSet;";
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue (syncBufferIntervalMillis);
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-					return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -1454,21 +1454,21 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_SetSyncBufferSize_I (IntPtr jnienv, IntPtr native__this, int syncBufferSize)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.SetSyncBufferSize (syncBufferSize));
 			}
 #pragma warning restore 0169
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext.QueueSet']/method[@name='setSyncBufferSize' and count(parameter)=1 and parameter[1][@type='int']]"
 			[Register ("setSyncBufferSize", "(I)Lcom/fennenor/okdownload/DownloadContext$QueueSet;", "GetSetSyncBufferSize_IHandler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.DownloadContext.QueueSet SetSyncBufferSize (int syncBufferSize)
+			public virtual unsafe global::Com.Fennenor.Okdownload.DownloadContext.QueueSet SetSyncBufferSize (int syncBufferSize)
 			{
 				const string __id = "setSyncBufferSize.(I)Lcom/fennenor/okdownload/DownloadContext$QueueSet;";
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue (syncBufferSize);
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-					return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -1487,7 +1487,7 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_SetTag_Ljava_lang_Object_ (IntPtr jnienv, IntPtr native__this, IntPtr native_tag)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Java.Lang.Object tag = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_tag, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.SetTag (tag));
 			}
@@ -1495,14 +1495,14 @@ namespace Fennenor.OkDownloadLib
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext.QueueSet']/method[@name='setTag' and count(parameter)=1 and parameter[1][@type='java.lang.Object']]"
 			[Register ("setTag", "(Ljava/lang/Object;)Lcom/fennenor/okdownload/DownloadContext$QueueSet;", "GetSetTag_Ljava_lang_Object_Handler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.DownloadContext.QueueSet SetTag (global::Java.Lang.Object tag)
+			public virtual unsafe global::Com.Fennenor.Okdownload.DownloadContext.QueueSet SetTag (global::Java.Lang.Object tag)
 			{
 				const string __id = "setTag.(Ljava/lang/Object;)Lcom/fennenor/okdownload/DownloadContext$QueueSet;";
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue ((tag == null) ? IntPtr.Zero : ((global::Java.Lang.Object) tag).Handle);
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-					return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -1521,7 +1521,7 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_SetWifiRequired_Ljava_lang_Boolean_ (IntPtr jnienv, IntPtr native__this, IntPtr native_wifiRequired)
 			{
-				global::Fennenor.OkDownloadLib.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.DownloadContext.QueueSet __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Java.Lang.Boolean wifiRequired = global::Java.Lang.Object.GetObject<global::Java.Lang.Boolean> (native_wifiRequired, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.SetWifiRequired (wifiRequired));
 			}
@@ -1529,7 +1529,7 @@ namespace Fennenor.OkDownloadLib
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext.QueueSet']/method[@name='setWifiRequired' and count(parameter)=1 and parameter[1][@type='java.lang.Boolean']]"
 			[Register ("setWifiRequired", "(Ljava/lang/Boolean;)Lcom/fennenor/okdownload/DownloadContext$QueueSet;", "GetSetWifiRequired_Ljava_lang_Boolean_Handler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.DownloadContext.QueueSet SetWifiRequired (global::Java.Lang.Boolean wifiRequired)
+			public virtual unsafe global::Com.Fennenor.Okdownload.DownloadContext.QueueSet SetWifiRequired (global::Java.Lang.Boolean wifiRequired)
 			{
 				// Takes a nullable Java Boolean; null reaches Java unchanged, unlike the primitive
 				// used by SetPassIfAlreadyCompleted.
@@ -1538,7 +1538,7 @@ namespace Fennenor.OkDownloadLib
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue ((wifiRequired == null) ? IntPtr.Zero : ((global::Java.Lang.Object) wifiRequired).Handle);
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-					return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.QueueSet> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.QueueSet> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -1571,7 +1571,7 @@ namespace Fennenor.OkDownloadLib
 		/// </summary>
 		static bool n_IsStarted (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Fennenor.OkDownloadLib.DownloadContext __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.DownloadContext __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.IsStarted;
 		}
 
@@ -1587,7 +1587,7 @@ namespace Fennenor.OkDownloadLib
 		/// </summary>
 		static IntPtr n_Alter (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Fennenor.OkDownloadLib.DownloadContext __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.DownloadContext __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.ToLocalJniHandle (__this.Alter ());
 		}
 
@@ -1600,7 +1600,7 @@ namespace Fennenor.OkDownloadLib
 
 		static IntPtr n_GetTasks (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Fennenor.OkDownloadLib.DownloadContext __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.DownloadContext __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// Java expects a Java array back, so the managed task array is copied into a new Java
 			// array whose local reference becomes the return value.
 			return JNIEnv.NewArray (__this.GetTasks ());
@@ -1619,8 +1619,8 @@ namespace Fennenor.OkDownloadLib
 		/// </summary>
 		static void n_Start_Lcom_fennenor_okdownload_DownloadListener_Z (IntPtr jnienv, IntPtr native__this, IntPtr native_listener, bool isSerial)
 		{
-			global::Fennenor.OkDownloadLib.DownloadContext __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Fennenor.OkDownloadLib.IDownloadListener listener = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.IDownloadListener> (native_listener, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.DownloadContext __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.IDownloadListener listener = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.IDownloadListener> (native_listener, JniHandleOwnership.DoNotTransfer);
 			__this.Start (listener, isSerial);
 		}
 
@@ -1636,8 +1636,8 @@ namespace Fennenor.OkDownloadLib
 		/// </summary>
 		static void n_StartOnParallel_Lcom_fennenor_okdownload_DownloadListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_listener)
 		{
-			global::Fennenor.OkDownloadLib.DownloadContext __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Fennenor.OkDownloadLib.IDownloadListener listener = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.IDownloadListener> (native_listener, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.DownloadContext __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.IDownloadListener listener = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.IDownloadListener> (native_listener, JniHandleOwnership.DoNotTransfer);
 			__this.StartOnParallel (listener);
 		}
 
@@ -1653,8 +1653,8 @@ namespace Fennenor.OkDownloadLib
 		/// </summary>
 		static void n_StartOnSerial_Lcom_fennenor_okdownload_DownloadListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_listener)
 		{
-			global::Fennenor.OkDownloadLib.DownloadContext __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Fennenor.OkDownloadLib.IDownloadListener listener = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.IDownloadListener> (native_listener, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.DownloadContext __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.IDownloadListener listener = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.IDownloadListener> (native_listener, JniHandleOwnership.DoNotTransfer);
 			__this.StartOnSerial (listener);
 		}
 
@@ -1670,7 +1670,7 @@ namespace Fennenor.OkDownloadLib
 		/// </summary>
 		static void n_Stop (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Fennenor.OkDownloadLib.DownloadContext __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.DownloadContext __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.Stop ();
 		}
 
@@ -1686,7 +1686,7 @@ namespace Fennenor.OkDownloadLib
 		/// </summary>
 		static IntPtr n_ToBuilder (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Fennenor.OkDownloadLib.DownloadContext __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.DownloadContext __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.ToLocalJniHandle (__this.ToBuilder ());
 		}
 #pragma warning restore 0169
@@ -1706,34 +1706,34 @@ namespace Fennenor.OkDownloadLib
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext']/method[@name='alter' and count(parameter)=0]"
 		[Register ("alter", "()Lcom/fennenor/okdownload/DownloadContext$AlterContext;", "GetAlterHandler")]
-		public virtual unsafe global::Fennenor.OkDownloadLib.DownloadContext.AlterContext Alter ()
+		public virtual unsafe global::Com.Fennenor.Okdownload.DownloadContext.AlterContext Alter ()
 		{
 			try {
 				// Returns an AlterContext over the Java object Java hands back; its local
 				// reference is taken over below.
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("alter.()Lcom/fennenor/okdownload/DownloadContext$AlterContext;", this, null);
-				return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.AlterContext> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.AlterContext> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 			}
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext']/method[@name='getTasks' and count(parameter)=0]"
 		[Register ("getTasks", "()[Lcom/fennenor/okdownload/DownloadTask;", "GetGetTasksHandler")]
-		public virtual unsafe global::Fennenor.OkDownloadLib.DownloadTask[] GetTasks ()
+		public virtual unsafe global::Com.Fennenor.Okdownload.DownloadTask[] GetTasks ()
 		{
 			try {
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("getTasks.()[Lcom/fennenor/okdownload/DownloadTask;", this, null);
 				// The returned array handle is taken over and released by the conversion; the
 				// result is a managed copy, so changing its elements does not change the tasks
 				// held on the Java side.
-				return (global::Fennenor.OkDownloadLib.DownloadTask[]) JNIEnv.GetArray (__rm.Handle, JniHandleOwnership.TransferLocalRef, typeof (global::Fennenor.OkDownloadLib.DownloadTask));
+				return (global::Com.Fennenor.Okdownload.DownloadTask[]) JNIEnv.GetArray (__rm.Handle, JniHandleOwnership.TransferLocalRef, typeof (global::Com.Fennenor.Okdownload.DownloadTask));
 			} finally {
 			}
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext']/method[@name='start' and count(parameter)=2 and parameter[1][@type='com.fennenor.okdownload.DownloadListener'] and parameter[2][@type='boolean']]"
 		[Register ("start", "(Lcom/fennenor/okdownload/DownloadListener;Z)V", "GetStart_Lcom_fennenor_okdownload_DownloadListener_ZHandler")]
-		public virtual unsafe void Start (global::Fennenor.OkDownloadLib.IDownloadListener listener, bool isSerial)
+		public virtual unsafe void Start (global::Com.Fennenor.Okdownload.IDownloadListener listener, bool isSerial)
 		{
 			// Start, StartOnParallel and StartOnSerial are separate Java methods; each is called
 			// as its own virtual method.
@@ -1750,7 +1750,7 @@ namespace Fennenor.OkDownloadLib
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext']/method[@name='startOnParallel' and count(parameter)=1 and parameter[1][@type='com.fennenor.okdownload.DownloadListener']]"
 		[Register ("startOnParallel", "(Lcom/fennenor/okdownload/DownloadListener;)V", "GetStartOnParallel_Lcom_fennenor_okdownload_DownloadListener_Handler")]
-		public virtual unsafe void StartOnParallel (global::Fennenor.OkDownloadLib.IDownloadListener listener)
+		public virtual unsafe void StartOnParallel (global::Com.Fennenor.Okdownload.IDownloadListener listener)
 		{
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
@@ -1762,7 +1762,7 @@ namespace Fennenor.OkDownloadLib
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext']/method[@name='startOnSerial' and count(parameter)=1 and parameter[1][@type='com.fennenor.okdownload.DownloadListener']]"
 		[Register ("startOnSerial", "(Lcom/fennenor/okdownload/DownloadListener;)V", "GetStartOnSerial_Lcom_fennenor_okdownload_DownloadListener_Handler")]
-		public virtual unsafe void StartOnSerial (global::Fennenor.OkDownloadLib.IDownloadListener listener)
+		public virtual unsafe void StartOnSerial (global::Com.Fennenor.Okdownload.IDownloadListener listener)
 		{
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
@@ -1785,12 +1785,12 @@ namespace Fennenor.OkDownloadLib
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/class[@name='DownloadContext']/method[@name='toBuilder' and count(parameter)=0]"
 		[Register ("toBuilder", "()Lcom/fennenor/okdownload/DownloadContext$Builder;", "GetToBuilderHandler")]
-		public virtual unsafe global::Fennenor.OkDownloadLib.DownloadContext.Builder ToBuilder ()
+		public virtual unsafe global::Com.Fennenor.Okdownload.DownloadContext.Builder ToBuilder ()
 		{
 			try {
 				// Returns a builder wrapper; its local reference is taken over by the wrapper.
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("toBuilder.()Lcom/fennenor/okdownload/DownloadContext$Builder;", this, null);
-				return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadContext.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadContext.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 			}
 		}

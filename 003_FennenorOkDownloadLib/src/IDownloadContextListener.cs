@@ -77,21 +77,4 @@ namespace Fennenor.OkDownloadLib
 		[Register ("taskStart", "(Lcom/fennenor/okdownload/DownloadTask;)V", "GetTaskStart_Lcom_fennenor_okdownload_DownloadTask_Handler:Fennenor.OkDownloadLib.IDownloadListenerInvoker, OkDownload")]
 		void TaskStart (global::Fennenor.OkDownloadLib.DownloadTask task);
 	}
-
-	// Metadata.xml XPath interface reference: path="/api/package[@name='com.fennenor.okdownload']/interface[@name='DownloadMonitor']"
-	[Register ("com/fennenor/okdownload/DownloadMonitor", "", "Fennenor.OkDownloadLib.IDownloadMonitorInvoker")]
-	public interface IDownloadMonitor : IJavaObject, IDisposable {
-		/// <summary>
-		/// The monitor's resume and restart callbacks carry a "task" prefix in Java, so these names
-		/// differ from the listener's even though the descriptors match.
-		/// </summary>
-		[Register ("taskDownloadFromBeginning", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;Lcom/fennenor/okdownload/core/cause/ResumeFailedCause;)V", "GetTaskDownloadFromBeginning_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_Lcom_fennenor_okdownload_core_cause_ResumeFailedCause_Handler:Fennenor.OkDownloadLib.IDownloadMonitorInvoker, OkDownload")]
-		void TaskDownloadFromBeginning (global::Fennenor.OkDownloadLib.DownloadTask task, global::Fennenor.OkDownloadLib.Core.Breakpoint.BreakpointInfo info, global::Fennenor.OkDownloadLib.Core.Cause.ResumeFailedCause cause);
-		[Register ("taskDownloadFromBreakpoint", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;)V", "GetTaskDownloadFromBreakpoint_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_Handler:Fennenor.OkDownloadLib.IDownloadMonitorInvoker, OkDownload")]
-		void TaskDownloadFromBreakpoint (global::Fennenor.OkDownloadLib.DownloadTask task, global::Fennenor.OkDownloadLib.Core.Breakpoint.BreakpointInfo info);
-		[Register ("taskEnd", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/cause/EndCause;Ljava/lang/Exception;)V", "GetTaskEnd_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_cause_EndCause_Ljava_lang_Exception_Handler:Fennenor.OkDownloadLib.IDownloadMonitorInvoker, OkDownload")]
-		void TaskEnd (global::Fennenor.OkDownloadLib.DownloadTask task, global::Fennenor.OkDownloadLib.Core.Cause.EndCause cause, global::Java.Lang.Exception realCause);
-		[Register ("taskStart", "(Lcom/fennenor/okdownload/DownloadTask;)V", "GetTaskStart_Lcom_fennenor_okdownload_DownloadTask_Handler:Fennenor.OkDownloadLib.IDownloadMonitorInvoker, OkDownload")]
-		void TaskStart (global::Fennenor.OkDownloadLib.DownloadTask task);
-	}
 }

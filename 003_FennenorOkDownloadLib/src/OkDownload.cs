@@ -2,7 +2,7 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 
-namespace Fennenor.OkDownloadLib
+namespace Com.Fennenor.Okdownload
 {
 
 	/// <summary>
@@ -96,7 +96,7 @@ namespace Fennenor.OkDownloadLib
 		/// </summary>
 		static IntPtr n_GetMonitor (IntPtr jnienv, IntPtr native__this)
 		{
-			return JNIEnv.ToLocalJniHandle (global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).Monitor);
+			return JNIEnv.ToLocalJniHandle (global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).Monitor);
 		}
 
 		static Delegate GetSetMonitor_Lcom_fennenor_okdownload_DownloadMonitor_Handler ()
@@ -112,8 +112,8 @@ namespace Fennenor.OkDownloadLib
 		/// </summary>
 		static void n_SetMonitor_Lcom_fennenor_okdownload_DownloadMonitor_ (IntPtr jnienv, IntPtr native__this, IntPtr native_monitor)
 		{
-			global::Fennenor.OkDownloadLib.OkDownload __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Fennenor.OkDownloadLib.IDownloadMonitor monitor = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.IDownloadMonitor> (native_monitor, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.OkDownload __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.IDownloadMonitor monitor = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.IDownloadMonitor> (native_monitor, JniHandleOwnership.DoNotTransfer);
 			__this.Monitor = monitor;
 		}
 
@@ -123,7 +123,7 @@ namespace Fennenor.OkDownloadLib
 		/// because they map to two Java methods.
 		/// </summary>
 		[Register ("getMonitor", "()Lcom/fennenor/okdownload/DownloadMonitor;", "GetGetMonitorHandler")]
-		public virtual unsafe global::Fennenor.OkDownloadLib.IDownloadMonitor Monitor {
+		public virtual unsafe global::Com.Fennenor.Okdownload.IDownloadMonitor Monitor {
 			get {
 				// The id is the Java method name, a dot, then its JNI signature. It must match the
 				// Java class exactly, or the lookup fails on first use with a missing-method
@@ -133,7 +133,7 @@ namespace Fennenor.OkDownloadLib
 				// TransferLocalRef lets GetObject release the local reference returned by the
 				// call. A null Java result comes back as null. If a managed peer already exists
 				// for that Java object, that peer is returned instead of a new wrapper.
-				return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.IDownloadMonitor> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.IDownloadMonitor> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			[Register ("setMonitor", "(Lcom/fennenor/okdownload/DownloadMonitor;)V", "GetSetMonitor_Lcom_fennenor_okdownload_DownloadMonitor_Handler")]
 			set {
@@ -159,15 +159,15 @@ namespace Fennenor.OkDownloadLib
 		{
 			// The breakpoint store is read through a method, not a property. Managed overrides are
 			// reached from Java through this connector like the other getters.
-			return JNIEnv.ToLocalJniHandle (global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).BreakpointStore ());
+			return JNIEnv.ToLocalJniHandle (global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).BreakpointStore ());
 		}
 
 		[Register ("breakpointStore", "()Lcom/fennenor/okdownload/core/breakpoint/BreakpointStore;", "GetBreakpointStoreHandler")]
-		public virtual unsafe global::Fennenor.OkDownloadLib.Core.Breakpoint.IBreakpointStore BreakpointStore ()
+		public virtual unsafe global::Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStore BreakpointStore ()
 		{
 			const string __id = "breakpointStore.()Lcom/fennenor/okdownload/core/breakpoint/BreakpointStore;";
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-			return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Breakpoint.IBreakpointStore> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStore> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate GetCallbackDispatcherHandler ()
@@ -179,15 +179,15 @@ namespace Fennenor.OkDownloadLib
 
 		static IntPtr n_CallbackDispatcher (IntPtr jnienv, IntPtr native__this)
 		{
-			return JNIEnv.ToLocalJniHandle (global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).CallbackDispatcher ());
+			return JNIEnv.ToLocalJniHandle (global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).CallbackDispatcher ());
 		}
 
 		[Register ("callbackDispatcher", "()Lcom/fennenor/okdownload/core/dispatcher/CallbackDispatcher;", "GetCallbackDispatcherHandler")]
-		public virtual unsafe global::Fennenor.OkDownloadLib.Core.Dispatcher.CallbackDispatcher CallbackDispatcher ()
+		public virtual unsafe global::Com.Fennenor.Okdownload.Core.Dispatcher.CallbackDispatcher CallbackDispatcher ()
 		{
 			const string __id = "callbackDispatcher.()Lcom/fennenor/okdownload/core/dispatcher/CallbackDispatcher;";
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-			return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Dispatcher.CallbackDispatcher> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Dispatcher.CallbackDispatcher> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate GetConnectionFactoryHandler ()
@@ -199,15 +199,15 @@ namespace Fennenor.OkDownloadLib
 
 		static IntPtr n_ConnectionFactory (IntPtr jnienv, IntPtr native__this)
 		{
-			return JNIEnv.ToLocalJniHandle (global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).ConnectionFactory ());
+			return JNIEnv.ToLocalJniHandle (global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).ConnectionFactory ());
 		}
 
 		[Register ("connectionFactory", "()Lcom/fennenor/okdownload/core/connection/DownloadConnection$Factory;", "GetConnectionFactoryHandler")]
-		public virtual unsafe global::Fennenor.OkDownloadLib.Core.Connection.IDownloadConnectionFactory ConnectionFactory ()
+		public virtual unsafe global::Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionFactory ConnectionFactory ()
 		{
 			const string __id = "connectionFactory.()Lcom/fennenor/okdownload/core/connection/DownloadConnection$Factory;";
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-			return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Connection.IDownloadConnectionFactory> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionFactory> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate GetContextHandler ()
@@ -219,7 +219,7 @@ namespace Fennenor.OkDownloadLib
 
 		static IntPtr n_Context (IntPtr jnienv, IntPtr native__this)
 		{
-			return JNIEnv.ToLocalJniHandle (global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).Context ());
+			return JNIEnv.ToLocalJniHandle (global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).Context ());
 		}
 
 		[Register ("context", "()Landroid/content/Context;", "GetContextHandler")]
@@ -239,15 +239,15 @@ namespace Fennenor.OkDownloadLib
 
 		static IntPtr n_DownloadDispatcher (IntPtr jnienv, IntPtr native__this)
 		{
-			return JNIEnv.ToLocalJniHandle (global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).DownloadDispatcher ());
+			return JNIEnv.ToLocalJniHandle (global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).DownloadDispatcher ());
 		}
 
 		[Register ("downloadDispatcher", "()Lcom/fennenor/okdownload/core/dispatcher/DownloadDispatcher;", "GetDownloadDispatcherHandler")]
-		public virtual unsafe global::Fennenor.OkDownloadLib.Core.Dispatcher.DownloadDispatcher DownloadDispatcher ()
+		public virtual unsafe global::Com.Fennenor.Okdownload.Core.Dispatcher.DownloadDispatcher DownloadDispatcher ()
 		{
 			const string __id = "downloadDispatcher.()Lcom/fennenor/okdownload/core/dispatcher/DownloadDispatcher;";
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-			return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Dispatcher.DownloadDispatcher> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Dispatcher.DownloadDispatcher> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate GetDownloadStrategyHandler ()
@@ -259,15 +259,15 @@ namespace Fennenor.OkDownloadLib
 
 		static IntPtr n_DownloadStrategy (IntPtr jnienv, IntPtr native__this)
 		{
-			return JNIEnv.ToLocalJniHandle (global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).DownloadStrategy ());
+			return JNIEnv.ToLocalJniHandle (global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).DownloadStrategy ());
 		}
 
 		[Register ("downloadStrategy", "()Lcom/fennenor/okdownload/core/download/DownloadStrategy;", "GetDownloadStrategyHandler")]
-		public virtual unsafe global::Fennenor.OkDownloadLib.Core.Download.DownloadStrategy DownloadStrategy ()
+		public virtual unsafe global::Com.Fennenor.Okdownload.Core.Download.DownloadStrategy DownloadStrategy ()
 		{
 			const string __id = "downloadStrategy.()Lcom/fennenor/okdownload/core/download/DownloadStrategy;";
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-			return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Download.DownloadStrategy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Download.DownloadStrategy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate GetOutputStreamFactoryHandler ()
@@ -279,15 +279,15 @@ namespace Fennenor.OkDownloadLib
 
 		static IntPtr n_OutputStreamFactory (IntPtr jnienv, IntPtr native__this)
 		{
-			return JNIEnv.ToLocalJniHandle (global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).OutputStreamFactory ());
+			return JNIEnv.ToLocalJniHandle (global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).OutputStreamFactory ());
 		}
 
 		[Register ("outputStreamFactory", "()Lcom/fennenor/okdownload/core/file/DownloadOutputStream$Factory;", "GetOutputStreamFactoryHandler")]
-		public virtual unsafe global::Fennenor.OkDownloadLib.Core.File.IDownloadOutputStreamFactory OutputStreamFactory ()
+		public virtual unsafe global::Com.Fennenor.Okdownload.Core.File.IDownloadOutputStreamFactory OutputStreamFactory ()
 		{
 			const string __id = "outputStreamFactory.()Lcom/fennenor/okdownload/core/file/DownloadOutputStream$Factory;";
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-			return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.File.IDownloadOutputStreamFactory> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.File.IDownloadOutputStreamFactory> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate GetProcessFileStrategyHandler ()
@@ -299,15 +299,15 @@ namespace Fennenor.OkDownloadLib
 
 		static IntPtr n_ProcessFileStrategy (IntPtr jnienv, IntPtr native__this)
 		{
-			return JNIEnv.ToLocalJniHandle (global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).ProcessFileStrategy ());
+			return JNIEnv.ToLocalJniHandle (global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).ProcessFileStrategy ());
 		}
 
 		[Register ("processFileStrategy", "()Lcom/fennenor/okdownload/core/file/ProcessFileStrategy;", "GetProcessFileStrategyHandler")]
-		public virtual unsafe global::Fennenor.OkDownloadLib.Core.File.ProcessFileStrategy ProcessFileStrategy ()
+		public virtual unsafe global::Com.Fennenor.Okdownload.Core.File.ProcessFileStrategy ProcessFileStrategy ()
 		{
 			const string __id = "processFileStrategy.()Lcom/fennenor/okdownload/core/file/ProcessFileStrategy;";
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-			return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.File.ProcessFileStrategy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.File.ProcessFileStrategy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		/// <summary>
@@ -315,7 +315,7 @@ namespace Fennenor.OkDownloadLib
 		/// nothing to dispatch back into managed code.
 		/// </summary>
 		[Register ("setSingletonInstance", "(Lcom/fennenor/okdownload/OkDownload;)V", "")]
-		public static unsafe void SetSingletonInstance (global::Fennenor.OkDownloadLib.OkDownload okDownload)
+		public static unsafe void SetSingletonInstance (global::Com.Fennenor.Okdownload.OkDownload okDownload)
 		{
 			const string __id = "setSingletonInstance.(Lcom/fennenor/okdownload/OkDownload;)V";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
@@ -330,11 +330,11 @@ namespace Fennenor.OkDownloadLib
 		/// managed object as long as that peer is alive and Java returns the same object.
 		/// </summary>
 		[Register ("with", "()Lcom/fennenor/okdownload/OkDownload;", "")]
-		public static unsafe global::Fennenor.OkDownloadLib.OkDownload With ()
+		public static unsafe global::Com.Fennenor.Okdownload.OkDownload With ()
 		{
 			const string __id = "with.()Lcom/fennenor/okdownload/OkDownload;";
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, null);
-			return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		/// <summary>
@@ -434,7 +434,7 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_Build (IntPtr jnienv, IntPtr native__this)
 			{
-				return JNIEnv.ToLocalJniHandle (global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).Build ());
+				return JNIEnv.ToLocalJniHandle (global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).Build ());
 			}
 
 			/// <summary>
@@ -442,11 +442,11 @@ namespace Fennenor.OkDownloadLib
 			/// null result comes back as null.
 			/// </summary>
 			[Register ("build", "()Lcom/fennenor/okdownload/OkDownload;", "GetBuildHandler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.OkDownload Build ()
+			public virtual unsafe global::Com.Fennenor.Okdownload.OkDownload Build ()
 			{
 				const string __id = "build.()Lcom/fennenor/okdownload/OkDownload;";
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-				return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
 			static Delegate GetCallbackDispatcher_Lcom_fennenor_okdownload_core_dispatcher_CallbackDispatcher_Handler ()
@@ -463,8 +463,8 @@ namespace Fennenor.OkDownloadLib
 			/// </summary>
 			static IntPtr n_CallbackDispatcher_Lcom_fennenor_okdownload_core_dispatcher_CallbackDispatcher_ (IntPtr jnienv, IntPtr native__this, IntPtr native_callbackDispatcher)
 			{
-				global::Fennenor.OkDownloadLib.OkDownload.Builder __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Fennenor.OkDownloadLib.Core.Dispatcher.CallbackDispatcher callbackDispatcher = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Dispatcher.CallbackDispatcher> (native_callbackDispatcher, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.OkDownload.Builder __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.Core.Dispatcher.CallbackDispatcher callbackDispatcher = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Dispatcher.CallbackDispatcher> (native_callbackDispatcher, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.CallbackDispatcher (callbackDispatcher));
 			}
 
@@ -474,7 +474,7 @@ namespace Fennenor.OkDownloadLib
 			/// back.
 			/// </summary>
 			[Register ("callbackDispatcher", "(Lcom/fennenor/okdownload/core/dispatcher/CallbackDispatcher;)Lcom/fennenor/okdownload/OkDownload$Builder;", "GetCallbackDispatcher_Lcom_fennenor_okdownload_core_dispatcher_CallbackDispatcher_Handler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.OkDownload.Builder CallbackDispatcher (global::Fennenor.OkDownloadLib.Core.Dispatcher.CallbackDispatcher callbackDispatcher)
+			public virtual unsafe global::Com.Fennenor.Okdownload.OkDownload.Builder CallbackDispatcher (global::Com.Fennenor.Okdownload.Core.Dispatcher.CallbackDispatcher callbackDispatcher)
 			{
 				const string __id = "callbackDispatcher.(Lcom/fennenor/okdownload/core/dispatcher/CallbackDispatcher;)Lcom/fennenor/okdownload/OkDownload$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
@@ -482,7 +482,7 @@ namespace Fennenor.OkDownloadLib
 				// Java.Lang.Object for the cast to succeed.
 				__args [0] = new JniArgumentValue ((object) callbackDispatcher == null ? IntPtr.Zero : ((global::Java.Lang.Object) callbackDispatcher).Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-				return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
 			static Delegate GetConnectionFactory_Lcom_fennenor_okdownload_core_connection_DownloadConnection_Factory_Handler ()
@@ -494,19 +494,19 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_ConnectionFactory_Lcom_fennenor_okdownload_core_connection_DownloadConnection_Factory_ (IntPtr jnienv, IntPtr native__this, IntPtr native_connectionFactory)
 			{
-				global::Fennenor.OkDownloadLib.OkDownload.Builder __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Fennenor.OkDownloadLib.Core.Connection.IDownloadConnectionFactory connectionFactory = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Connection.IDownloadConnectionFactory> (native_connectionFactory, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.OkDownload.Builder __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionFactory connectionFactory = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionFactory> (native_connectionFactory, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.ConnectionFactory (connectionFactory));
 			}
 
 			[Register ("connectionFactory", "(Lcom/fennenor/okdownload/core/connection/DownloadConnection$Factory;)Lcom/fennenor/okdownload/OkDownload$Builder;", "GetConnectionFactory_Lcom_fennenor_okdownload_core_connection_DownloadConnection_Factory_Handler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.OkDownload.Builder ConnectionFactory (global::Fennenor.OkDownloadLib.Core.Connection.IDownloadConnectionFactory connectionFactory)
+			public virtual unsafe global::Com.Fennenor.Okdownload.OkDownload.Builder ConnectionFactory (global::Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionFactory connectionFactory)
 			{
 				const string __id = "connectionFactory.(Lcom/fennenor/okdownload/core/connection/DownloadConnection$Factory;)Lcom/fennenor/okdownload/OkDownload$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue ((connectionFactory == null) ? IntPtr.Zero : ((global::Java.Lang.Object) connectionFactory).Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-				return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
 			static Delegate GetDownloadDispatcher_Lcom_fennenor_okdownload_core_dispatcher_DownloadDispatcher_Handler ()
@@ -518,19 +518,19 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_DownloadDispatcher_Lcom_fennenor_okdownload_core_dispatcher_DownloadDispatcher_ (IntPtr jnienv, IntPtr native__this, IntPtr native_downloadDispatcher)
 			{
-				global::Fennenor.OkDownloadLib.OkDownload.Builder __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Fennenor.OkDownloadLib.Core.Dispatcher.DownloadDispatcher downloadDispatcher = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Dispatcher.DownloadDispatcher> (native_downloadDispatcher, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.OkDownload.Builder __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.Core.Dispatcher.DownloadDispatcher downloadDispatcher = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Dispatcher.DownloadDispatcher> (native_downloadDispatcher, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.DownloadDispatcher (downloadDispatcher));
 			}
 
 			[Register ("downloadDispatcher", "(Lcom/fennenor/okdownload/core/dispatcher/DownloadDispatcher;)Lcom/fennenor/okdownload/OkDownload$Builder;", "GetDownloadDispatcher_Lcom_fennenor_okdownload_core_dispatcher_DownloadDispatcher_Handler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.OkDownload.Builder DownloadDispatcher (global::Fennenor.OkDownloadLib.Core.Dispatcher.DownloadDispatcher downloadDispatcher)
+			public virtual unsafe global::Com.Fennenor.Okdownload.OkDownload.Builder DownloadDispatcher (global::Com.Fennenor.Okdownload.Core.Dispatcher.DownloadDispatcher downloadDispatcher)
 			{
 				const string __id = "downloadDispatcher.(Lcom/fennenor/okdownload/core/dispatcher/DownloadDispatcher;)Lcom/fennenor/okdownload/OkDownload$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue ((object) downloadDispatcher == null ? IntPtr.Zero : ((global::Java.Lang.Object) downloadDispatcher).Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-				return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
 			static Delegate GetDownloadStore_Lcom_fennenor_okdownload_core_breakpoint_DownloadStore_Handler ()
@@ -542,19 +542,19 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_DownloadStore_Lcom_fennenor_okdownload_core_breakpoint_DownloadStore_ (IntPtr jnienv, IntPtr native__this, IntPtr native_downloadStore)
 			{
-				global::Fennenor.OkDownloadLib.OkDownload.Builder __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Fennenor.OkDownloadLib.Core.Breakpoint.IDownloadStore downloadStore = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Breakpoint.IDownloadStore> (native_downloadStore, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.OkDownload.Builder __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.Core.Breakpoint.IDownloadStore downloadStore = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Breakpoint.IDownloadStore> (native_downloadStore, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.DownloadStore (downloadStore));
 			}
 
 			[Register ("downloadStore", "(Lcom/fennenor/okdownload/core/breakpoint/DownloadStore;)Lcom/fennenor/okdownload/OkDownload$Builder;", "GetDownloadStore_Lcom_fennenor_okdownload_core_breakpoint_DownloadStore_Handler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.OkDownload.Builder DownloadStore (global::Fennenor.OkDownloadLib.Core.Breakpoint.IDownloadStore downloadStore)
+			public virtual unsafe global::Com.Fennenor.Okdownload.OkDownload.Builder DownloadStore (global::Com.Fennenor.Okdownload.Core.Breakpoint.IDownloadStore downloadStore)
 			{
 				const string __id = "downloadStore.(Lcom/fennenor/okdownload/core/breakpoint/DownloadStore;)Lcom/fennenor/okdownload/OkDownload$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue ((downloadStore == null) ? IntPtr.Zero : ((global::Java.Lang.Object) downloadStore).Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-				return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
 			static Delegate GetDownloadStrategy_Lcom_fennenor_okdownload_core_download_DownloadStrategy_Handler ()
@@ -566,19 +566,19 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_DownloadStrategy_Lcom_fennenor_okdownload_core_download_DownloadStrategy_ (IntPtr jnienv, IntPtr native__this, IntPtr native_downloadStrategy)
 			{
-				global::Fennenor.OkDownloadLib.OkDownload.Builder __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Fennenor.OkDownloadLib.Core.Download.DownloadStrategy downloadStrategy = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Download.DownloadStrategy> (native_downloadStrategy, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.OkDownload.Builder __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.Core.Download.DownloadStrategy downloadStrategy = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Download.DownloadStrategy> (native_downloadStrategy, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.DownloadStrategy (downloadStrategy));
 			}
 
 			[Register ("downloadStrategy", "(Lcom/fennenor/okdownload/core/download/DownloadStrategy;)Lcom/fennenor/okdownload/OkDownload$Builder;", "GetDownloadStrategy_Lcom_fennenor_okdownload_core_download_DownloadStrategy_Handler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.OkDownload.Builder DownloadStrategy (global::Fennenor.OkDownloadLib.Core.Download.DownloadStrategy downloadStrategy)
+			public virtual unsafe global::Com.Fennenor.Okdownload.OkDownload.Builder DownloadStrategy (global::Com.Fennenor.Okdownload.Core.Download.DownloadStrategy downloadStrategy)
 			{
 				const string __id = "downloadStrategy.(Lcom/fennenor/okdownload/core/download/DownloadStrategy;)Lcom/fennenor/okdownload/OkDownload$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue ((object) downloadStrategy == null ? IntPtr.Zero : ((global::Java.Lang.Object) downloadStrategy).Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-				return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
 			static Delegate GetMonitor_Lcom_fennenor_okdownload_DownloadMonitor_Handler ()
@@ -590,19 +590,19 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_Monitor_Lcom_fennenor_okdownload_DownloadMonitor_ (IntPtr jnienv, IntPtr native__this, IntPtr native_monitor)
 			{
-				global::Fennenor.OkDownloadLib.OkDownload.Builder __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Fennenor.OkDownloadLib.IDownloadMonitor monitor = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.IDownloadMonitor> (native_monitor, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.OkDownload.Builder __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.IDownloadMonitor monitor = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.IDownloadMonitor> (native_monitor, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.Monitor (monitor));
 			}
 
 			[Register ("monitor", "(Lcom/fennenor/okdownload/DownloadMonitor;)Lcom/fennenor/okdownload/OkDownload$Builder;", "GetMonitor_Lcom_fennenor_okdownload_DownloadMonitor_Handler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.OkDownload.Builder Monitor (global::Fennenor.OkDownloadLib.IDownloadMonitor monitor)
+			public virtual unsafe global::Com.Fennenor.Okdownload.OkDownload.Builder Monitor (global::Com.Fennenor.Okdownload.IDownloadMonitor monitor)
 			{
 				const string __id = "monitor.(Lcom/fennenor/okdownload/DownloadMonitor;)Lcom/fennenor/okdownload/OkDownload$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue ((monitor == null) ? IntPtr.Zero : ((global::Java.Lang.Object) monitor).Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-				return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
 			static Delegate GetOutputStreamFactory_Lcom_fennenor_okdownload_core_file_DownloadOutputStream_Factory_Handler ()
@@ -614,19 +614,19 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_OutputStreamFactory_Lcom_fennenor_okdownload_core_file_DownloadOutputStream_Factory_ (IntPtr jnienv, IntPtr native__this, IntPtr native_outputStreamFactory)
 			{
-				global::Fennenor.OkDownloadLib.OkDownload.Builder __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Fennenor.OkDownloadLib.Core.File.IDownloadOutputStreamFactory outputStreamFactory = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.File.IDownloadOutputStreamFactory> (native_outputStreamFactory, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.OkDownload.Builder __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.Core.File.IDownloadOutputStreamFactory outputStreamFactory = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.File.IDownloadOutputStreamFactory> (native_outputStreamFactory, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.OutputStreamFactory (outputStreamFactory));
 			}
 
 			[Register ("outputStreamFactory", "(Lcom/fennenor/okdownload/core/file/DownloadOutputStream$Factory;)Lcom/fennenor/okdownload/OkDownload$Builder;", "GetOutputStreamFactory_Lcom_fennenor_okdownload_core_file_DownloadOutputStream_Factory_Handler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.OkDownload.Builder OutputStreamFactory (global::Fennenor.OkDownloadLib.Core.File.IDownloadOutputStreamFactory outputStreamFactory)
+			public virtual unsafe global::Com.Fennenor.Okdownload.OkDownload.Builder OutputStreamFactory (global::Com.Fennenor.Okdownload.Core.File.IDownloadOutputStreamFactory outputStreamFactory)
 			{
 				const string __id = "outputStreamFactory.(Lcom/fennenor/okdownload/core/file/DownloadOutputStream$Factory;)Lcom/fennenor/okdownload/OkDownload$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue ((outputStreamFactory == null) ? IntPtr.Zero : ((global::Java.Lang.Object) outputStreamFactory).Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-				return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
 			static Delegate GetProcessFileStrategy_Lcom_fennenor_okdownload_core_file_ProcessFileStrategy_Handler ()
@@ -638,19 +638,19 @@ namespace Fennenor.OkDownloadLib
 
 			static IntPtr n_ProcessFileStrategy_Lcom_fennenor_okdownload_core_file_ProcessFileStrategy_ (IntPtr jnienv, IntPtr native__this, IntPtr native_processFileStrategy)
 			{
-				global::Fennenor.OkDownloadLib.OkDownload.Builder __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-				global::Fennenor.OkDownloadLib.Core.File.ProcessFileStrategy processFileStrategy = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.File.ProcessFileStrategy> (native_processFileStrategy, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.OkDownload.Builder __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload.Builder> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+				global::Com.Fennenor.Okdownload.Core.File.ProcessFileStrategy processFileStrategy = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.File.ProcessFileStrategy> (native_processFileStrategy, JniHandleOwnership.DoNotTransfer);
 				return JNIEnv.ToLocalJniHandle (__this.ProcessFileStrategy (processFileStrategy));
 			}
 
 			[Register ("processFileStrategy", "(Lcom/fennenor/okdownload/core/file/ProcessFileStrategy;)Lcom/fennenor/okdownload/OkDownload$Builder;", "GetProcessFileStrategy_Lcom_fennenor_okdownload_core_file_ProcessFileStrategy_Handler")]
-			public virtual unsafe global::Fennenor.OkDownloadLib.OkDownload.Builder ProcessFileStrategy (global::Fennenor.OkDownloadLib.Core.File.ProcessFileStrategy processFileStrategy)
+			public virtual unsafe global::Com.Fennenor.Okdownload.OkDownload.Builder ProcessFileStrategy (global::Com.Fennenor.Okdownload.Core.File.ProcessFileStrategy processFileStrategy)
 			{
 				const string __id = "processFileStrategy.(Lcom/fennenor/okdownload/core/file/ProcessFileStrategy;)Lcom/fennenor/okdownload/OkDownload$Builder;";
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue ((object) processFileStrategy == null ? IntPtr.Zero : ((global::Java.Lang.Object) processFileStrategy).Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-				return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.OkDownload.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.OkDownload.Builder> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 
 			/// <summary>

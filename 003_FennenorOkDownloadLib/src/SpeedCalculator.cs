@@ -3,7 +3,7 @@ using Java.Interop;
 using System;
 using System.Text;
 
-namespace Fennenor.OkDownloadLib
+namespace Com.Fennenor.Okdownload
 {
     /// <summary>
     /// Managed peer for the Java speed calculator; every member forwards to the Java object, so

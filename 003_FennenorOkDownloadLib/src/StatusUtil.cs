@@ -1,9 +1,9 @@
 using Android.Runtime;
 using Java.Interop;
-using Fennenor.OkDownloadLib.Core.Breakpoint;
+using Com.Fennenor.Okdownload.Core.Breakpoint;
 using System;
 
-namespace Fennenor.OkDownloadLib
+namespace Com.Fennenor.Okdownload
 {
     /// <summary>
     /// Managed peer for a Java helper that is used through its static methods, which check task

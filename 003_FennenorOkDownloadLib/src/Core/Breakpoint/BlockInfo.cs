@@ -4,7 +4,7 @@ using Java.Interop;
 using JavaException = Java.Lang.Exception;
 using Object = Java.Lang.Object;
 
-namespace Fennenor.OkDownloadLib.Core.Breakpoint
+namespace Com.Fennenor.Okdownload.Core.Breakpoint
 {
 	/// <summary>
 	/// Managed peer of the Java block record. It is not sealed, so a managed subclass may override
@@ -262,7 +262,7 @@ namespace Fennenor.OkDownloadLib.Core.Breakpoint
 			
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
 			// TransferLocalRef gives the returned local ref to the wrapper, which frees it.
-			return global::Java.Lang.Object.GetObject<Fennenor.OkDownloadLib.Core.Breakpoint.BlockInfo> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<Com.Fennenor.Okdownload.Core.Breakpoint.BlockInfo> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_increaseCurrentOffset_J;

@@ -1,14 +1,15 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 
-namespace Fennenor.OkDownloadLib.Core.Breakpoint {
+namespace Com.Fennenor.Okdownload.Core.Breakpoint {
 	/// <summary>
 	/// Registers this type under the Java interface name without generating a Java callable
 	/// wrapper, so the runtime can bind a Java object that implements the interface to this managed
 	/// proxy.
 	/// </summary>
 	[global::Android.Runtime.RegisterAttribute ("com/fennenor/okdownload/core/breakpoint/BreakpointStore", DoNotGenerateAcw=true)]
-	internal class IBreakpointStoreInvoker : global::Java.Lang.Object, global::Fennenor.OkDownloadLib.Core.Breakpoint.IBreakpointStore {
+	internal class IBreakpointStoreInvoker : global::Java.Lang.Object, global::Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStore {
 		internal static readonly JniPeerMembers _members = new JniPeerMembers ("com/fennenor/okdownload/core/breakpoint/BreakpointStore", typeof (IBreakpointStoreInvoker));
 		/// <summary>
 		/// Global reference to the runtime class of the wrapped object. Method ids are resolved
@@ -40,9 +41,9 @@ namespace Fennenor.OkDownloadLib.Core.Breakpoint {
 		/// Goes through the runtime's peer lookup, so a handle that already has a managed peer
 		/// yields that peer instead of a new proxy.
 		/// </summary>
-		public static global::Fennenor.OkDownloadLib.Core.Breakpoint.IBreakpointStore GetObject (IntPtr handle, JniHandleOwnership transfer)
+		public static global::Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStore GetObject (IntPtr handle, JniHandleOwnership transfer)
 		{
-			return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Breakpoint.IBreakpointStore> (handle, transfer);
+			return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStore> (handle, transfer);
 		}
 
 		/// <summary>
@@ -104,7 +105,7 @@ namespace Fennenor.OkDownloadLib.Core.Breakpoint {
 		/// </summary>
 		static bool n_IsOnlyMemoryCache (IntPtr jnienv, IntPtr native__this)
 		{
-			global::Fennenor.OkDownloadLib.Core.Breakpoint.IBreakpointStore __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Breakpoint.IBreakpointStore> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStore __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStore> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.IsOnlyMemoryCache;
 		}
 #pragma warning restore 0169
@@ -135,8 +136,8 @@ namespace Fennenor.OkDownloadLib.Core.Breakpoint {
 		/// </summary>
 		static IntPtr n_CreateAndInsert_Lcom_fennenor_okdownload_DownloadTask_ (IntPtr jnienv, IntPtr native__this, IntPtr native_task)
 		{
-			global::Fennenor.OkDownloadLib.Core.Breakpoint.IBreakpointStore __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Breakpoint.IBreakpointStore> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Fennenor.OkDownloadLib.DownloadTask task = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStore __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStore> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.DownloadTask task = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.ToLocalJniHandle (__this.CreateAndInsert (task));
 		}
 #pragma warning restore 0169
@@ -146,7 +147,7 @@ namespace Fennenor.OkDownloadLib.Core.Breakpoint {
 		/// A null task is passed to Java as a null reference and is not rejected here. The result
 		/// takes over the returned local reference, so no separate delete is needed.
 		/// </summary>
-		public unsafe global::Fennenor.OkDownloadLib.Core.Breakpoint.BreakpointInfo CreateAndInsert (global::Fennenor.OkDownloadLib.DownloadTask task)
+		public unsafe global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo CreateAndInsert (global::Com.Fennenor.Okdownload.DownloadTask task)
 		{
 			if (id_createAndInsert_Lcom_fennenor_okdownload_DownloadTask_ == IntPtr.Zero)
 				id_createAndInsert_Lcom_fennenor_okdownload_DownloadTask_ = JNIEnv.GetMethodID (class_ref, "createAndInsert", "(Lcom/fennenor/okdownload/DownloadTask;)Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;");
@@ -154,7 +155,7 @@ namespace Fennenor.OkDownloadLib.Core.Breakpoint {
 			// is valid only for the duration of this call.
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (task == null ? IntPtr.Zero : ((global::Java.Lang.Object) task).Handle);
-			return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Breakpoint.BreakpointInfo>(JNIEnv.CallObjectMethod  (Handle, id_createAndInsert_Lcom_fennenor_okdownload_DownloadTask_, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo>(JNIEnv.CallObjectMethod  (Handle, id_createAndInsert_Lcom_fennenor_okdownload_DownloadTask_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_findAnotherInfoFromCompare_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_;
@@ -172,9 +173,9 @@ namespace Fennenor.OkDownloadLib.Core.Breakpoint {
 		/// </summary>
 		static IntPtr n_FindAnotherInfoFromCompare_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_ (IntPtr jnienv, IntPtr native__this, IntPtr native_task, IntPtr native_ignored)
 		{
-			global::Fennenor.OkDownloadLib.Core.Breakpoint.IBreakpointStore __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Breakpoint.IBreakpointStore> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Fennenor.OkDownloadLib.DownloadTask task = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
-			global::Fennenor.OkDownloadLib.Core.Breakpoint.BreakpointInfo ignored = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Breakpoint.BreakpointInfo> (native_ignored, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStore __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStore> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.DownloadTask task = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo ignored = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo> (native_ignored, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.ToLocalJniHandle (__this.FindAnotherInfoFromCompare (task, ignored));
 		}
 #pragma warning restore 0169
@@ -184,14 +185,14 @@ namespace Fennenor.OkDownloadLib.Core.Breakpoint {
 		/// The second argument is passed through as given and may be null, which maps to a Java
 		/// null.
 		/// </summary>
-		public unsafe global::Fennenor.OkDownloadLib.Core.Breakpoint.BreakpointInfo FindAnotherInfoFromCompare (global::Fennenor.OkDownloadLib.DownloadTask task, global::Fennenor.OkDownloadLib.Core.Breakpoint.BreakpointInfo ignored)
+		public unsafe global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo FindAnotherInfoFromCompare (global::Com.Fennenor.Okdownload.DownloadTask task, global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo ignored)
 		{
 			if (id_findAnotherInfoFromCompare_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_ == IntPtr.Zero)
 				id_findAnotherInfoFromCompare_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_ = JNIEnv.GetMethodID (class_ref, "findAnotherInfoFromCompare", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;)Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;");
 			JValue* __args = stackalloc JValue [2];
 			__args [0] = new JValue (task == null ? IntPtr.Zero : ((global::Java.Lang.Object) task).Handle);
 			__args [1] = new JValue (ignored == null ? IntPtr.Zero : ((global::Java.Lang.Object) ignored).Handle);
-			return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Breakpoint.BreakpointInfo>(JNIEnv.CallObjectMethod  (Handle, id_findAnotherInfoFromCompare_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo>(JNIEnv.CallObjectMethod  (Handle, id_findAnotherInfoFromCompare_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_findOrCreateId_Lcom_fennenor_okdownload_DownloadTask_;
@@ -205,8 +206,8 @@ namespace Fennenor.OkDownloadLib.Core.Breakpoint {
 
 		static int n_FindOrCreateId_Lcom_fennenor_okdownload_DownloadTask_ (IntPtr jnienv, IntPtr native__this, IntPtr native_task)
 		{
-			global::Fennenor.OkDownloadLib.Core.Breakpoint.IBreakpointStore __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Breakpoint.IBreakpointStore> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Fennenor.OkDownloadLib.DownloadTask task = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStore __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStore> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.DownloadTask task = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
 			return __this.FindOrCreateId (task);
 		}
 #pragma warning restore 0169
@@ -216,7 +217,7 @@ namespace Fennenor.OkDownloadLib.Core.Breakpoint {
 		/// Returns the Java int unchanged. Any meaning of particular id values is defined by the
 		/// implementing store.
 		/// </summary>
-		public unsafe int FindOrCreateId (global::Fennenor.OkDownloadLib.DownloadTask task)
+		public unsafe int FindOrCreateId (global::Com.Fennenor.Okdownload.DownloadTask task)
 		{
 			if (id_findOrCreateId_Lcom_fennenor_okdownload_DownloadTask_ == IntPtr.Zero)
 				id_findOrCreateId_Lcom_fennenor_okdownload_DownloadTask_ = JNIEnv.GetMethodID (class_ref, "findOrCreateId", "(Lcom/fennenor/okdownload/DownloadTask;)I");
@@ -236,7 +237,7 @@ namespace Fennenor.OkDownloadLib.Core.Breakpoint {
 
 		static IntPtr n_Get_I (IntPtr jnienv, IntPtr native__this, int id)
 		{
-			global::Fennenor.OkDownloadLib.Core.Breakpoint.IBreakpointStore __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Breakpoint.IBreakpointStore> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStore __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStore> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.ToLocalJniHandle (__this.Get (id));
 		}
 #pragma warning restore 0169
@@ -246,13 +247,13 @@ namespace Fennenor.OkDownloadLib.Core.Breakpoint {
 		/// Returns null when the Java method returns null, since GetObject maps a zero handle to
 		/// null.
 		/// </summary>
-		public unsafe global::Fennenor.OkDownloadLib.Core.Breakpoint.BreakpointInfo Get (int id)
+		public unsafe global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo Get (int id)
 		{
 			if (id_get_I == IntPtr.Zero)
 				id_get_I = JNIEnv.GetMethodID (class_ref, "get", "(I)Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (id);
-			return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Breakpoint.BreakpointInfo>(JNIEnv.CallObjectMethod  (Handle, id_get_I, __args), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo>(JNIEnv.CallObjectMethod  (Handle, id_get_I, __args), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_getResponseFilename_Ljava_lang_String_;
@@ -270,7 +271,7 @@ namespace Fennenor.OkDownloadLib.Core.Breakpoint {
 		/// </summary>
 		static IntPtr n_GetResponseFilename_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_url)
 		{
-			global::Fennenor.OkDownloadLib.Core.Breakpoint.IBreakpointStore __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Breakpoint.IBreakpointStore> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStore __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStore> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string url = JNIEnv.GetString (native_url, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.NewString (__this.GetResponseFilename (url));
 		}
@@ -307,7 +308,7 @@ namespace Fennenor.OkDownloadLib.Core.Breakpoint {
 
 		static bool n_IsFileDirty_I (IntPtr jnienv, IntPtr native__this, int id)
 		{
-			global::Fennenor.OkDownloadLib.Core.Breakpoint.IBreakpointStore __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Breakpoint.IBreakpointStore> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStore __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStore> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.IsFileDirty (id);
 		}
 #pragma warning restore 0169
@@ -339,7 +340,7 @@ namespace Fennenor.OkDownloadLib.Core.Breakpoint {
 		/// </summary>
 		static void n_Remove_I (IntPtr jnienv, IntPtr native__this, int id)
 		{
-			global::Fennenor.OkDownloadLib.Core.Breakpoint.IBreakpointStore __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Breakpoint.IBreakpointStore> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStore __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStore> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.Remove (id);
 		}
 #pragma warning restore 0169
@@ -369,8 +370,8 @@ namespace Fennenor.OkDownloadLib.Core.Breakpoint {
 
 		static bool n_Update_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_ (IntPtr jnienv, IntPtr native__this, IntPtr native_breakpointInfo)
 		{
-			global::Fennenor.OkDownloadLib.Core.Breakpoint.IBreakpointStore __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Breakpoint.IBreakpointStore> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Fennenor.OkDownloadLib.Core.Breakpoint.BreakpointInfo breakpointInfo = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Breakpoint.BreakpointInfo> (native_breakpointInfo, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStore __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStore> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo breakpointInfo = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo> (native_breakpointInfo, JniHandleOwnership.DoNotTransfer);
 			return __this.Update (breakpointInfo);
 		}
 #pragma warning restore 0169
@@ -380,7 +381,7 @@ namespace Fennenor.OkDownloadLib.Core.Breakpoint {
 		/// The boolean result comes from the Java store's own update logic and is returned
 		/// unchanged.
 		/// </summary>
-		public unsafe bool Update (global::Fennenor.OkDownloadLib.Core.Breakpoint.BreakpointInfo breakpointInfo)
+		public unsafe bool Update (global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo breakpointInfo)
 		{
 			if (id_update_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_ == IntPtr.Zero)
 				id_update_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_ = JNIEnv.GetMethodID (class_ref, "update", "(Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;)Z");

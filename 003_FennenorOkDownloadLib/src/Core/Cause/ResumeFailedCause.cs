@@ -4,7 +4,7 @@ using Java.Interop;
 using JavaException = Java.Lang.Exception;
 using Object = Java.Lang.Object;
 
-namespace Fennenor.OkDownloadLib.Core.Cause
+namespace Com.Fennenor.Okdownload.Core.Cause
 {
 	/// <summary>
 	/// Managed peer of a Java enum. DoNotGenerateAcw stops a Java wrapper class from being built,

@@ -2,12 +2,12 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 
-namespace Fennenor.OkDownloadLib.Core.Download {
+namespace Com.Fennenor.Okdownload.Core.Download {
 	public partial class DownloadCache : global::Java.Lang.Object {
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.fennenor.okdownload.core.download']/class[@name='DownloadCache.PreError']"
 		[global::Android.Runtime.Register ("com/fennenor/okdownload/core/download/DownloadCache$PreError", DoNotGenerateAcw=true)]
-		public partial class PreError : global::Fennenor.OkDownloadLib.Core.Download.DownloadCache {
+		public partial class PreError : global::Com.Fennenor.Okdownload.Core.Download.DownloadCache {
 			/// <summary>
 			/// Hides the outer class_ref so that lookups through PreError resolve to the nested
 			/// Java class DownloadCache$PreError.

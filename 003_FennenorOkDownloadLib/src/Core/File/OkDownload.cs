@@ -2,7 +2,7 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 
-namespace Fennenor.OkDownloadLib.Core.File
+namespace Com.Fennenor.Okdownload.Core.File
 {
     [global::Android.Runtime.Register ("com/fennenor/okdownload/core/file/DownloadOutputStream$Factory", DoNotGenerateAcw=true)]
     internal partial class IDownloadOutputStreamFactoryInvoker : global::Java.Lang.Object, IDownloadOutputStreamFactory {
@@ -95,7 +95,7 @@ namespace Fennenor.OkDownloadLib.Core.File
         {
             // Java supplies native__this and the arguments as references it still owns, hence
             // DoNotTransfer throughout. The managed peer is looked up or created from them.
-            global::Fennenor.OkDownloadLib.Core.File.IDownloadOutputStreamFactory __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.File.IDownloadOutputStreamFactory> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            global::Com.Fennenor.Okdownload.Core.File.IDownloadOutputStreamFactory __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.File.IDownloadOutputStreamFactory> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             global::Android.Content.Context? context = global::Java.Lang.Object.GetObject<global::Android.Content.Context> (native_context, JniHandleOwnership.DoNotTransfer);
             global::Android.Net.Uri? uri = global::Java.Lang.Object.GetObject<global::Android.Net.Uri> (native_uri, JniHandleOwnership.DoNotTransfer);
             // ToLocalJniHandle returns a new local reference to the result, and that reference
@@ -105,7 +105,7 @@ namespace Fennenor.OkDownloadLib.Core.File
 #pragma warning restore 0169
 
         IntPtr id_create_Landroid_content_Context_Landroid_net_Uri_I;
-        public unsafe global::Fennenor.OkDownloadLib.Core.File.IDownloadOutputStream Create (global::Android.Content.Context? context, global::Android.Net.Uri? uri, int flushBufferSize)
+        public unsafe global::Com.Fennenor.Okdownload.Core.File.IDownloadOutputStream Create (global::Android.Content.Context? context, global::Android.Net.Uri? uri, int flushBufferSize)
         {
             // The method ID is resolved on first use against the concrete class and cached per
             // instance. Zero means it has not been looked up yet.
@@ -120,7 +120,7 @@ namespace Fennenor.OkDownloadLib.Core.File
             __args [2] = new JValue (flushBufferSize);
             // TransferLocalRef hands the returned local reference to the wrapper, which frees it.
             // A Java null result comes back as null; the ! only suppresses the nullable warning.
-            return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.File.IDownloadOutputStream> (JNIEnv.CallObjectMethod (Handle, id_create_Landroid_content_Context_Landroid_net_Uri_I, __args), JniHandleOwnership.TransferLocalRef)!;
+            return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.File.IDownloadOutputStream> (JNIEnv.CallObjectMethod (Handle, id_create_Landroid_content_Context_Landroid_net_Uri_I, __args), JniHandleOwnership.TransferLocalRef)!;
         }
 
         static Delegate? cb_create_Landroid_content_Context_Ljava_io_File_I;
@@ -134,7 +134,7 @@ namespace Fennenor.OkDownloadLib.Core.File
 
         static IntPtr n_Create_Landroid_content_Context_Ljava_io_File_I (IntPtr jnienv, IntPtr native__this, IntPtr native_context, IntPtr native_file, int flushBufferSize)
         {
-            global::Fennenor.OkDownloadLib.Core.File.IDownloadOutputStreamFactory __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.File.IDownloadOutputStreamFactory> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            global::Com.Fennenor.Okdownload.Core.File.IDownloadOutputStreamFactory __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.File.IDownloadOutputStreamFactory> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             global::Android.Content.Context? context = global::Java.Lang.Object.GetObject<global::Android.Content.Context> (native_context, JniHandleOwnership.DoNotTransfer);
             global::Java.IO.File? file = global::Java.Lang.Object.GetObject<global::Java.IO.File> (native_file, JniHandleOwnership.DoNotTransfer);
             return JNIEnv.ToLocalJniHandle (__this.Create (context, file, flushBufferSize));
@@ -142,7 +142,7 @@ namespace Fennenor.OkDownloadLib.Core.File
 #pragma warning restore 0169
 
         IntPtr id_create_Landroid_content_Context_Ljava_io_File_I;
-        public unsafe global::Fennenor.OkDownloadLib.Core.File.IDownloadOutputStream Create (global::Android.Content.Context? context, global::Java.IO.File? file, int flushBufferSize)
+        public unsafe global::Com.Fennenor.Okdownload.Core.File.IDownloadOutputStream Create (global::Android.Content.Context? context, global::Java.IO.File? file, int flushBufferSize)
         {
             if (id_create_Landroid_content_Context_Ljava_io_File_I == IntPtr.Zero)
                 id_create_Landroid_content_Context_Ljava_io_File_I = JNIEnv.GetMethodID (class_ref, "create", "(Landroid/content/Context;Ljava/io/File;I)Lcom/fennenor/okdownload/core/file/DownloadOutputStream;");
@@ -150,7 +150,7 @@ namespace Fennenor.OkDownloadLib.Core.File
             __args [0] = new JValue (context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
             __args [1] = new JValue (file == null ? IntPtr.Zero : ((global::Java.Lang.Object) file).Handle);
             __args [2] = new JValue (flushBufferSize);
-            return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.File.IDownloadOutputStream> (JNIEnv.CallObjectMethod (Handle, id_create_Landroid_content_Context_Ljava_io_File_I, __args), JniHandleOwnership.TransferLocalRef)!;
+            return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.File.IDownloadOutputStream> (JNIEnv.CallObjectMethod (Handle, id_create_Landroid_content_Context_Ljava_io_File_I, __args), JniHandleOwnership.TransferLocalRef)!;
         }
 
         static Delegate? cb_supportSeek;
@@ -164,7 +164,7 @@ namespace Fennenor.OkDownloadLib.Core.File
 
         static bool n_SupportSeek (IntPtr jnienv, IntPtr native__this)
         {
-            global::Fennenor.OkDownloadLib.Core.File.IDownloadOutputStreamFactory __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.File.IDownloadOutputStreamFactory> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            global::Com.Fennenor.Okdownload.Core.File.IDownloadOutputStreamFactory __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.File.IDownloadOutputStreamFactory> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             return __this.SupportSeek ();
         }
 #pragma warning restore 0169
@@ -187,7 +187,7 @@ namespace Fennenor.OkDownloadLib.Core.File
     }
 
     [global::Android.Runtime.Register ("com/fennenor/okdownload/core/file/DownloadUriOutputStream", DoNotGenerateAcw=true)]
-    public partial class DownloadUriOutputStream : global::Java.Lang.Object, global::Fennenor.OkDownloadLib.Core.File.IDownloadOutputStream {
+    public partial class DownloadUriOutputStream : global::Java.Lang.Object, global::Com.Fennenor.Okdownload.Core.File.IDownloadOutputStream {
         internal static IntPtr class_ref {
             get { return _members.JniPeerType.PeerReference.Handle; }
         }
@@ -231,7 +231,7 @@ namespace Fennenor.OkDownloadLib.Core.File
         /// </summary>
         static void n_Close (IntPtr jnienv, IntPtr native__this)
         {
-            global::Fennenor.OkDownloadLib.Core.File.DownloadUriOutputStream __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.File.DownloadUriOutputStream> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            global::Com.Fennenor.Okdownload.Core.File.DownloadUriOutputStream __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.File.DownloadUriOutputStream> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             __this.Close ();
         }
 #pragma warning restore 0169
@@ -258,7 +258,7 @@ namespace Fennenor.OkDownloadLib.Core.File
 
         static void n_FlushAndSync (IntPtr jnienv, IntPtr native__this)
         {
-            global::Fennenor.OkDownloadLib.Core.File.DownloadUriOutputStream __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.File.DownloadUriOutputStream> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            global::Com.Fennenor.Okdownload.Core.File.DownloadUriOutputStream __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.File.DownloadUriOutputStream> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             __this.FlushAndSync ();
         }
 #pragma warning restore 0169
@@ -281,7 +281,7 @@ namespace Fennenor.OkDownloadLib.Core.File
 
         static void n_Seek_J (IntPtr jnienv, IntPtr native__this, long offset)
         {
-            global::Fennenor.OkDownloadLib.Core.File.DownloadUriOutputStream __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.File.DownloadUriOutputStream> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            global::Com.Fennenor.Okdownload.Core.File.DownloadUriOutputStream __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.File.DownloadUriOutputStream> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             __this.Seek (offset);
         }
 #pragma warning restore 0169
@@ -307,7 +307,7 @@ namespace Fennenor.OkDownloadLib.Core.File
 
         static void n_SetLength_J (IntPtr jnienv, IntPtr native__this, long newLength)
         {
-            global::Fennenor.OkDownloadLib.Core.File.DownloadUriOutputStream __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.File.DownloadUriOutputStream> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            global::Com.Fennenor.Okdownload.Core.File.DownloadUriOutputStream __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.File.DownloadUriOutputStream> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             __this.SetLength (newLength);
         }
 #pragma warning restore 0169
@@ -333,7 +333,7 @@ namespace Fennenor.OkDownloadLib.Core.File
 
         static void n_Write_arrayBII (IntPtr jnienv, IntPtr native__this, IntPtr native_b, int off, int len)
         {
-            global::Fennenor.OkDownloadLib.Core.File.DownloadUriOutputStream __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.File.DownloadUriOutputStream> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            global::Com.Fennenor.Okdownload.Core.File.DownloadUriOutputStream __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.File.DownloadUriOutputStream> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             // GetArray copies the Java bytes into a new managed array. Changes made to b reach
             // Java only through the copy-back below.
             byte[]? b = (byte[]?) JNIEnv.GetArray (native_b, JniHandleOwnership.DoNotTransfer, typeof (byte));
@@ -402,7 +402,7 @@ namespace Fennenor.OkDownloadLib.Core.File
         // Metadata.xml XPath interface reference: path="/api/package[@name='com.fennenor.okdownload.core.file']/class[@name='DownloadUriOutputStream']/implements[@name='com.fennenor.okdownload.core.file.DownloadOutputStream']"
         // Metadata.xml XPath class reference: path="/api/package[@name='com.fennenor.okdownload.core.file']/class[@name='DownloadUriOutputStream$Factory']"
         [Register ("com/fennenor/okdownload/core/file/DownloadUriOutputStream$Factory", DoNotGenerateAcw=true)]
-        public partial class Factory : global::Java.Lang.Object, global::Fennenor.OkDownloadLib.Core.File.IDownloadOutputStreamFactory {
+        public partial class Factory : global::Java.Lang.Object, global::Com.Fennenor.Okdownload.Core.File.IDownloadOutputStreamFactory {
             internal static IntPtr class_ref {
                 get { return _members.JniPeerType.PeerReference.Handle; }
             }
@@ -431,7 +431,7 @@ namespace Fennenor.OkDownloadLib.Core.File
 
             static IntPtr n_Create_Landroid_content_Context_Landroid_net_Uri_I (IntPtr jnienv, IntPtr native__this, IntPtr native_context, IntPtr native_uri, int flushBufferSize)
             {
-                global::Fennenor.OkDownloadLib.Core.File.DownloadUriOutputStream.Factory __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.File.DownloadUriOutputStream.Factory> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+                global::Com.Fennenor.Okdownload.Core.File.DownloadUriOutputStream.Factory __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.File.DownloadUriOutputStream.Factory> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
                 global::Android.Content.Context? context = global::Java.Lang.Object.GetObject<global::Android.Content.Context> (native_context, JniHandleOwnership.DoNotTransfer);
                 global::Android.Net.Uri? uri = global::Java.Lang.Object.GetObject<global::Android.Net.Uri> (native_uri, JniHandleOwnership.DoNotTransfer);
                 return JNIEnv.ToLocalJniHandle (__this.Create (context, uri, flushBufferSize));
@@ -440,7 +440,7 @@ namespace Fennenor.OkDownloadLib.Core.File
 
             // Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.file']/class[@name='DownloadUriOutputStream$Factory']/method[@name='create' and count(parameter)=3 and parameter[1][@type='android.content.Context'] and parameter[2][@type='android.net.Uri'] and parameter[3][@type='int']]"
             [Register ("create", "(Landroid/content/Context;Landroid/net/Uri;I)Lcom/fennenor/okdownload/core/file/DownloadOutputStream;", "GetCreate_Landroid_content_Context_Landroid_net_Uri_IHandler")]
-            public virtual unsafe global::Fennenor.OkDownloadLib.Core.File.IDownloadOutputStream Create (global::Android.Content.Context? context, global::Android.Net.Uri? uri, int flushBufferSize)
+            public virtual unsafe global::Com.Fennenor.Okdownload.Core.File.IDownloadOutputStream Create (global::Android.Content.Context? context, global::Android.Net.Uri? uri, int flushBufferSize)
             {
                 // The id is the method name, a dot, then the JNI signature. It must match the Java
                 // method exactly and also keys the cached method lookup.
@@ -453,7 +453,7 @@ namespace Fennenor.OkDownloadLib.Core.File
                 var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
                 // The returned local reference is transferred to the wrapper and freed there. A
                 // Java null comes back as null despite the non-nullable return type.
-                return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.File.IDownloadOutputStream> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
+                return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.File.IDownloadOutputStream> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
             }
 
             static Delegate? cb_create_Landroid_content_Context_Ljava_io_File_I;
@@ -467,7 +467,7 @@ namespace Fennenor.OkDownloadLib.Core.File
 
             static IntPtr n_Create_Landroid_content_Context_Ljava_io_File_I (IntPtr jnienv, IntPtr native__this, IntPtr native_context, IntPtr native_file, int flushBufferSize)
             {
-                global::Fennenor.OkDownloadLib.Core.File.DownloadUriOutputStream.Factory __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.File.DownloadUriOutputStream.Factory> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+                global::Com.Fennenor.Okdownload.Core.File.DownloadUriOutputStream.Factory __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.File.DownloadUriOutputStream.Factory> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
                 global::Android.Content.Context? context = global::Java.Lang.Object.GetObject<global::Android.Content.Context> (native_context, JniHandleOwnership.DoNotTransfer);
                 global::Java.IO.File? file = global::Java.Lang.Object.GetObject<global::Java.IO.File> (native_file, JniHandleOwnership.DoNotTransfer);
                 return JNIEnv.ToLocalJniHandle (__this.Create (context, file, flushBufferSize));
@@ -476,7 +476,7 @@ namespace Fennenor.OkDownloadLib.Core.File
 
             // Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.file']/class[@name='DownloadUriOutputStream$Factory']/method[@name='create' and count(parameter)=3 and parameter[1][@type='android.content.Context'] and parameter[2][@type='java.io.File'] and parameter[3][@type='int']]"
             [Register ("create", "(Landroid/content/Context;Ljava/io/File;I)Lcom/fennenor/okdownload/core/file/DownloadOutputStream;", "GetCreate_Landroid_content_Context_Ljava_io_File_IHandler")]
-            public virtual unsafe global::Fennenor.OkDownloadLib.Core.File.IDownloadOutputStream Create (global::Android.Content.Context? context, global::Java.IO.File? file, int flushBufferSize)
+            public virtual unsafe global::Com.Fennenor.Okdownload.Core.File.IDownloadOutputStream Create (global::Android.Content.Context? context, global::Java.IO.File? file, int flushBufferSize)
             {
                 const string __id = "create.(Landroid/content/Context;Ljava/io/File;I)Lcom/fennenor/okdownload/core/file/DownloadOutputStream;";
             
@@ -485,7 +485,7 @@ namespace Fennenor.OkDownloadLib.Core.File
                 __args [1] = new JniArgumentValue ((file == null) ? IntPtr.Zero : ((global::Java.Lang.Object) file).Handle);
                 __args [2] = new JniArgumentValue (flushBufferSize);
                 var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-                return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.File.IDownloadOutputStream> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
+                return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.File.IDownloadOutputStream> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
             }
 
             static Delegate? cb_supportSeek;
@@ -499,7 +499,7 @@ namespace Fennenor.OkDownloadLib.Core.File
 
             static bool n_SupportSeek (IntPtr jnienv, IntPtr native__this)
             {
-                global::Fennenor.OkDownloadLib.Core.File.DownloadUriOutputStream.Factory __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.File.DownloadUriOutputStream.Factory> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+                global::Com.Fennenor.Okdownload.Core.File.DownloadUriOutputStream.Factory __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.File.DownloadUriOutputStream.Factory> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
                 return __this.SupportSeek ();
             }
 #pragma warning restore 0169
@@ -553,7 +553,7 @@ namespace Fennenor.OkDownloadLib.Core.File
 
         static void n_DecreaseLock_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_path)
         {
-            global::Fennenor.OkDownloadLib.Core.File.FileLock __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.File.FileLock> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            global::Com.Fennenor.Okdownload.Core.File.FileLock __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.File.FileLock> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             // GetString copies the Java string, and DoNotTransfer leaves the argument reference
             // with Java. A Java null arrives as null and is passed on unchanged.
             string? path = JNIEnv.GetString (native_path, JniHandleOwnership.DoNotTransfer);
@@ -589,7 +589,7 @@ namespace Fennenor.OkDownloadLib.Core.File
 
         static void n_IncreaseLock_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_path)
         {
-            global::Fennenor.OkDownloadLib.Core.File.FileLock __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.File.FileLock> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            global::Com.Fennenor.Okdownload.Core.File.FileLock __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.File.FileLock> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             string? path = JNIEnv.GetString (native_path, JniHandleOwnership.DoNotTransfer);
             __this.IncreaseLock (path!);
         }
@@ -622,7 +622,7 @@ namespace Fennenor.OkDownloadLib.Core.File
 
         static void n_WaitForRelease_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_filePath)
         {
-            global::Fennenor.OkDownloadLib.Core.File.FileLock __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.File.FileLock> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+            global::Com.Fennenor.Okdownload.Core.File.FileLock __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.File.FileLock> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
             string? filePath = JNIEnv.GetString (native_filePath, JniHandleOwnership.DoNotTransfer);
             __this.WaitForRelease (filePath!);
         }

@@ -1,7 +1,7 @@
-namespace Fennenor.OkDownloadLib.Core.Listener {
+namespace Com.Fennenor.Okdownload.Core.Listener {
     /// <java-name>com/fennenor/okdownload/core/listener/DownloadListener1</java-name>
     [global::Android.Runtime.Register("com/fennenor/okdownload/core/listener/DownloadListener1", DoNotGenerateAcw=true)]
-    internal class DownloadListener1Invoker : global::Fennenor.OkDownloadLib.Core.Listener.DownloadListener1 {
+    internal class DownloadListener1Invoker : global::Com.Fennenor.Okdownload.Core.Listener.DownloadListener1 {
 
         /// <summary>
         /// Used when a Java listener crosses into managed code without a managed subclass; transfer
@@ -31,7 +31,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener {
 
         /// <java-name>connected</java-name>
         [global::Android.Runtime.Register ("connected", "(Lcom/fennenor/okdownload/DownloadTask;IJJ)V", "GetConnected_Lcom_fennenor_okdownload_DownloadTask_IJJHandler")]
-        public unsafe override void Connected (global::Fennenor.OkDownloadLib.DownloadTask task, int blockCount, long currentOffset, long totalLength)
+        public unsafe override void Connected (global::Com.Fennenor.Okdownload.DownloadTask task, int blockCount, long currentOffset, long totalLength)
         {
             const string __id = "connected.(Lcom/fennenor/okdownload/DownloadTask;IJJ)V";
             // The argument array lives on the stack and is only valid for this call; the slot
@@ -52,7 +52,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener {
 
         /// <java-name>progress</java-name>
         [global::Android.Runtime.Register ("progress", "(Lcom/fennenor/okdownload/DownloadTask;JJ)V", "GetProgress_Lcom_fennenor_okdownload_DownloadTask_JJHandler")]
-        public unsafe override void Progress (global::Fennenor.OkDownloadLib.DownloadTask task, long currentOffset, long totalLength)
+        public unsafe override void Progress (global::Com.Fennenor.Okdownload.DownloadTask task, long currentOffset, long totalLength)
         {
             const string __id = "progress.(Lcom/fennenor/okdownload/DownloadTask;JJ)V";
             // Three slots match the progress signature: a task and two 64-bit values.
@@ -65,7 +65,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener {
 
         /// <java-name>retry</java-name>
         [global::Android.Runtime.Register ("retry", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/cause/ResumeFailedCause;)V", "GetRetry_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_cause_ResumeFailedCause_Handler")]
-        public unsafe override void Retry (global::Fennenor.OkDownloadLib.DownloadTask task, global::Fennenor.OkDownloadLib.Core.Cause.ResumeFailedCause cause)
+        public unsafe override void Retry (global::Com.Fennenor.Okdownload.DownloadTask task, global::Com.Fennenor.Okdownload.Core.Cause.ResumeFailedCause cause)
         {
             const string __id = "retry.(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/cause/ResumeFailedCause;)V";
             // Two slots: task and resume cause, each passed as a null reference when absent.
@@ -77,7 +77,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener {
 
         /// <java-name>taskEnd</java-name>
         [global::Android.Runtime.Register ("taskEnd", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/cause/EndCause;Ljava/lang/Exception;Lcom/fennenor/okdownload/core/listener/assist/Listener1Assist$Listener1Model;)V", "GetTaskEnd_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_cause_EndCause_Ljava_lang_Exception_Lcom_fennenor_okdownload_core_listener_assist_Listener1Assist_Listener1Model_Handler")]
-        public unsafe override void TaskEnd (global::Fennenor.OkDownloadLib.DownloadTask task, global::Fennenor.OkDownloadLib.Core.Cause.EndCause cause, global::Java.Lang.Exception realCause, global::Fennenor.OkDownloadLib.Core.Listener.Assist.Listener1Assist.Listener1Model model)
+        public unsafe override void TaskEnd (global::Com.Fennenor.Okdownload.DownloadTask task, global::Com.Fennenor.Okdownload.Core.Cause.EndCause cause, global::Java.Lang.Exception realCause, global::Com.Fennenor.Okdownload.Core.Listener.Assist.Listener1Assist.Listener1Model model)
         {
             // The __id must be the Java method name, a dot, then the JNI signature exactly as in
             // the Register attribute; a mismatch fails at lookup time, not at compile time.
@@ -96,7 +96,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener {
 
         /// <java-name>taskStart</java-name>
         [global::Android.Runtime.Register ("taskStart", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/listener/assist/Listener1Assist$Listener1Model;)V", "GetTaskStart_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_listener_assist_Listener1Assist_Listener1Model_Handler")]
-        public unsafe override void TaskStart (global::Fennenor.OkDownloadLib.DownloadTask task, global::Fennenor.OkDownloadLib.Core.Listener.Assist.Listener1Assist.Listener1Model model)
+        public unsafe override void TaskStart (global::Com.Fennenor.Okdownload.DownloadTask task, global::Com.Fennenor.Okdownload.Core.Listener.Assist.Listener1Assist.Listener1Model model)
         {
             const string __id = "taskStart.(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/listener/assist/Listener1Assist$Listener1Model;)V";
             // Two slots: task and model, in signature order.

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using Android.Runtime;
 using Java.Interop;
 
-namespace Fennenor.OkDownloadLib.Core.Listener {
+namespace Com.Fennenor.Okdownload.Core.Listener {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.fennenor.okdownload.core.listener']/class[@name='DownloadListener2']"
 	[global::Android.Runtime.Register ("com/fennenor/okdownload/core/listener/DownloadListener2", DoNotGenerateAcw=true)]
-	public abstract class DownloadListener2 : global::Java.Lang.Object, global::Fennenor.OkDownloadLib.Core.Listener.IDownloadListener {
+	public abstract class DownloadListener2 : global::Java.Lang.Object, global::Com.Fennenor.Okdownload.IDownloadListener {
 		/// <summary>
 		/// Shared JNI lookup cache for every method in this class; class_ref, JniPeerMembers and
 		/// the threshold members all return data from this one instance.
@@ -87,8 +87,8 @@ namespace Fennenor.OkDownloadLib.Core.Listener {
 		{
 			// DoNotTransfer on every argument: Java owns these references for the callback's
 			// duration, so the managed wrappers must not delete them.
-			var __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Listener.DownloadListener2> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Fennenor.OkDownloadLib.DownloadTask task = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
+			var __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Listener.DownloadListener2> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.DownloadTask task = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
 			// A null Java map becomes a null dictionary here, so an override of ConnectEnd must
 			// accept null header fields.
 			global::System.Collections.Generic.IDictionary<string, global::System.Collections.Generic.IList<string>> responseHeaderFields = global::Android.Runtime.JavaDictionary<string, global::System.Collections.Generic.IList<string>>.FromJniHandle (native_responseHeaderFields, JniHandleOwnership.DoNotTransfer);
@@ -101,7 +101,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.listener']/class[@name='DownloadListener2']/method[@name='connectEnd' and count(parameter)=4 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='java.util.Map&lt;java.lang.String, java.util.List&lt;java.lang.String&gt;&gt;']]"
 		[Register ("connectEnd", "(Lcom/fennenor/okdownload/DownloadTask;IILjava/util/Map;)V", "GetConnectEnd_Lcom_fennenor_okdownload_DownloadTask_IILjava_util_Map_Handler")]
-		public virtual unsafe void ConnectEnd (global::Fennenor.OkDownloadLib.DownloadTask task, int blockIndex, int responseCode, global::System.Collections.Generic.IDictionary<string, global::System.Collections.Generic.IList<string>> responseHeaderFields)
+		public virtual unsafe void ConnectEnd (global::Com.Fennenor.Okdownload.DownloadTask task, int blockIndex, int responseCode, global::System.Collections.Generic.IDictionary<string, global::System.Collections.Generic.IList<string>> responseHeaderFields)
 		{
 			const string __id = "connectEnd.(Lcom/fennenor/okdownload/DownloadTask;IILjava/util/Map;)V";
 			// The dictionary is copied into a fresh Java map whose local reference this method
@@ -135,8 +135,8 @@ namespace Fennenor.OkDownloadLib.Core.Listener {
 
 		static void n_ConnectStart_Lcom_fennenor_okdownload_DownloadTask_ILjava_util_Map_ (IntPtr jnienv, IntPtr native__this, IntPtr native_task, int blockIndex, IntPtr native_requestHeaderFields)
 		{
-			var __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Listener.DownloadListener2> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Fennenor.OkDownloadLib.DownloadTask task = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
+			var __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Listener.DownloadListener2> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.DownloadTask task = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
 			// A null request header map arrives as null, so ConnectStart overrides must tolerate
 			// it.
 			global::System.Collections.Generic.IDictionary<string, global::System.Collections.Generic.IList<string>> requestHeaderFields = global::Android.Runtime.JavaDictionary<string, global::System.Collections.Generic.IList<string>>.FromJniHandle (native_requestHeaderFields, JniHandleOwnership.DoNotTransfer);
@@ -146,7 +146,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.listener']/class[@name='DownloadListener2']/method[@name='connectStart' and count(parameter)=3 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='int'] and parameter[3][@type='java.util.Map&lt;java.lang.String, java.util.List&lt;java.lang.String&gt;&gt;']]"
 		[Register ("connectStart", "(Lcom/fennenor/okdownload/DownloadTask;ILjava/util/Map;)V", "GetConnectStart_Lcom_fennenor_okdownload_DownloadTask_ILjava_util_Map_Handler")]
-		public virtual unsafe void ConnectStart (global::Fennenor.OkDownloadLib.DownloadTask task, int blockIndex, global::System.Collections.Generic.IDictionary<string, global::System.Collections.Generic.IList<string>> requestHeaderFields)
+		public virtual unsafe void ConnectStart (global::Com.Fennenor.Okdownload.DownloadTask task, int blockIndex, global::System.Collections.Generic.IDictionary<string, global::System.Collections.Generic.IList<string>> requestHeaderFields)
 		{
 			const string __id = "connectStart.(Lcom/fennenor/okdownload/DownloadTask;ILjava/util/Map;)V";
 			// The request header map is copied to Java the same way as in ConnectEnd, and the
@@ -174,8 +174,8 @@ namespace Fennenor.OkDownloadLib.Core.Listener {
 
 		static void n_ConnectTrialEnd_Lcom_fennenor_okdownload_DownloadTask_ILjava_util_Map_ (IntPtr jnienv, IntPtr native__this, IntPtr native_task, int responseCode, IntPtr native_responseHeaderFields)
 		{
-			var __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Listener.DownloadListener2> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Fennenor.OkDownloadLib.DownloadTask task = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
+			var __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Listener.DownloadListener2> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.DownloadTask task = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
 			// Same ownership rule as the other connect callbacks; the response header map may be
 			// null.
 			global::System.Collections.Generic.IDictionary<string, global::System.Collections.Generic.IList<string>> responseHeaderFields = global::Android.Runtime.JavaDictionary<string, global::System.Collections.Generic.IList<string>>.FromJniHandle (native_responseHeaderFields, JniHandleOwnership.DoNotTransfer);
@@ -185,7 +185,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.listener']/class[@name='DownloadListener2']/method[@name='connectTrialEnd' and count(parameter)=3 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='int'] and parameter[3][@type='java.util.Map&lt;java.lang.String, java.util.List&lt;java.lang.String&gt;&gt;']]"
 		[Register ("connectTrialEnd", "(Lcom/fennenor/okdownload/DownloadTask;ILjava/util/Map;)V", "GetConnectTrialEnd_Lcom_fennenor_okdownload_DownloadTask_ILjava_util_Map_Handler")]
-		public virtual unsafe void ConnectTrialEnd (global::Fennenor.OkDownloadLib.DownloadTask task, int responseCode, global::System.Collections.Generic.IDictionary<string, global::System.Collections.Generic.IList<string>> responseHeaderFields)
+		public virtual unsafe void ConnectTrialEnd (global::Com.Fennenor.Okdownload.DownloadTask task, int responseCode, global::System.Collections.Generic.IDictionary<string, global::System.Collections.Generic.IList<string>> responseHeaderFields)
 		{
 			const string __id = "connectTrialEnd.(Lcom/fennenor/okdownload/DownloadTask;ILjava/util/Map;)V";
 			// Local reference for the copied response headers, released in the finally block
@@ -213,8 +213,8 @@ namespace Fennenor.OkDownloadLib.Core.Listener {
 
 		static void n_ConnectTrialStart_Lcom_fennenor_okdownload_DownloadTask_Ljava_util_Map_ (IntPtr jnienv, IntPtr native__this, IntPtr native_task, IntPtr native_requestHeaderFields)
 		{
-			var __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Listener.DownloadListener2> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Fennenor.OkDownloadLib.DownloadTask task = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
+			var __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Listener.DownloadListener2> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.DownloadTask task = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
 			// The trial-start map can be null, so overrides should check before reading it.
 			global::System.Collections.Generic.IDictionary<string, global::System.Collections.Generic.IList<string>> requestHeaderFields = global::Android.Runtime.JavaDictionary<string, global::System.Collections.Generic.IList<string>>.FromJniHandle (native_requestHeaderFields, JniHandleOwnership.DoNotTransfer);
 			__this.ConnectTrialStart (task, requestHeaderFields);
@@ -223,7 +223,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.listener']/class[@name='DownloadListener2']/method[@name='connectTrialStart' and count(parameter)=2 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='java.util.Map&lt;java.lang.String, java.util.List&lt;java.lang.String&gt;&gt;']]"
 		[Register ("connectTrialStart", "(Lcom/fennenor/okdownload/DownloadTask;Ljava/util/Map;)V", "GetConnectTrialStart_Lcom_fennenor_okdownload_DownloadTask_Ljava_util_Map_Handler")]
-		public virtual unsafe void ConnectTrialStart (global::Fennenor.OkDownloadLib.DownloadTask task, global::System.Collections.Generic.IDictionary<string, global::System.Collections.Generic.IList<string>> requestHeaderFields)
+		public virtual unsafe void ConnectTrialStart (global::Com.Fennenor.Okdownload.DownloadTask task, global::System.Collections.Generic.IDictionary<string, global::System.Collections.Generic.IList<string>> requestHeaderFields)
 		{
 			const string __id = "connectTrialStart.(Lcom/fennenor/okdownload/DownloadTask;Ljava/util/Map;)V";
 			// Released in finally so a Java exception from the call cannot leak the local
@@ -250,19 +250,19 @@ namespace Fennenor.OkDownloadLib.Core.Listener {
 
 		static void n_DownloadFromBeginning_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_Lcom_fennenor_okdownload_core_cause_ResumeFailedCause_ (IntPtr jnienv, IntPtr native__this, IntPtr native_task, IntPtr native_info, IntPtr native_cause)
 		{
-			var __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Listener.DownloadListener2> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Fennenor.OkDownloadLib.DownloadTask task = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
+			var __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Listener.DownloadListener2> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.DownloadTask task = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
 			// Each wrapped object may be null when Java passes null; GetObject returns null for a
 			// zero handle.
-			global::Fennenor.OkDownloadLib.Core.Breakpoint.BreakpointInfo info = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Breakpoint.BreakpointInfo> (native_info, JniHandleOwnership.DoNotTransfer);
-			global::Fennenor.OkDownloadLib.Core.Cause.ResumeFailedCause cause = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Cause.ResumeFailedCause> (native_cause, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo info = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo> (native_info, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.Core.Cause.ResumeFailedCause cause = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Cause.ResumeFailedCause> (native_cause, JniHandleOwnership.DoNotTransfer);
 			__this.DownloadFromBeginning (task, info, cause);
 		}
 #pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.listener']/class[@name='DownloadListener2']/method[@name='downloadFromBeginning' and count(parameter)=3 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='com.fennenor.okdownload.core.breakpoint.BreakpointInfo'] and parameter[3][@type='com.fennenor.okdownload.core.cause.ResumeFailedCause']]"
 		[Register ("downloadFromBeginning", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;Lcom/fennenor/okdownload/core/cause/ResumeFailedCause;)V", "GetDownloadFromBeginning_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_Lcom_fennenor_okdownload_core_cause_ResumeFailedCause_Handler")]
-		public virtual unsafe void DownloadFromBeginning (global::Fennenor.OkDownloadLib.DownloadTask task, global::Fennenor.OkDownloadLib.Core.Breakpoint.BreakpointInfo info, global::Fennenor.OkDownloadLib.Core.Cause.ResumeFailedCause cause)
+		public virtual unsafe void DownloadFromBeginning (global::Com.Fennenor.Okdownload.DownloadTask task, global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo info, global::Com.Fennenor.Okdownload.Core.Cause.ResumeFailedCause cause)
 		{
 			const string __id = "downloadFromBeginning.(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;Lcom/fennenor/okdownload/core/cause/ResumeFailedCause;)V";
 			// No header map to convert here, so no try/finally is needed: every argument is an
@@ -287,16 +287,16 @@ namespace Fennenor.OkDownloadLib.Core.Listener {
 
 		static void n_DownloadFromBreakpoint_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_ (IntPtr jnienv, IntPtr native__this, IntPtr native_task, IntPtr native_info)
 		{
-			var __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Listener.DownloadListener2> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Fennenor.OkDownloadLib.DownloadTask task = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
-			global::Fennenor.OkDownloadLib.Core.Breakpoint.BreakpointInfo info = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Breakpoint.BreakpointInfo> (native_info, JniHandleOwnership.DoNotTransfer);
+			var __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Listener.DownloadListener2> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.DownloadTask task = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo info = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo> (native_info, JniHandleOwnership.DoNotTransfer);
 			__this.DownloadFromBreakpoint (task, info);
 		}
 #pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.listener']/class[@name='DownloadListener2']/method[@name='downloadFromBreakpoint' and count(parameter)=2 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='com.fennenor.okdownload.core.breakpoint.BreakpointInfo']]"
 		[Register ("downloadFromBreakpoint", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;)V", "GetDownloadFromBreakpoint_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_Handler")]
-		public virtual unsafe void DownloadFromBreakpoint (global::Fennenor.OkDownloadLib.DownloadTask task, global::Fennenor.OkDownloadLib.Core.Breakpoint.BreakpointInfo info)
+		public virtual unsafe void DownloadFromBreakpoint (global::Com.Fennenor.Okdownload.DownloadTask task, global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo info)
 		{
 			const string __id = "downloadFromBreakpoint.(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;)V";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
@@ -317,17 +317,17 @@ namespace Fennenor.OkDownloadLib.Core.Listener {
 
 		static void n_FetchEnd_Lcom_fennenor_okdownload_DownloadTask_IJ (IntPtr jnienv, IntPtr native__this, IntPtr native_task, int blockIndex, long contentLength)
 		{
-			var __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Listener.DownloadListener2> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			var __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Listener.DownloadListener2> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// Only the task is wrapped; blockIndex and contentLength are primitives copied by
 			// value across JNI.
-			global::Fennenor.OkDownloadLib.DownloadTask task = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.DownloadTask task = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
 			__this.FetchEnd (task, blockIndex, contentLength);
 		}
 #pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.listener']/class[@name='DownloadListener2']/method[@name='fetchEnd' and count(parameter)=3 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='int'] and parameter[3][@type='long']]"
 		[Register ("fetchEnd", "(Lcom/fennenor/okdownload/DownloadTask;IJ)V", "GetFetchEnd_Lcom_fennenor_okdownload_DownloadTask_IJHandler")]
-		public virtual unsafe void FetchEnd (global::Fennenor.OkDownloadLib.DownloadTask task, int blockIndex, long contentLength)
+		public virtual unsafe void FetchEnd (global::Com.Fennenor.Okdownload.DownloadTask task, int blockIndex, long contentLength)
 		{
 			const string __id = "fetchEnd.(Lcom/fennenor/okdownload/DownloadTask;IJ)V";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [3];
@@ -350,8 +350,8 @@ namespace Fennenor.OkDownloadLib.Core.Listener {
 
 		static void n_FetchProgress_Lcom_fennenor_okdownload_DownloadTask_IJ (IntPtr jnienv, IntPtr native__this, IntPtr native_task, int blockIndex, long increaseBytes)
 		{
-			var __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Listener.DownloadListener2> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Fennenor.OkDownloadLib.DownloadTask task = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
+			var __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Listener.DownloadListener2> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.DownloadTask task = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
 			// increaseBytes is the change since the previous progress call, not a running total;
 			// totals come from summing calls per block, e.g. 4096 then 8192 gives 12288.
 			__this.FetchProgress (task, blockIndex, increaseBytes);
@@ -360,7 +360,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.listener']/class[@name='DownloadListener2']/method[@name='fetchProgress' and count(parameter)=3 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='int'] and parameter[3][@type='long']]"
 		[Register ("fetchProgress", "(Lcom/fennenor/okdownload/DownloadTask;IJ)V", "GetFetchProgress_Lcom_fennenor_okdownload_DownloadTask_IJHandler")]
-		public virtual unsafe void FetchProgress (global::Fennenor.OkDownloadLib.DownloadTask task, int blockIndex, long increaseBytes)
+		public virtual unsafe void FetchProgress (global::Com.Fennenor.Okdownload.DownloadTask task, int blockIndex, long increaseBytes)
 		{
 			const string __id = "fetchProgress.(Lcom/fennenor/okdownload/DownloadTask;IJ)V";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [3];
@@ -382,15 +382,15 @@ namespace Fennenor.OkDownloadLib.Core.Listener {
 
 		static void n_FetchStart_Lcom_fennenor_okdownload_DownloadTask_IJ (IntPtr jnienv, IntPtr native__this, IntPtr native_task, int blockIndex, long contentLength)
 		{
-			var __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Listener.DownloadListener2> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Fennenor.OkDownloadLib.DownloadTask task = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
+			var __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Listener.DownloadListener2> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.DownloadTask task = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
 			__this.FetchStart (task, blockIndex, contentLength);
 		}
 #pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.listener']/class[@name='DownloadListener2']/method[@name='fetchStart' and count(parameter)=3 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='int'] and parameter[3][@type='long']]"
 		[Register ("fetchStart", "(Lcom/fennenor/okdownload/DownloadTask;IJ)V", "GetFetchStart_Lcom_fennenor_okdownload_DownloadTask_IJHandler")]
-		public virtual unsafe void FetchStart (global::Fennenor.OkDownloadLib.DownloadTask task, int blockIndex, long contentLength)
+		public virtual unsafe void FetchStart (global::Com.Fennenor.Okdownload.DownloadTask task, int blockIndex, long contentLength)
 		{
 			const string __id = "fetchStart.(Lcom/fennenor/okdownload/DownloadTask;IJ)V";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [3];
@@ -412,9 +412,9 @@ namespace Fennenor.OkDownloadLib.Core.Listener {
 
 		static void n_TaskEnd_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_cause_EndCause_Ljava_lang_Exception_ (IntPtr jnienv, IntPtr native__this, IntPtr native_task, IntPtr native_cause, IntPtr native_realCause)
 		{
-			var __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Listener.DownloadListener2> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Fennenor.OkDownloadLib.DownloadTask task = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
-			global::Fennenor.OkDownloadLib.Core.Cause.EndCause cause = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Cause.EndCause> (native_cause, JniHandleOwnership.DoNotTransfer);
+			var __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Listener.DownloadListener2> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.DownloadTask task = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.Core.Cause.EndCause cause = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Cause.EndCause> (native_cause, JniHandleOwnership.DoNotTransfer);
 			// realCause can be null when the task ends without an exception, so TaskEnd overrides
 			// must handle null.
 			global::Java.Lang.Exception realCause = global::Java.Lang.Object.GetObject<global::Java.Lang.Exception> (native_realCause, JniHandleOwnership.DoNotTransfer);
@@ -438,10 +438,10 @@ namespace Fennenor.OkDownloadLib.Core.Listener {
 
 		static void n_TaskStart_Lcom_fennenor_okdownload_DownloadTask_ (IntPtr jnienv, IntPtr native__this, IntPtr native_task)
 		{
-			var __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Listener.DownloadListener2> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			var __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Listener.DownloadListener2> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The task wrapper reuses an existing managed peer when one is registered for this
 			// handle.
-			global::Fennenor.OkDownloadLib.DownloadTask task = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.DownloadTask task = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.DownloadTask> (native_task, JniHandleOwnership.DoNotTransfer);
 			// TaskStart is abstract as well, so every concrete listener must supply it.
 			__this.TaskStart (task);
 		}
@@ -449,10 +449,10 @@ namespace Fennenor.OkDownloadLib.Core.Listener {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.listener']/class[@name='DownloadListener2']/method[@name='taskEnd' and count(parameter)=3 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='com.fennenor.okdownload.core.cause.EndCause'] and parameter[3][@type='java.lang.Exception']]"
 		[Register ("taskEnd", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/cause/EndCause;Ljava/lang/Exception;)V", "GetTaskEnd_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_cause_EndCause_Ljava_lang_Exception_Handler")]
-		public abstract void TaskEnd (global::Fennenor.OkDownloadLib.DownloadTask task, global::Fennenor.OkDownloadLib.Core.Cause.EndCause cause, global::Java.Lang.Exception realCause);
+		public abstract void TaskEnd (global::Com.Fennenor.Okdownload.DownloadTask task, global::Com.Fennenor.Okdownload.Core.Cause.EndCause cause, global::Java.Lang.Exception realCause);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.listener']/class[@name='DownloadListener2']/method[@name='taskStart' and count(parameter)=1 and parameter[1][@type='com.fennenor.okdownload.DownloadTask']]"
 		[Register ("taskStart", "(Lcom/fennenor/okdownload/DownloadTask;)V", "GetTaskStart_Lcom_fennenor_okdownload_DownloadTask_Handler")]
-		public abstract void TaskStart (global::Fennenor.OkDownloadLib.DownloadTask task);
+		public abstract void TaskStart (global::Com.Fennenor.Okdownload.DownloadTask task);
 	}
 }

@@ -2,7 +2,7 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 
-namespace Fennenor.OkDownloadLib.Core.Listener {
+namespace Com.Fennenor.Okdownload.Core.Listener {
 
 	[global::Android.Runtime.Register ("com/fennenor/okdownload/core/listener/DownloadListener2", DoNotGenerateAcw=true)]
 	internal class DownloadListener2Invoker : DownloadListener2 {
@@ -16,7 +16,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener {
 		protected override Type ThresholdType => _members.ManagedPeerType;
 
 		[Register ("taskEnd", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/cause/EndCause;Ljava/lang/Exception;)V", "GetTaskEnd_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_cause_EndCause_Ljava_lang_Exception_Handler")]
-		public override unsafe void TaskEnd (global::Fennenor.OkDownloadLib.DownloadTask task, global::Fennenor.OkDownloadLib.Core.Cause.EndCause cause, global::Java.Lang.Exception realCause)
+		public override unsafe void TaskEnd (global::Com.Fennenor.Okdownload.DownloadTask task, global::Com.Fennenor.Okdownload.Core.Cause.EndCause cause, global::Java.Lang.Exception realCause)
 		{
 			// The id is the Java method name joined to its JNI signature with a dot, and it must
 			// match the Java declaration exactly or the method lookup fails at call time.
@@ -35,7 +35,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener {
 		}
 
 		[Register ("taskStart", "(Lcom/fennenor/okdownload/DownloadTask;)V", "GetTaskStart_Lcom_fennenor_okdownload_DownloadTask_Handler")]
-		public override unsafe void TaskStart (global::Fennenor.OkDownloadLib.DownloadTask task)
+		public override unsafe void TaskStart (global::Com.Fennenor.Okdownload.DownloadTask task)
 		{
 			const string __id = "taskStart.(Lcom/fennenor/okdownload/DownloadTask;)V";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];

@@ -3,11 +3,11 @@ using System.Collections.Generic;
 
 using Android.Runtime;
 using Java.Interop;
-namespace Fennenor.OkDownloadLib.Core.Listener
+namespace Com.Fennenor.Okdownload.Core.Listener
 {
     // Metadata.xml XPath class reference: path="/api/package[@name='com.fennenor.okdownload.core.listener']/class[@name='DownloadListener4']"
     [global::Android.Runtime.Register("com/fennenor/okdownload/core/listener/DownloadListener4", DoNotGenerateAcw = true)]
-    internal class DownloadListener4Invoker : global::Fennenor.OkDownloadLib.Core.Listener.DownloadListener4
+    internal class DownloadListener4Invoker : global::Com.Fennenor.Okdownload.Core.Listener.DownloadListener4
     {
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
         }
         // Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.listener']/class[@name='DownloadListener4']/method[@name='connectEnd' and count(parameter)=4 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='java.util.Map&lt;java.lang.String, java.util.List&lt;java.lang.String&gt;&gt;']]"
         [global::Android.Runtime.Register("connectEnd", "(Lcom/fennenor/okdownload/DownloadTask;IILjava/util/Map;)V", "GetConnectEnd_Lcom_fennenor_okdownload_DownloadTask_IILjava_util_Map_Handler")]
-        public unsafe override void ConnectEnd(global::Fennenor.OkDownloadLib.DownloadTask task, int blockIndex, int responseCode, global::System.Collections.Generic.IDictionary<string, global::System.Collections.Generic.IList<string>> responseHeaderFields)
+        public unsafe override void ConnectEnd(global::Com.Fennenor.Okdownload.DownloadTask task, int blockIndex, int responseCode, global::System.Collections.Generic.IDictionary<string, global::System.Collections.Generic.IList<string>> responseHeaderFields)
         {
             // Converts the headers into a Java Map and returns a local reference that this method
             // owns. Local references are limited per JNI frame, so it must be released here and
@@ -67,7 +67,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
         }
         // Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.listener']/class[@name='DownloadListener4']/method[@name='connectStart' and count(parameter)=3 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='int'] and parameter[3][@type='java.util.Map&lt;java.lang.String, java.util.List&lt;java.lang.String&gt;&gt;']]"
         [global::Android.Runtime.Register("connectStart", "(Lcom/fennenor/okdownload/DownloadTask;ILjava/util/Map;)V", "GetConnectStart_Lcom_fennenor_okdownload_DownloadTask_ILjava_util_Map_Handler")]
-        public unsafe override void ConnectStart(global::Fennenor.OkDownloadLib.DownloadTask task, int blockIndex, global::System.Collections.Generic.IDictionary<string, global::System.Collections.Generic.IList<string>> requestHeaderFields)
+        public unsafe override void ConnectStart(global::Com.Fennenor.Okdownload.DownloadTask task, int blockIndex, global::System.Collections.Generic.IDictionary<string, global::System.Collections.Generic.IList<string>> requestHeaderFields)
         {
             // Same ownership rule as in ConnectEnd. The local Map reference is released in the
             // finally block below.
@@ -85,7 +85,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
         }
         // Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.listener']/class[@name='DownloadListener4']/method[@name='taskStart' and count(parameter)=1 and parameter[1][@type='com.fennenor.okdownload.DownloadTask']]"
         [global::Android.Runtime.Register("taskStart", "(Lcom/fennenor/okdownload/DownloadTask;)V", "GetTaskStart_Lcom_fennenor_okdownload_DownloadTask_Handler")]
-        public unsafe override void TaskStart(global::Fennenor.OkDownloadLib.DownloadTask task)
+        public unsafe override void TaskStart(global::Com.Fennenor.Okdownload.DownloadTask task)
         {
             // Stack-allocated argument buffers live only for this call, which is all JNI needs
             // because Java does not keep the pointer.
@@ -95,7 +95,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
         }
         // Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.listener']/class[@name='DownloadListener4']/method[@name='blockEnd' and count(parameter)=3 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='int'] and parameter[3][@type='com.fennenor.okdownload.core.breakpoint.BlockInfo']]"
         [global::Android.Runtime.Register("blockEnd", "(Lcom/fennenor/okdownload/DownloadTask;ILcom/fennenor/okdownload/core/breakpoint/BlockInfo;)V", "GetBlockEnd_Lcom_fennenor_okdownload_DownloadTask_ILcom_fennenor_okdownload_core_breakpoint_BlockInfo_Handler")]
-        public unsafe override void BlockEnd(global::Fennenor.OkDownloadLib.DownloadTask task, int blockIndex, global::Fennenor.OkDownloadLib.Core.Breakpoint.BlockInfo info)
+        public unsafe override void BlockEnd(global::Com.Fennenor.Okdownload.DownloadTask task, int blockIndex, global::Com.Fennenor.Okdownload.Core.Breakpoint.BlockInfo info)
         {
             JniArgumentValue* __args = stackalloc JniArgumentValue [3];
             __args [0] = new JniArgumentValue ((task == null) ? IntPtr.Zero : ((global::Java.Lang.Object) task).Handle);
@@ -106,7 +106,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
         }
         // Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.listener']/class[@name='DownloadListener4']/method[@name='infoReady' and count(parameter)=4 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='com.fennenor.okdownload.core.breakpoint.BreakpointInfo'] and parameter[3][@type='boolean'] and parameter[4][@type='com.fennenor.okdownload.core.listener.assist.Listener4Assist.Listener4Model']]"
         [global::Android.Runtime.Register("infoReady", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;ZLcom/fennenor/okdownload/core/listener/assist/Listener4Assist$Listener4Model;)V", "GetInfoReady_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_ZLcom_fennenor_okdownload_core_listener_assist_Listener4Assist_Listener4Model_Handler")]
-        public unsafe override void InfoReady(global::Fennenor.OkDownloadLib.DownloadTask task, global::Fennenor.OkDownloadLib.Core.Breakpoint.BreakpointInfo info, bool fromBreakpoint, global::Fennenor.OkDownloadLib.Core.Listener.Assist.Listener4Assist.Listener4Model model)
+        public unsafe override void InfoReady(global::Com.Fennenor.Okdownload.DownloadTask task, global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo info, bool fromBreakpoint, global::Com.Fennenor.Okdownload.Core.Listener.Assist.Listener4Assist.Listener4Model model)
         {
             JniArgumentValue* __args = stackalloc JniArgumentValue [4];
             __args [0] = new JniArgumentValue ((task == null) ? IntPtr.Zero : ((global::Java.Lang.Object) task).Handle);
@@ -120,7 +120,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
         }
         // Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.listener']/class[@name='DownloadListener4']/method[@name='progress' and count(parameter)=2 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='long']]"
         [global::Android.Runtime.Register("progress", "(Lcom/fennenor/okdownload/DownloadTask;J)V", "GetProgress_Lcom_fennenor_okdownload_DownloadTask_JHandler")]
-        public unsafe override void Progress(global::Fennenor.OkDownloadLib.DownloadTask task, long currentOffset)
+        public unsafe override void Progress(global::Com.Fennenor.Okdownload.DownloadTask task, long currentOffset)
         {
             JniArgumentValue* __args = stackalloc JniArgumentValue [2];
             __args [0] = new JniArgumentValue ((task == null) ? IntPtr.Zero : ((global::Java.Lang.Object) task).Handle);
@@ -131,7 +131,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
         }
         // Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.listener']/class[@name='DownloadListener4']/method[@name='progressBlock' and count(parameter)=3 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='int'] and parameter[3][@type='long']]"
         [global::Android.Runtime.Register("progressBlock", "(Lcom/fennenor/okdownload/DownloadTask;IJ)V", "GetProgressBlock_Lcom_fennenor_okdownload_DownloadTask_IJHandler")]
-        public unsafe override void ProgressBlock(global::Fennenor.OkDownloadLib.DownloadTask task, int blockIndex, long currentBlockOffset)
+        public unsafe override void ProgressBlock(global::Com.Fennenor.Okdownload.DownloadTask task, int blockIndex, long currentBlockOffset)
         {
             JniArgumentValue* __args = stackalloc JniArgumentValue [3];
             __args [0] = new JniArgumentValue ((task == null) ? IntPtr.Zero : ((global::Java.Lang.Object) task).Handle);
@@ -142,7 +142,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
         }
         // Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.listener']/class[@name='DownloadListener4']/method[@name='taskEnd' and count(parameter)=4 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='com.fennenor.okdownload.core.cause.EndCause'] and parameter[3][@type='java.lang.Exception'] and parameter[4][@type='com.fennenor.okdownload.core.listener.assist.Listener4Assist.Listener4Model']]"
         [global::Android.Runtime.Register("taskEnd", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/cause/EndCause;Ljava/lang/Exception;Lcom/fennenor/okdownload/core/listener/assist/Listener4Assist$Listener4Model;)V", "GetTaskEnd_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_cause_EndCause_Ljava_lang_Exception_Lcom_fennenor_okdownload_core_listener_assist_Listener4Assist_Listener4Model_Handler")]
-        public unsafe override void TaskEnd(global::Fennenor.OkDownloadLib.DownloadTask task, global::Fennenor.OkDownloadLib.Core.Cause.EndCause cause, global::Java.Lang.Exception realCause, global::Fennenor.OkDownloadLib.Core.Listener.Assist.Listener4Assist.Listener4Model model)
+        public unsafe override void TaskEnd(global::Com.Fennenor.Okdownload.DownloadTask task, global::Com.Fennenor.Okdownload.Core.Cause.EndCause cause, global::Java.Lang.Exception realCause, global::Com.Fennenor.Okdownload.Core.Listener.Assist.Listener4Assist.Listener4Model model)
         {
             JniArgumentValue* __args = stackalloc JniArgumentValue [4];
             __args [0] = new JniArgumentValue ((task == null) ? IntPtr.Zero : ((global::Java.Lang.Object) task).Handle);

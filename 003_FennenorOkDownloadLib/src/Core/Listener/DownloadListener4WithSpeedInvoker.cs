@@ -1,11 +1,11 @@
 using Android.Runtime;
 using Java.Interop;
-using Fennenor.OkDownloadLib.Core.Breakpoint;
-using Fennenor.OkDownloadLib.Core.Cause;
+using Com.Fennenor.Okdownload.Core.Breakpoint;
+using Com.Fennenor.Okdownload.Core.Cause;
 using System;
 using System.Collections.Generic;
 
-namespace Fennenor.OkDownloadLib.Core.Listener
+namespace Com.Fennenor.Okdownload.Core.Listener
 {
     /// <summary>
     /// Wraps an existing Java DownloadListener4WithSpeed instance so managed code can call it.
@@ -13,7 +13,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
     /// handles that came from Java.
     /// </summary>
     [global::Android.Runtime.Register("com/fennenor/okdownload/core/listener/DownloadListener4WithSpeed", DoNotGenerateAcw = true)]
-    internal class DownloadListener4WithSpeedInvoker : global::Fennenor.OkDownloadLib.Core.Listener.DownloadListener4WithSpeed
+    internal class DownloadListener4WithSpeedInvoker : global::Com.Fennenor.Okdownload.Core.Listener.DownloadListener4WithSpeed
     {
         public override global::Java.Interop.JniPeerMembers JniPeerMembers
         {
@@ -43,7 +43,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
         internal static readonly JniPeerMembers _members = new JniPeerMembers("com/fennenor/okdownload/core/listener/DownloadListener4WithSpeed", typeof(DownloadListener4WithSpeedInvoker));
 
         [global::Android.Runtime.Register("blockEnd", "(Lcom/fennenor/okdownload/DownloadTask;ILcom/fennenor/okdownload/core/breakpoint/BlockInfo;Lcom/fennenor/okdownload/SpeedCalculator;)V", "GetBlockEnd_Lcom_fennenor_okdownload_DownloadTask_ILcom_fennenor_okdownload_core_breakpoint_BlockInfo_Lcom_fennenor_okdownload_SpeedCalculator_Handler")]
-        public override unsafe void BlockEnd(global::Fennenor.OkDownloadLib.DownloadTask task, int blockIndex, global::Fennenor.OkDownloadLib.Core.Breakpoint.BlockInfo info, global::Fennenor.OkDownloadLib.SpeedCalculator blockSpeed)
+        public override unsafe void BlockEnd(global::Com.Fennenor.Okdownload.DownloadTask task, int blockIndex, global::Com.Fennenor.Okdownload.Core.Breakpoint.BlockInfo info, global::Com.Fennenor.Okdownload.SpeedCalculator blockSpeed)
         {
             const string __id = "blockEnd.(Lcom/fennenor/okdownload/DownloadTask;ILcom/fennenor/okdownload/core/breakpoint/BlockInfo;Lcom/fennenor/okdownload/SpeedCalculator;)V";
             // The array length must equal the number of parameters in the signature.
@@ -59,7 +59,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
         }
 
         [global::Android.Runtime.Register("infoReady", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;ZLcom/fennenor/okdownload/core/listener/assist/Listener4SpeedAssistExtend$Listener4SpeedModel;)V", "GetInfoReady_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_ZLcom_fennenor_okdownload_core_listener_assist_Listener4SpeedAssistExtend_Listener4SpeedModel_Handler")]
-        public override unsafe void InfoReady(global::Fennenor.OkDownloadLib.DownloadTask task, global::Fennenor.OkDownloadLib.Core.Breakpoint.BreakpointInfo info, bool fromBreakpoint, global::Fennenor.OkDownloadLib.Core.Listener.Assist.Listener4SpeedAssistExtend.Listener4SpeedModel model)
+        public override unsafe void InfoReady(global::Com.Fennenor.Okdownload.DownloadTask task, global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo info, bool fromBreakpoint, global::Com.Fennenor.Okdownload.Core.Listener.Assist.Listener4SpeedAssistExtend.Listener4SpeedModel model)
         {
             const string __id = "infoReady.(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;ZLcom/fennenor/okdownload/core/listener/assist/Listener4SpeedAssistExtend$Listener4SpeedModel;)V";
             JniArgumentValue* __args = stackalloc JniArgumentValue[4];
@@ -72,7 +72,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
         }
 
         [global::Android.Runtime.Register("progress", "(Lcom/fennenor/okdownload/DownloadTask;JLcom/fennenor/okdownload/SpeedCalculator;)V", "GetProgress_Lcom_fennenor_okdownload_DownloadTask_JLcom_fennenor_okdownload_SpeedCalculator_Handler")]
-        public override unsafe void Progress(global::Fennenor.OkDownloadLib.DownloadTask task, long currentOffset, global::Fennenor.OkDownloadLib.SpeedCalculator taskSpeed)
+        public override unsafe void Progress(global::Com.Fennenor.Okdownload.DownloadTask task, long currentOffset, global::Com.Fennenor.Okdownload.SpeedCalculator taskSpeed)
         {
             const string __id = "progress.(Lcom/fennenor/okdownload/DownloadTask;JLcom/fennenor/okdownload/SpeedCalculator;)V";
             JniArgumentValue* __args = stackalloc JniArgumentValue[3];
@@ -84,7 +84,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
         }
 
         [global::Android.Runtime.Register("progressBlock", "(Lcom/fennenor/okdownload/DownloadTask;IJLcom/fennenor/okdownload/SpeedCalculator;)V", "GetProgressBlock_Lcom_fennenor_okdownload_DownloadTask_IJLcom_fennenor_okdownload_SpeedCalculator_Handler")]
-        public override unsafe void ProgressBlock(global::Fennenor.OkDownloadLib.DownloadTask task, int blockIndex, long currentBlockOffset, global::Fennenor.OkDownloadLib.SpeedCalculator blockSpeed)
+        public override unsafe void ProgressBlock(global::Com.Fennenor.Okdownload.DownloadTask task, int blockIndex, long currentBlockOffset, global::Com.Fennenor.Okdownload.SpeedCalculator blockSpeed)
         {
             const string __id = "progressBlock.(Lcom/fennenor/okdownload/DownloadTask;IJLcom/fennenor/okdownload/SpeedCalculator;)V";
             JniArgumentValue* __args = stackalloc JniArgumentValue[4];
@@ -96,7 +96,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
         }
 
         [global::Android.Runtime.Register("taskEnd", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/cause/EndCause;Ljava/lang/Exception;Lcom/fennenor/okdownload/SpeedCalculator;)V", "GetTaskEnd_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_cause_EndCause_Ljava_lang_Exception_Lcom_fennenor_okdownload_SpeedCalculator_Handler")]
-        public override unsafe void TaskEnd(global::Fennenor.OkDownloadLib.DownloadTask task, global::Fennenor.OkDownloadLib.Core.Cause.EndCause cause, global::Java.Lang.Exception realCause, global::Fennenor.OkDownloadLib.SpeedCalculator taskSpeed)
+        public override unsafe void TaskEnd(global::Com.Fennenor.Okdownload.DownloadTask task, global::Com.Fennenor.Okdownload.Core.Cause.EndCause cause, global::Java.Lang.Exception realCause, global::Com.Fennenor.Okdownload.SpeedCalculator taskSpeed)
         {
             const string __id = "taskEnd.(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/cause/EndCause;Ljava/lang/Exception;Lcom/fennenor/okdownload/SpeedCalculator;)V";
             JniArgumentValue* __args = stackalloc JniArgumentValue[4];
@@ -110,7 +110,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
         }
 
         [global::Android.Runtime.Register("connectEnd", "(Lcom/fennenor/okdownload/DownloadTask;IILjava/util/Map;)V", "GetConnectEnd_Lcom_fennenor_okdownload_DownloadTask_IILjava_util_Map_Handler")]
-        public override unsafe void ConnectEnd(global::Fennenor.OkDownloadLib.DownloadTask task, int blockIndex, int responseCode, global::System.Collections.Generic.IDictionary<string, global::System.Collections.Generic.IList<string>> responseHeaderFields)
+        public override unsafe void ConnectEnd(global::Com.Fennenor.Okdownload.DownloadTask task, int blockIndex, int responseCode, global::System.Collections.Generic.IDictionary<string, global::System.Collections.Generic.IList<string>> responseHeaderFields)
         {
             const string __id = "connectEnd.(Lcom/fennenor/okdownload/DownloadTask;IILjava/util/Map;)V";
             // Converts the managed dictionary to a Java Map and returns a new JNI local reference.
@@ -135,7 +135,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
         }
 
         [global::Android.Runtime.Register("connectStart", "(Lcom/fennenor/okdownload/DownloadTask;ILjava/util/Map;)V", "GetConnectStart_Lcom_fennenor_okdownload_DownloadTask_ILjava_util_Map_Handler")]
-        public override unsafe void ConnectStart(global::Fennenor.OkDownloadLib.DownloadTask task, int blockIndex, global::System.Collections.Generic.IDictionary<string, global::System.Collections.Generic.IList<string>> requestHeaderFields)
+        public override unsafe void ConnectStart(global::Com.Fennenor.Okdownload.DownloadTask task, int blockIndex, global::System.Collections.Generic.IDictionary<string, global::System.Collections.Generic.IList<string>> requestHeaderFields)
         {
             const string __id = "connectStart.(Lcom/fennenor/okdownload/DownloadTask;ILjava/util/Map;)V";
             // Same conversion as in ConnectEnd. The local reference is owned here and released in
@@ -157,7 +157,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
         }
 
         [global::Android.Runtime.Register("taskStart", "(Lcom/fennenor/okdownload/DownloadTask;)V", "GetTaskStart_Lcom_fennenor_okdownload_DownloadTask_Handler")]
-        public override unsafe void TaskStart(global::Fennenor.OkDownloadLib.DownloadTask task)
+        public override unsafe void TaskStart(global::Com.Fennenor.Okdownload.DownloadTask task)
         {
             const string __id = "taskStart.(Lcom/fennenor/okdownload/DownloadTask;)V";
             JniArgumentValue* __args = stackalloc JniArgumentValue[1];

@@ -13,7 +13,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
     /// class already exists.
     /// </summary>
     [global::Android.Runtime.RegisterAttribute("com/fennenor/okdownload/core/listener/DownloadListenerBunch", DoNotGenerateAcw = true)]
-    public class DownloadListenerBunch : global::Java.Lang.Object, global::Fennenor.OkDownloadLib.Core.Listener.IDownloadListener
+    public class DownloadListenerBunch : global::Java.Lang.Object, global::Fennenor.OkDownloadLib.IDownloadListener
     {
 
         /// <summary>
@@ -351,7 +351,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
         static bool n_Contain_Lcom_fennenor_okdownload_DownloadListener_(IntPtr jnienv, IntPtr native__this, IntPtr native_targetListener)
         {
             global::Fennenor.OkDownloadLib.Core.Listener.DownloadListenerBunch __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Listener.DownloadListenerBunch>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-            global::Fennenor.OkDownloadLib.Core.Listener.IDownloadListener targetListener = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Listener.IDownloadListener>(native_targetListener, JniHandleOwnership.DoNotTransfer);
+            global::Fennenor.OkDownloadLib.IDownloadListener targetListener = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.IDownloadListener>(native_targetListener, JniHandleOwnership.DoNotTransfer);
             bool __ret = __this.Contain(targetListener);
             return __ret;
         }
@@ -364,7 +364,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
         /// Java side.
         /// </summary>
         [global::Android.Runtime.RegisterAttribute("contain", "(Lcom/fennenor/okdownload/DownloadListener;)Z", "GetContain_Lcom_fennenor_okdownload_DownloadListener_Handler")]
-        public virtual unsafe bool Contain(global::Fennenor.OkDownloadLib.Core.Listener.IDownloadListener targetListener)
+        public virtual unsafe bool Contain(global::Fennenor.OkDownloadLib.IDownloadListener targetListener)
         {
             JniArgumentValue* __args = stackalloc JniArgumentValue[1];
             // A null listener is passed as a JNI null reference. The result for null depends on
@@ -627,7 +627,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
         static int n_IndexOf_Lcom_fennenor_okdownload_DownloadListener_(IntPtr jnienv, IntPtr native__this, IntPtr native_targetListener)
         {
             global::Fennenor.OkDownloadLib.Core.Listener.DownloadListenerBunch __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Listener.DownloadListenerBunch>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-            global::Fennenor.OkDownloadLib.Core.Listener.IDownloadListener targetListener = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Listener.IDownloadListener>(native_targetListener, JniHandleOwnership.DoNotTransfer);
+            global::Fennenor.OkDownloadLib.IDownloadListener targetListener = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.IDownloadListener>(native_targetListener, JniHandleOwnership.DoNotTransfer);
             int __ret = __this.IndexOf(targetListener);
             return __ret;
         }
@@ -640,7 +640,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
         /// for "not found" is decided by the Java side.
         /// </summary>
         [global::Android.Runtime.RegisterAttribute("indexOf", "(Lcom/fennenor/okdownload/DownloadListener;)I", "GetIndexOf_Lcom_fennenor_okdownload_DownloadListener_Handler")]
-        public virtual unsafe int IndexOf(global::Fennenor.OkDownloadLib.Core.Listener.IDownloadListener targetListener)
+        public virtual unsafe int IndexOf(global::Fennenor.OkDownloadLib.IDownloadListener targetListener)
         {
             JniArgumentValue* __args = stackalloc JniArgumentValue[1];
             __args[0] = new JniArgumentValue((targetListener == null) ? IntPtr.Zero : ((global::Java.Lang.Object)targetListener).Handle);
@@ -857,7 +857,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
             static IntPtr n_Append_Lcom_fennenor_okdownload_DownloadListener_(IntPtr jnienv, IntPtr native__this, IntPtr native_listener)
             {
                 global::Fennenor.OkDownloadLib.Core.Listener.DownloadListenerBunch.Builder __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Listener.DownloadListenerBunch.Builder>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-                global::Fennenor.OkDownloadLib.Core.Listener.IDownloadListener listener = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Listener.IDownloadListener>(native_listener, JniHandleOwnership.DoNotTransfer);
+                global::Fennenor.OkDownloadLib.IDownloadListener listener = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.IDownloadListener>(native_listener, JniHandleOwnership.DoNotTransfer);
                 global::Fennenor.OkDownloadLib.Core.Listener.DownloadListenerBunch.Builder __ret = __this.Append(listener);
                 return JNIEnv.ToLocalJniHandle(__ret);
             }
@@ -870,7 +870,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
             /// can be chained.
             /// </summary>
             [global::Android.Runtime.RegisterAttribute("append", "(Lcom/fennenor/okdownload/DownloadListener;)Lcom/fennenor/okdownload/core/listener/DownloadListenerBunch$Builder;", "GetAppend_Lcom_fennenor_okdownload_DownloadListener_Handler")]
-            public virtual unsafe global::Fennenor.OkDownloadLib.Core.Listener.DownloadListenerBunch.Builder Append(global::Fennenor.OkDownloadLib.Core.Listener.IDownloadListener listener)
+            public virtual unsafe global::Fennenor.OkDownloadLib.Core.Listener.DownloadListenerBunch.Builder Append(global::Fennenor.OkDownloadLib.IDownloadListener listener)
             {
                 JniArgumentValue* __args = stackalloc JniArgumentValue[1];
                 // A null listener is passed to Java as null. Whether it is accepted is up to the
@@ -956,7 +956,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
             static bool n_Remove_Lcom_fennenor_okdownload_DownloadListener_(IntPtr jnienv, IntPtr native__this, IntPtr native_listener)
             {
                 global::Fennenor.OkDownloadLib.Core.Listener.DownloadListenerBunch.Builder __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Listener.DownloadListenerBunch.Builder>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-                global::Fennenor.OkDownloadLib.Core.Listener.IDownloadListener listener = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Listener.IDownloadListener>(native_listener, JniHandleOwnership.DoNotTransfer);
+                global::Fennenor.OkDownloadLib.IDownloadListener listener = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.IDownloadListener>(native_listener, JniHandleOwnership.DoNotTransfer);
                 bool __ret = __this.Remove(listener);
                 return __ret;
             }
@@ -969,7 +969,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener
             /// reports.
             /// </summary>
             [global::Android.Runtime.RegisterAttribute("remove", "(Lcom/fennenor/okdownload/DownloadListener;)Z", "GetRemove_Lcom_fennenor_okdownload_DownloadListener_Handler")]
-            public virtual unsafe bool Remove(global::Fennenor.OkDownloadLib.Core.Listener.IDownloadListener listener)
+            public virtual unsafe bool Remove(global::Fennenor.OkDownloadLib.IDownloadListener listener)
             {
                 JniArgumentValue* __args = stackalloc JniArgumentValue[1];
                 __args[0] = new JniArgumentValue((listener == null) ? IntPtr.Zero : ((global::Java.Lang.Object)listener).Handle);

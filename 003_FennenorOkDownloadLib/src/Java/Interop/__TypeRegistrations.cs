@@ -95,14 +95,14 @@ namespace Java.Interop {
 				// A Java name that is missing from this list resolves to null, even when a managed
 				// wrapper for it exists.
 				package_com_fennenor_okdownload_core_exception_mappings = new string [] {
-					"com/fennenor/okdownload/core/exception/DownloadSecurityException:Fennenor.OkDownloadLib.Core.Exception.DownloadSecurityException",
-					"com/fennenor/okdownload/core/exception/FileBusyAfterRunException:Fennenor.OkDownloadLib.Core.Exception.FileBusyAfterRunException",
-					"com/fennenor/okdownload/core/exception/InterruptException:Fennenor.OkDownloadLib.Core.Exception.InterruptException",
-					"com/fennenor/okdownload/core/exception/NetworkPolicyException:Fennenor.OkDownloadLib.Core.Exception.NetworkPolicyException",
-					"com/fennenor/okdownload/core/exception/PreAllocateException:Fennenor.OkDownloadLib.Core.Exception.PreAllocateException",
-					"com/fennenor/okdownload/core/exception/ResumeFailedException:Fennenor.OkDownloadLib.Core.Exception.ResumeFailedException",
-					"com/fennenor/okdownload/core/exception/RetryException:Fennenor.OkDownloadLib.Core.Exception.RetryException",
-					"com/fennenor/okdownload/core/exception/ServerCanceledException:Fennenor.OkDownloadLib.Core.Exception.ServerCanceledException",
+					"com/fennenor/okdownload/core/exception/DownloadSecurityException:Com.Fennenor.Okdownload.Core.Exception.DownloadSecurityException",
+					"com/fennenor/okdownload/core/exception/FileBusyAfterRunException:Com.Fennenor.Okdownload.Core.Exception.FileBusyAfterRunException",
+					"com/fennenor/okdownload/core/exception/InterruptException:Com.Fennenor.Okdownload.Core.Exception.InterruptException",
+					"com/fennenor/okdownload/core/exception/NetworkPolicyException:Com.Fennenor.Okdownload.Core.Exception.NetworkPolicyException",
+					"com/fennenor/okdownload/core/exception/PreAllocateException:Com.Fennenor.Okdownload.Core.Exception.PreAllocateException",
+					"com/fennenor/okdownload/core/exception/ResumeFailedException:Com.Fennenor.Okdownload.Core.Exception.ResumeFailedException",
+					"com/fennenor/okdownload/core/exception/RetryException:Com.Fennenor.Okdownload.Core.Exception.RetryException",
+					"com/fennenor/okdownload/core/exception/ServerCanceledException:Com.Fennenor.Okdownload.Core.Exception.ServerCanceledException",
 				};
 			}
 			// The mappings array is non-null from here on, so Lookup always receives a populated
@@ -114,10 +114,10 @@ namespace Java.Interop {
 		{
 			if (package_com_fennenor_okdownload_core_breakpoint_mappings == null) {
 				package_com_fennenor_okdownload_core_breakpoint_mappings = new string [] {
-					"com/fennenor/okdownload/core/breakpoint/BlockInfo:Fennenor.OkDownloadLib.Core.Breakpoint.BlockInfo",
-					"com/fennenor/okdownload/core/breakpoint/BreakpointInfo:Fennenor.OkDownloadLib.Core.Breakpoint.BreakpointInfo",
-					"com/fennenor/okdownload/core/breakpoint/BreakpointStoreOnCache:Fennenor.OkDownloadLib.Core.Breakpoint.BreakpointStoreOnCache",
-					"com/fennenor/okdownload/core/breakpoint/KeyToIdMap:Fennenor.OkDownloadLib.Core.Breakpoint.KeyToIdMap",
+					"com/fennenor/okdownload/core/breakpoint/BlockInfo:Com.Fennenor.Okdownload.Core.Breakpoint.BlockInfo",
+					"com/fennenor/okdownload/core/breakpoint/BreakpointInfo:Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo",
+					"com/fennenor/okdownload/core/breakpoint/BreakpointStoreOnCache:Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointStoreOnCache",
+					"com/fennenor/okdownload/core/breakpoint/KeyToIdMap:Com.Fennenor.Okdownload.Core.Breakpoint.KeyToIdMap",
 				};
 			}
 			return Lookup (package_com_fennenor_okdownload_core_breakpoint_mappings, klass);
@@ -134,24 +134,24 @@ namespace Java.Interop {
 				// and '/' on the managed side. A new nested entry has to follow the same pair of
 				// separators to match the existing ones.
 				package_com_fennenor_okdownload_mappings = new string [] {
-					"com/fennenor/okdownload/DownloadContext:Fennenor.OkDownloadLib.DownloadContext",
-					"com/fennenor/okdownload/DownloadContext$AlterContext:Fennenor.OkDownloadLib.DownloadContext/AlterContext",
-					"com/fennenor/okdownload/DownloadContext$Builder:Fennenor.OkDownloadLib.DownloadContext/Builder",
-					"com/fennenor/okdownload/DownloadContext$QueueAttachListener:Fennenor.OkDownloadLib.DownloadContext/QueueAttachListener",
-					"com/fennenor/okdownload/DownloadContext$QueueSet:Fennenor.OkDownloadLib.DownloadContext/QueueSet",
-					"com/fennenor/okdownload/DownloadSerialQueue:Fennenor.OkDownloadLib.DownloadSerialQueue",
-					"com/fennenor/okdownload/DownloadTask:Fennenor.OkDownloadLib.DownloadTask",
-					"com/fennenor/okdownload/DownloadTask$Builder:Fennenor.OkDownloadLib.DownloadTask/Builder",
-					"com/fennenor/okdownload/DownloadTask$MockTaskForCompare:Fennenor.OkDownloadLib.DownloadTask/MockTaskForCompare",
-					"com/fennenor/okdownload/DownloadTask$TaskHideWrapper:Fennenor.OkDownloadLib.DownloadTask/TaskHideWrapper",
-					"com/fennenor/okdownload/OkDownload:Fennenor.OkDownloadLib.OkDownload",
-					"com/fennenor/okdownload/OkDownload$Builder:Fennenor.OkDownloadLib.OkDownload/Builder",
-					"com/fennenor/okdownload/OkDownloadProvider:Fennenor.OkDownloadLib.OkDownloadProvider",
-					"com/fennenor/okdownload/RedirectUtil:Fennenor.OkDownloadLib.RedirectUtil",
-					"com/fennenor/okdownload/SpeedCalculator:Fennenor.OkDownloadLib.SpeedCalculator",
-					"com/fennenor/okdownload/StatusUtil:Fennenor.OkDownloadLib.StatusUtil",
-					"com/fennenor/okdownload/StatusUtil$Status:Fennenor.OkDownloadLib.StatusUtil/Status",
-					"com/fennenor/okdownload/UnifiedListenerManager:Fennenor.OkDownloadLib.UnifiedListenerManager",
+					"com/fennenor/okdownload/DownloadContext:Com.Fennenor.Okdownload.DownloadContext",
+					"com/fennenor/okdownload/DownloadContext$AlterContext:Com.Fennenor.Okdownload.DownloadContext/AlterContext",
+					"com/fennenor/okdownload/DownloadContext$Builder:Com.Fennenor.Okdownload.DownloadContext/Builder",
+					"com/fennenor/okdownload/DownloadContext$QueueAttachListener:Com.Fennenor.Okdownload.DownloadContext/QueueAttachListener",
+					"com/fennenor/okdownload/DownloadContext$QueueSet:Com.Fennenor.Okdownload.DownloadContext/QueueSet",
+					"com/fennenor/okdownload/DownloadSerialQueue:Com.Fennenor.Okdownload.DownloadSerialQueue",
+					"com/fennenor/okdownload/DownloadTask:Com.Fennenor.Okdownload.DownloadTask",
+					"com/fennenor/okdownload/DownloadTask$Builder:Com.Fennenor.Okdownload.DownloadTask/Builder",
+					"com/fennenor/okdownload/DownloadTask$MockTaskForCompare:Com.Fennenor.Okdownload.DownloadTask/MockTaskForCompare",
+					"com/fennenor/okdownload/DownloadTask$TaskHideWrapper:Com.Fennenor.Okdownload.DownloadTask/TaskHideWrapper",
+					"com/fennenor/okdownload/OkDownload:Com.Fennenor.Okdownload.OkDownload",
+					"com/fennenor/okdownload/OkDownload$Builder:Com.Fennenor.Okdownload.OkDownload/Builder",
+					"com/fennenor/okdownload/OkDownloadProvider:Com.Fennenor.Okdownload.OkDownloadProvider",
+					"com/fennenor/okdownload/RedirectUtil:Com.Fennenor.Okdownload.RedirectUtil",
+					"com/fennenor/okdownload/SpeedCalculator:Com.Fennenor.Okdownload.SpeedCalculator",
+					"com/fennenor/okdownload/StatusUtil:Com.Fennenor.Okdownload.StatusUtil",
+					"com/fennenor/okdownload/StatusUtil$Status:Com.Fennenor.Okdownload.StatusUtil/Status",
+					"com/fennenor/okdownload/UnifiedListenerManager:Com.Fennenor.Okdownload.UnifiedListenerManager",
 				};
 			}
 			return Lookup (package_com_fennenor_okdownload_mappings, klass);
@@ -167,10 +167,10 @@ namespace Java.Interop {
 				// Util$EmptyLogger is nested in Util, so it is listed under Util's package rather
 				// than a package of its own.
 				package_com_fennenor_okdownload_core_mappings = new string [] {
-					"com/fennenor/okdownload/core/IdentifiedTask:Fennenor.OkDownloadLib.Core.IdentifiedTask",
-					"com/fennenor/okdownload/core/NamedRunnable:Fennenor.OkDownloadLib.Core.NamedRunnable",
-					"com/fennenor/okdownload/core/Util:Fennenor.OkDownloadLib.Core.Util",
-					"com/fennenor/okdownload/core/Util$EmptyLogger:Fennenor.OkDownloadLib.Core.Util/EmptyLogger",
+					"com/fennenor/okdownload/core/IdentifiedTask:Com.Fennenor.Okdownload.Core.IdentifiedTask",
+					"com/fennenor/okdownload/core/NamedRunnable:Com.Fennenor.Okdownload.Core.NamedRunnable",
+					"com/fennenor/okdownload/core/Util:Com.Fennenor.Okdownload.Core.Util",
+					"com/fennenor/okdownload/core/Util$EmptyLogger:Com.Fennenor.Okdownload.Core.Util/EmptyLogger",
 				};
 			}
 			return Lookup (package_com_fennenor_okdownload_core_mappings, klass);
@@ -180,8 +180,8 @@ namespace Java.Interop {
 		{
 			if (package_com_fennenor_okdownload_core_cause_mappings == null) {
 				package_com_fennenor_okdownload_core_cause_mappings = new string [] {
-					"com/fennenor/okdownload/core/cause/EndCause:Fennenor.OkDownloadLib.Core.Cause.EndCause",
-					"com/fennenor/okdownload/core/cause/ResumeFailedCause:Fennenor.OkDownloadLib.Core.Cause.ResumeFailedCause",
+					"com/fennenor/okdownload/core/cause/EndCause:Com.Fennenor.Okdownload.Core.Cause.EndCause",
+					"com/fennenor/okdownload/core/cause/ResumeFailedCause:Com.Fennenor.Okdownload.Core.Cause.ResumeFailedCause",
 				};
 			}
 			return Lookup (package_com_fennenor_okdownload_core_cause_mappings, klass);
@@ -193,10 +193,10 @@ namespace Java.Interop {
 				// All four entries are DownloadUrlConnection or classes nested in it. A new nested
 				// class needs its own entry, because the outer class's entry does not cover it.
 				package_com_fennenor_okdownload_core_connection_mappings = new string [] {
-					"com/fennenor/okdownload/core/connection/DownloadUrlConnection:Fennenor.OkDownloadLib.Core.Connection.DownloadUrlConnection",
-					"com/fennenor/okdownload/core/connection/DownloadUrlConnection$Configuration:Fennenor.OkDownloadLib.Core.Connection.DownloadUrlConnection/Configuration",
-					"com/fennenor/okdownload/core/connection/DownloadUrlConnection$Factory:Fennenor.OkDownloadLib.Core.Connection.DownloadUrlConnection/Factory",
-					"com/fennenor/okdownload/core/connection/DownloadUrlConnection$RedirectHandler:Fennenor.OkDownloadLib.Core.Connection.DownloadUrlConnection/RedirectHandler",
+					"com/fennenor/okdownload/core/connection/DownloadUrlConnection:Com.Fennenor.Okdownload.Core.Connection.DownloadUrlConnection",
+					"com/fennenor/okdownload/core/connection/DownloadUrlConnection$Configuration:Com.Fennenor.Okdownload.Core.Connection.DownloadUrlConnection/Configuration",
+					"com/fennenor/okdownload/core/connection/DownloadUrlConnection$Factory:Com.Fennenor.Okdownload.Core.Connection.DownloadUrlConnection/Factory",
+					"com/fennenor/okdownload/core/connection/DownloadUrlConnection$RedirectHandler:Com.Fennenor.Okdownload.Core.Connection.DownloadUrlConnection/RedirectHandler",
 				};
 			}
 			return Lookup (package_com_fennenor_okdownload_core_connection_mappings, klass);
@@ -206,9 +206,9 @@ namespace Java.Interop {
 		{
 			if (package_com_fennenor_okdownload_core_dispatcher_mappings == null) {
 				package_com_fennenor_okdownload_core_dispatcher_mappings = new string [] {
-					"com/fennenor/okdownload/core/dispatcher/CallbackDispatcher:Fennenor.OkDownloadLib.Core.Dispatcher.CallbackDispatcher",
-					"com/fennenor/okdownload/core/dispatcher/CallbackDispatcher$DefaultTransmitListener:Fennenor.OkDownloadLib.Core.Dispatcher.CallbackDispatcher/DefaultTransmitListener",
-					"com/fennenor/okdownload/core/dispatcher/DownloadDispatcher:Fennenor.OkDownloadLib.Core.Dispatcher.DownloadDispatcher",
+					"com/fennenor/okdownload/core/dispatcher/CallbackDispatcher:Com.Fennenor.Okdownload.Core.Dispatcher.CallbackDispatcher",
+					"com/fennenor/okdownload/core/dispatcher/CallbackDispatcher$DefaultTransmitListener:Com.Fennenor.Okdownload.Core.Dispatcher.CallbackDispatcher/DefaultTransmitListener",
+					"com/fennenor/okdownload/core/dispatcher/DownloadDispatcher:Com.Fennenor.Okdownload.Core.Dispatcher.DownloadDispatcher",
 				};
 			}
 			return Lookup (package_com_fennenor_okdownload_core_dispatcher_mappings, klass);
@@ -220,16 +220,16 @@ namespace Java.Interop {
 				// DownloadCache and DownloadStrategy each list their nested classes as separate
 				// entries alongside the outer class.
 				package_com_fennenor_okdownload_core_download_mappings = new string [] {
-					"com/fennenor/okdownload/core/download/BreakpointLocalCheck:Fennenor.OkDownloadLib.Core.Download.BreakpointLocalCheck",
-					"com/fennenor/okdownload/core/download/BreakpointRemoteCheck:Fennenor.OkDownloadLib.Core.Download.BreakpointRemoteCheck",
-					"com/fennenor/okdownload/core/download/ConnectTrial:Fennenor.OkDownloadLib.Core.Download.ConnectTrial",
-					"com/fennenor/okdownload/core/download/DownloadCache:Fennenor.OkDownloadLib.Core.Download.DownloadCache",
-					"com/fennenor/okdownload/core/download/DownloadCache$PreError:Fennenor.OkDownloadLib.Core.Download.DownloadCache/PreError",
-					"com/fennenor/okdownload/core/download/DownloadCall:Fennenor.OkDownloadLib.Core.Download.DownloadCall",
-					"com/fennenor/okdownload/core/download/DownloadChain:Fennenor.OkDownloadLib.Core.Download.DownloadChain",
-					"com/fennenor/okdownload/core/download/DownloadStrategy:Fennenor.OkDownloadLib.Core.Download.DownloadStrategy",
-					"com/fennenor/okdownload/core/download/DownloadStrategy$FilenameHolder:Fennenor.OkDownloadLib.Core.Download.DownloadStrategy/FilenameHolder",
-					"com/fennenor/okdownload/core/download/DownloadStrategy$ResumeAvailableResponseCheck:Fennenor.OkDownloadLib.Core.Download.DownloadStrategy/ResumeAvailableResponseCheck",
+					"com/fennenor/okdownload/core/download/BreakpointLocalCheck:Com.Fennenor.Okdownload.Core.Download.BreakpointLocalCheck",
+					"com/fennenor/okdownload/core/download/BreakpointRemoteCheck:Com.Fennenor.Okdownload.Core.Download.BreakpointRemoteCheck",
+					"com/fennenor/okdownload/core/download/ConnectTrial:Com.Fennenor.Okdownload.Core.Download.ConnectTrial",
+					"com/fennenor/okdownload/core/download/DownloadCache:Com.Fennenor.Okdownload.Core.Download.DownloadCache",
+					"com/fennenor/okdownload/core/download/DownloadCache$PreError:Com.Fennenor.Okdownload.Core.Download.DownloadCache/PreError",
+					"com/fennenor/okdownload/core/download/DownloadCall:Com.Fennenor.Okdownload.Core.Download.DownloadCall",
+					"com/fennenor/okdownload/core/download/DownloadChain:Com.Fennenor.Okdownload.Core.Download.DownloadChain",
+					"com/fennenor/okdownload/core/download/DownloadStrategy:Com.Fennenor.Okdownload.Core.Download.DownloadStrategy",
+					"com/fennenor/okdownload/core/download/DownloadStrategy$FilenameHolder:Com.Fennenor.Okdownload.Core.Download.DownloadStrategy/FilenameHolder",
+					"com/fennenor/okdownload/core/download/DownloadStrategy$ResumeAvailableResponseCheck:Com.Fennenor.Okdownload.Core.Download.DownloadStrategy/ResumeAvailableResponseCheck",
 				};
 			}
 			return Lookup (package_com_fennenor_okdownload_core_download_mappings, klass);
@@ -241,12 +241,12 @@ namespace Java.Interop {
 				// Each nested Factory or StreamsState class is mapped on its own, next to its
 				// outer class.
 				package_com_fennenor_okdownload_core_file_mappings = new string [] {
-					"com/fennenor/okdownload/core/file/DownloadUriOutputStream:Fennenor.OkDownloadLib.Core.File.DownloadUriOutputStream",
-					"com/fennenor/okdownload/core/file/DownloadUriOutputStream$Factory:Fennenor.OkDownloadLib.Core.File.DownloadUriOutputStream/Factory",
-					"com/fennenor/okdownload/core/file/FileLock:Fennenor.OkDownloadLib.Core.File.FileLock",
-					"com/fennenor/okdownload/core/file/MultiPointOutputStream:Fennenor.OkDownloadLib.Core.File.MultiPointOutputStream",
-					"com/fennenor/okdownload/core/file/MultiPointOutputStream$StreamsState:Fennenor.OkDownloadLib.Core.File.MultiPointOutputStream/StreamsState",
-					"com/fennenor/okdownload/core/file/ProcessFileStrategy:Fennenor.OkDownloadLib.Core.File.ProcessFileStrategy",
+					"com/fennenor/okdownload/core/file/DownloadUriOutputStream:Com.Fennenor.Okdownload.Core.File.DownloadUriOutputStream",
+					"com/fennenor/okdownload/core/file/DownloadUriOutputStream$Factory:Com.Fennenor.Okdownload.Core.File.DownloadUriOutputStream/Factory",
+					"com/fennenor/okdownload/core/file/FileLock:Com.Fennenor.Okdownload.Core.File.FileLock",
+					"com/fennenor/okdownload/core/file/MultiPointOutputStream:Com.Fennenor.Okdownload.Core.File.MultiPointOutputStream",
+					"com/fennenor/okdownload/core/file/MultiPointOutputStream$StreamsState:Com.Fennenor.Okdownload.Core.File.MultiPointOutputStream/StreamsState",
+					"com/fennenor/okdownload/core/file/ProcessFileStrategy:Com.Fennenor.Okdownload.Core.File.ProcessFileStrategy",
 				};
 			}
 			return Lookup (package_com_fennenor_okdownload_core_file_mappings, klass);
@@ -258,9 +258,9 @@ namespace Java.Interop {
 				// This covers only classes directly in the interceptor package. The connect
 				// subpackage has a separate array and method.
 				package_com_fennenor_okdownload_core_interceptor_mappings = new string [] {
-					"com/fennenor/okdownload/core/interceptor/BreakpointInterceptor:Fennenor.OkDownloadLib.Core.Interceptor.BreakpointInterceptor",
-					"com/fennenor/okdownload/core/interceptor/FetchDataInterceptor:Fennenor.OkDownloadLib.Core.Interceptor.FetchDataInterceptor",
-					"com/fennenor/okdownload/core/interceptor/RetryInterceptor:Fennenor.OkDownloadLib.Core.Interceptor.RetryInterceptor",
+					"com/fennenor/okdownload/core/interceptor/BreakpointInterceptor:Com.Fennenor.Okdownload.Core.Interceptor.BreakpointInterceptor",
+					"com/fennenor/okdownload/core/interceptor/FetchDataInterceptor:Com.Fennenor.Okdownload.Core.Interceptor.FetchDataInterceptor",
+					"com/fennenor/okdownload/core/interceptor/RetryInterceptor:Com.Fennenor.Okdownload.Core.Interceptor.RetryInterceptor",
 				};
 			}
 			return Lookup (package_com_fennenor_okdownload_core_interceptor_mappings, klass);
@@ -272,8 +272,8 @@ namespace Java.Interop {
 				// Entries here must carry the full "interceptor/connect" path, because the Java
 				// name is matched as a whole string.
 				package_com_fennenor_okdownload_core_interceptor_connect_mappings = new string [] {
-					"com/fennenor/okdownload/core/interceptor/connect/CallServerInterceptor:Fennenor.OkDownloadLib.Core.Interceptor.Connect.CallServerInterceptor",
-					"com/fennenor/okdownload/core/interceptor/connect/HeaderInterceptor:Fennenor.OkDownloadLib.Core.Interceptor.Connect.HeaderInterceptor",
+					"com/fennenor/okdownload/core/interceptor/connect/CallServerInterceptor:Com.Fennenor.Okdownload.Core.Interceptor.Connect.CallServerInterceptor",
+					"com/fennenor/okdownload/core/interceptor/connect/HeaderInterceptor:Com.Fennenor.Okdownload.Core.Interceptor.Connect.HeaderInterceptor",
 				};
 			}
 			return Lookup (package_com_fennenor_okdownload_core_interceptor_connect_mappings, klass);
@@ -285,14 +285,14 @@ namespace Java.Interop {
 				// DownloadListener4$Listener4ModelCreator and DownloadListenerBunch$Builder are
 				// nested classes and are listed beside their outer classes.
 				package_com_fennenor_okdownload_core_listener_mappings = new string [] {
-					"com/fennenor/okdownload/core/listener/DownloadListener1:Fennenor.OkDownloadLib.Core.Listener.DownloadListener1",
-					"com/fennenor/okdownload/core/listener/DownloadListener2:Fennenor.OkDownloadLib.Core.Listener.DownloadListener2",
-					"com/fennenor/okdownload/core/listener/DownloadListener3:Fennenor.OkDownloadLib.Core.Listener.DownloadListener3",
-					"com/fennenor/okdownload/core/listener/DownloadListener4:Fennenor.OkDownloadLib.Core.Listener.DownloadListener4",
-					"com/fennenor/okdownload/core/listener/DownloadListener4$Listener4ModelCreator:Fennenor.OkDownloadLib.Core.Listener.DownloadListener4/Listener4ModelCreator",
-					"com/fennenor/okdownload/core/listener/DownloadListener4WithSpeed:Fennenor.OkDownloadLib.Core.Listener.DownloadListener4WithSpeed",
-					"com/fennenor/okdownload/core/listener/DownloadListenerBunch:Fennenor.OkDownloadLib.Core.Listener.DownloadListenerBunch",
-					"com/fennenor/okdownload/core/listener/DownloadListenerBunch$Builder:Fennenor.OkDownloadLib.Core.Listener.DownloadListenerBunch/Builder",
+					"com/fennenor/okdownload/core/listener/DownloadListener1:Com.Fennenor.Okdownload.Core.Listener.DownloadListener1",
+					"com/fennenor/okdownload/core/listener/DownloadListener2:Com.Fennenor.Okdownload.Core.Listener.DownloadListener2",
+					"com/fennenor/okdownload/core/listener/DownloadListener3:Com.Fennenor.Okdownload.Core.Listener.DownloadListener3",
+					"com/fennenor/okdownload/core/listener/DownloadListener4:Com.Fennenor.Okdownload.Core.Listener.DownloadListener4",
+					"com/fennenor/okdownload/core/listener/DownloadListener4$Listener4ModelCreator:Com.Fennenor.Okdownload.Core.Listener.DownloadListener4/Listener4ModelCreator",
+					"com/fennenor/okdownload/core/listener/DownloadListener4WithSpeed:Com.Fennenor.Okdownload.Core.Listener.DownloadListener4WithSpeed",
+					"com/fennenor/okdownload/core/listener/DownloadListenerBunch:Com.Fennenor.Okdownload.Core.Listener.DownloadListenerBunch",
+					"com/fennenor/okdownload/core/listener/DownloadListenerBunch$Builder:Com.Fennenor.Okdownload.Core.Listener.DownloadListenerBunch/Builder",
 				};
 			}
 			return Lookup (package_com_fennenor_okdownload_core_listener_mappings, klass);
@@ -304,13 +304,13 @@ namespace Java.Interop {
 				// Each assist class and its nested model class appear as adjacent pairs. Removing
 				// an outer class's entry does not remove its nested model's entry.
 				package_com_fennenor_okdownload_core_listener_assist_mappings = new string [] {
-					"com/fennenor/okdownload/core/listener/assist/Listener1Assist:Fennenor.OkDownloadLib.Core.Listener.Assist.Listener1Assist",
-					"com/fennenor/okdownload/core/listener/assist/Listener1Assist$Listener1Model:Fennenor.OkDownloadLib.Core.Listener.Assist.Listener1Assist/Listener1Model",
-					"com/fennenor/okdownload/core/listener/assist/Listener4Assist:Fennenor.OkDownloadLib.Core.Listener.Assist.Listener4Assist",
-					"com/fennenor/okdownload/core/listener/assist/Listener4Assist$Listener4Model:Fennenor.OkDownloadLib.Core.Listener.Assist.Listener4Assist/Listener4Model",
-					"com/fennenor/okdownload/core/listener/assist/Listener4SpeedAssistExtend:Fennenor.OkDownloadLib.Core.Listener.Assist.Listener4SpeedAssistExtend",
-					"com/fennenor/okdownload/core/listener/assist/Listener4SpeedAssistExtend$Listener4SpeedModel:Fennenor.OkDownloadLib.Core.Listener.Assist.Listener4SpeedAssistExtend/Listener4SpeedModel",
-					"com/fennenor/okdownload/core/listener/assist/ListenerModelHandler:Fennenor.OkDownloadLib.Core.Listener.Assist.ListenerModelHandler",
+					"com/fennenor/okdownload/core/listener/assist/Listener1Assist:Com.Fennenor.Okdownload.Core.Listener.Assist.Listener1Assist",
+					"com/fennenor/okdownload/core/listener/assist/Listener1Assist$Listener1Model:Com.Fennenor.Okdownload.Core.Listener.Assist.Listener1Assist/Listener1Model",
+					"com/fennenor/okdownload/core/listener/assist/Listener4Assist:Com.Fennenor.Okdownload.Core.Listener.Assist.Listener4Assist",
+					"com/fennenor/okdownload/core/listener/assist/Listener4Assist$Listener4Model:Com.Fennenor.Okdownload.Core.Listener.Assist.Listener4Assist/Listener4Model",
+					"com/fennenor/okdownload/core/listener/assist/Listener4SpeedAssistExtend:Com.Fennenor.Okdownload.Core.Listener.Assist.Listener4SpeedAssistExtend",
+					"com/fennenor/okdownload/core/listener/assist/Listener4SpeedAssistExtend$Listener4SpeedModel:Com.Fennenor.Okdownload.Core.Listener.Assist.Listener4SpeedAssistExtend/Listener4SpeedModel",
+					"com/fennenor/okdownload/core/listener/assist/ListenerModelHandler:Com.Fennenor.Okdownload.Core.Listener.Assist.ListenerModelHandler",
 				};
 			}
 			return Lookup (package_com_fennenor_okdownload_core_listener_assist_mappings, klass);

@@ -45,7 +45,7 @@ namespace Com.Fennenor.Okdownload.Core.Download
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.fennenor.okdownload.core.download']/class[@name='BreakpointLocalCheck']/constructor[@name='BreakpointLocalCheck' and count(parameter)=3 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='com.fennenor.okdownload.core.breakpoint.BreakpointInfo'] and parameter[3][@type='long']]"
 		[Register (".ctor", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;J)V", "")]
 		public unsafe BreakpointLocalCheck (global::Com.Fennenor.Okdownload.DownloadTask p0, global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo p1, long p2) : base (
-			IntPtr.Zero, JniHandleOwnership.DontRetransfer)
+			IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// The handle is already set when Java is constructing a managed subclass, so the Java
 			// constructor must not run a second time.

@@ -45,7 +45,7 @@ namespace Com.Fennenor.Okdownload.Core.Download
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.fennenor.okdownload.core.download']/class[@name='ConnectTrial']/constructor[@name='ConnectTrial' and count(parameter)=2 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='com.fennenor.okdownload.core.breakpoint.BreakpointInfo']]"
 		[Register (".ctor", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;)V", "")]
 		public unsafe ConnectTrial (global::Com.Fennenor.Okdownload.DownloadTask p0, global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo p1) : base (
-			IntPtr.Zero, JniHandleOwnership.DontRetransfer)
+			IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// When Java is constructing a managed subclass the handle is already set, and running
 			// the constructor again would create a duplicate Java object.

@@ -5,7 +5,7 @@ using Java.Interop;
 namespace Com.Fennenor.Okdownload.Core.Download {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.fennenor.okdownload.core.download']/class[@name='DownloadCache']"
 	[global::Android.Runtime.Register ("com/fennenor/okdownload/core/download/DownloadCache", DoNotGenerateAcw=true)]
-	public class DownloadCache : global::Java.Lang.Object {
+	public partial class DownloadCache : global::Java.Lang.Object {
 
 
 		/// <summary>

@@ -99,7 +99,7 @@ namespace Com.Fennenor.Okdownload.Core.Exception
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.fennenor.okdownload.core.exception']/class[@name='ServerCanceledException']/constructor[@name='ServerCanceledException' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='long']]"
 		[Register (".ctor", "(IJ)V", "")]
 		public unsafe ServerCanceledException (int p0, long p1) : base (
-			IntPtr.Zero, JniHandleOwnership.DontRetransfer)
+			IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// When Java itself is constructing a managed subclass, the handle is already set and
 			// calling the Java constructor again would create a second object.

@@ -6,7 +6,7 @@ using Java.Interop;
 namespace Com.Fennenor.Okdownload.Core.Listener
 {
 	[global::Android.Runtime.Register ("com/fennenor/okdownload/core/listener/DownloadListener1", DoNotGenerateAcw=true)]
-	public abstract partial class DownloadListener1 : global::Java.Lang.Object, global::Com.Fennenor.Okdownload.Core.Listener.IDownloadListener, global::Com.Fennenor.Okdownload.Core.Listener.Assist.Listener1Assist.IListener1Callback, global::Com.Fennenor.Okdownload.Core.Listener.Assist.IListenerAssist {
+	public abstract partial class DownloadListener1 : global::Java.Lang.Object, global::Com.Fennenor.Okdownload.IDownloadListener, global::Com.Fennenor.Okdownload.Core.Listener.Assist.Listener1Assist.IListener1Callback, global::Com.Fennenor.Okdownload.Core.Listener.Assist.IListenerAssist {
 		/// <summary>
 		/// Every method lookup in this class goes through this table, keyed by the JNI class name.
 		/// Method IDs are resolved by name and signature on first use and then reused.

@@ -3,10 +3,10 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 
-namespace Fennenor.OkDownloadLib.Core.Listener.Assist {
+namespace Com.Fennenor.Okdownload.Core.Listener.Assist {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.fennenor.okdownload.core.listener.assist']/interface[@name='ListenerAssist']"
 	[Register ("com/fennenor/okdownload/core/listener/assist/ListenerAssist", DoNotGenerateAcw=true)]
-	internal class IListenerAssistInvoker : Java.Lang.Object, global::Fennenor.OkDownloadLib.Core.Listener.Assist.IListenerAssist {
+	internal class IListenerAssistInvoker : Java.Lang.Object, global::Com.Fennenor.Okdownload.Core.Listener.Assist.IListenerAssist {
 
 		/// <summary>
 		/// Shared JNI lookup table for the Java interface; backs JniPeerMembers and the static
@@ -32,9 +32,9 @@ namespace Fennenor.OkDownloadLib.Core.Listener.Assist {
 			get { return _members.ManagedPeerType; }
 		}
 
-		public static global::Fennenor.OkDownloadLib.Core.Listener.Assist.IListenerAssist GetObject (IntPtr handle, JniHandleOwnership transfer)
+		public static global::Com.Fennenor.Okdownload.Core.Listener.Assist.IListenerAssist GetObject (IntPtr handle, JniHandleOwnership transfer)
 		{
-			return global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Listener.Assist.IListenerAssist> (handle, transfer);
+			return global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Listener.Assist.IListenerAssist> (handle, transfer);
 		}
 
 		static IntPtr Validate (IntPtr handle)
@@ -85,7 +85,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener.Assist {
 		{
 			// DoNotTransfer: the incoming reference belongs to the JNI caller, so the wrapper must
 			// not take ownership or free it.
-			global::Fennenor.OkDownloadLib.Core.Listener.Assist.IListenerAssist __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Listener.Assist.IListenerAssist> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.Core.Listener.Assist.IListenerAssist __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Listener.Assist.IListenerAssist> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.AlwaysRecoverAssistModel;
 		}
 #pragma warning restore 0169
@@ -101,7 +101,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener.Assist {
 
 		static void n_SetAlwaysRecoverAssistModel_Z (IntPtr jnienv, IntPtr native__this, bool isAlwaysRecoverAssistModel)
 		{
-			global::Fennenor.OkDownloadLib.Core.Listener.Assist.IListenerAssist __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Listener.Assist.IListenerAssist> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.Core.Listener.Assist.IListenerAssist __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Listener.Assist.IListenerAssist> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.AlwaysRecoverAssistModel = isAlwaysRecoverAssistModel;
 		}
 #pragma warning restore 0169
@@ -142,7 +142,7 @@ namespace Fennenor.OkDownloadLib.Core.Listener.Assist {
 		/// </summary>
 		static void n_SetAlwaysRecoverAssistModelIfNotSet_Z (IntPtr jnienv, IntPtr native__this, bool isAlwaysRecoverAssistModel)
 		{
-			global::Fennenor.OkDownloadLib.Core.Listener.Assist.IListenerAssist __this = global::Java.Lang.Object.GetObject<global::Fennenor.OkDownloadLib.Core.Listener.Assist.IListenerAssist> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Fennenor.Okdownload.Core.Listener.Assist.IListenerAssist __this = global::Java.Lang.Object.GetObject<global::Com.Fennenor.Okdownload.Core.Listener.Assist.IListenerAssist> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			__this.SetAlwaysRecoverAssistModelIfNotSet (isAlwaysRecoverAssistModel);
 		}
 #pragma warning restore 0169

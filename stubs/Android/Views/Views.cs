@@ -1,0 +1,199 @@
+// Stand-in for android.view (Mono.Android, not served here): plain views that keep their values; the device draws Forms elements itself.
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.Graphics;
+using Android.Graphics.Drawables;
+using Android.Runtime;
+
+namespace Android.Views
+{
+    public enum ViewStates
+    {
+        Visible = 0,
+        Invisible = 4,
+        Gone = 8,
+    }
+
+    public enum MeasureSpecMode
+    {
+        Unspecified = 0,
+        Exactly = 0x40000000,
+        AtMost = unchecked((int)0x80000000),
+    }
+
+    public enum ScrollbarStyles
+    {
+        InsideOverlay = 0,
+        OutsideOverlay = 0x02000000,
+    }
+
+    public enum MotionEventActions
+    {
+        Down = 0,
+        Up = 1,
+        Move = 2,
+        Cancel = 3,
+    }
+
+    [Register("android/view/MotionEvent", DoNotGenerateAcw = true)]
+    public sealed class MotionEvent : Java.Lang.Object
+    {
+        MotionEvent() { }
+        public MotionEventActions ActionMasked { get; }
+    }
+
+    public enum KeyEventActions
+    {
+        Down = 0,
+        Up = 1,
+    }
+
+    public enum Keycode
+    {
+        Headsethook = 79,
+        MediaPlayPause = 85,
+        MediaNext = 87,
+        MediaPrevious = 88,
+        MediaPlay = 126,
+        MediaPause = 127,
+    }
+
+    [Register("android/view/KeyEvent", DoNotGenerateAcw = true)]
+    public class KeyEvent : Java.Lang.Object, Android.OS.IParcelable
+    {
+        public KeyEvent(KeyEventActions action, Keycode code)
+        {
+            Action = action;
+            KeyCode = code;
+        }
+
+        public KeyEventActions Action { get; }
+        public Keycode KeyCode { get; }
+    }
+
+    [Register("android/view/View", DoNotGenerateAcw = true)]
+    public class View : Java.Lang.Object
+    {
+        public View(Context context) { Context = context; }
+        protected View(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public Context Context { get; }
+        public Drawable Background { get; set; }
+        public int Width { get; protected set; }
+        public int Height { get; protected set; }
+        public float ScaleY { get; set; } = 1f;
+        public ViewStates Visibility { get; set; }
+        public int MeasuredWidth { get; protected set; }
+        public int MeasuredHeight { get; protected set; }
+        internal Color BackgroundColor { get; private set; }
+
+        /// <summary>Touches of the view (there is no touch screen here: never raised).</summary>
+        public event EventHandler<TouchEventArgs> Touch;
+
+        public virtual void SetBackgroundColor(Color color) => BackgroundColor = color;
+        public virtual void Draw(Canvas canvas) => canvas.DrawColor(BackgroundColor);
+        public bool RequestFocus() => true;
+
+        /// <summary>Measures to the size the spec allows (an exact or at-most size, else 0).</summary>
+        public void Measure(int widthMeasureSpec, int heightMeasureSpec)
+        {
+            OnMeasure(widthMeasureSpec, heightMeasureSpec);
+        }
+
+        protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
+        {
+            MeasuredWidth = MeasureSpec.GetMode(widthMeasureSpec) == MeasureSpecMode.Unspecified ? 0 : MeasureSpec.GetSize(widthMeasureSpec);
+            MeasuredHeight = MeasureSpec.GetMode(heightMeasureSpec) == MeasureSpecMode.Unspecified ? 0 : MeasureSpec.GetSize(heightMeasureSpec);
+        }
+
+        public static class MeasureSpec
+        {
+            const int ModeMask = unchecked((int)0xC0000000);
+
+            public static int MakeMeasureSpec(int size, MeasureSpecMode mode) => (size & ~ModeMask) | ((int)mode & ModeMask);
+            public static MeasureSpecMode GetMode(int measureSpec) => (MeasureSpecMode)(measureSpec & ModeMask);
+            public static int GetSize(int measureSpec) => measureSpec & ~ModeMask;
+        }
+
+        public class TouchEventArgs : EventArgs
+        {
+            public TouchEventArgs(bool handled, MotionEvent e)
+            {
+                Handled = handled;
+                Event = e;
+            }
+
+            public bool Handled { get; set; }
+            public MotionEvent Event { get; }
+        }
+    }
+
+    [Register("android/view/ViewGroup", DoNotGenerateAcw = true)]
+    public class ViewGroup : View
+    {
+        readonly List<View> children = new List<View>();
+
+        public ViewGroup(Context context) : base(context) { }
+        protected ViewGroup(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public int ChildCount => children.Count;
+        public View GetChildAt(int index) => index >= 0 && index < children.Count ? children[index] : null;
+        public virtual void AddView(View child) => children.Add(child);
+        public virtual void RemoveView(View view) => children.Remove(view);
+    }
+
+    [Flags]
+    public enum WindowManagerFlags
+    {
+        TranslucentStatus = 0x04000000,
+    }
+
+    public enum LayoutInDisplayCutoutMode
+    {
+        Default = 0,
+        ShortEdges = 1,
+        Never = 2,
+    }
+
+    [Register("android/view/WindowManager$LayoutParams", DoNotGenerateAcw = true)]
+    public class WindowManagerLayoutParams : Java.Lang.Object
+    {
+        public WindowManagerFlags Flags { get; set; }
+        public LayoutInDisplayCutoutMode LayoutInDisplayCutoutMode { get; set; }
+    }
+
+    [Register("android/view/Window", DoNotGenerateAcw = true)]
+    public class Window : Java.Lang.Object
+    {
+        public WindowManagerLayoutParams Attributes { get; set; } = new WindowManagerLayoutParams();
+        public void AddFlags(WindowManagerFlags flags) => Attributes.Flags |= flags;
+    }
+
+    public interface IMenu : IJavaObject, Java.Interop.IJavaPeerable
+    {
+    }
+
+    public interface IMenuItem : IJavaObject, Java.Interop.IJavaPeerable
+    {
+        int ItemId { get; }
+    }
+
+    /// <summary>There are no menu resources here: inflating adds nothing.</summary>
+    [Register("android/view/MenuInflater", DoNotGenerateAcw = true)]
+    public class MenuInflater : Java.Lang.Object
+    {
+        internal static readonly MenuInflater Instance = new MenuInflater();
+        public virtual void Inflate(int menuRes, IMenu menu) { }
+    }
+}
+
+namespace Android.Views.InputMethods
+{
+    [Flags]
+    public enum ImeAction
+    {
+        ImeNull = 0,
+        ImeFlagNoExtractUi = 0x10000000,
+    }
+}

@@ -1,0 +1,260 @@
+// Stand-in for the Aimnext NIM wrapper (not served here): login, sessions, messages and recent contacts kept in memory.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Com.Netease.Nimlib.Sdk;
+using Com.Netease.Nimlib.Sdk.Media.Player;
+using Com.Netease.Nimlib.Sdk.Media.Record;
+using Com.Netease.Nimlib.Sdk.Msg;
+using Com.Netease.Nimlib.Sdk.Msg.Constant;
+using Com.Netease.Nimlib.Sdk.Msg.Model;
+using Com.Netease.Nimlib.Sdk.Uinfo.Model;
+using Com.Netease.Nim.Uikit.Api;
+using Java.Interop;
+
+namespace Com.Aimnext.Nim.Api
+{
+    /// <summary>What the chat UI of a session reports: the session was closed, or the comment it was opened with was sent.</summary>
+    public interface ISessionObserveCallback : IJavaObject, IJavaPeerable
+    {
+        void OnSessionClosed(string sessionId);
+        void OnCommentCompleted(string dataId, string comment);
+    }
+
+    /// <summary>
+    /// The IM of this device. There is no IM server: login succeeds for any account, a sent message is kept in its
+    /// session and becomes the session's recent contact, and the message observers hear of it. Callbacks arrive on
+    /// the UI thread. There is no chat UI, recorder or player: a session is only recorded as open, recording fails
+    /// and playing completes at once.
+    /// </summary>
+    [Register("com/aimnext/nim/api/NimApi", DoNotGenerateAcw = true)]
+    public class NimApi : Java.Lang.Object
+    {
+        /// <summary>NIM's code for a refused account or token.</summary>
+        const int LoginRefused = 302;
+
+        static readonly object sync = new object();
+        static readonly Dictionary<string, List<IMMessage>> sessions = new Dictionary<string, List<IMMessage>>();
+        static readonly Dictionary<string, RecentContact> recentContacts = new Dictionary<string, RecentContact>();
+        static readonly Dictionary<string, NimUserInfo> users = new Dictionary<string, NimUserInfo>();
+        static readonly List<IObserver> statusObservers = new List<IObserver>();
+        static readonly List<IObserver> messageObservers = new List<IObserver>();
+        static readonly List<IObserver> notificationObservers = new List<IObserver>();
+        static IMMessageFilter messageFilter;
+        static ISessionObserveCallback sessionCallback;
+
+        /// <summary>The account logged in, null when logged out.</summary>
+        public static string Account { get; private set; }
+        public static bool NotificationEnabled { get; private set; } = true;
+        /// <summary>The session whose chat UI is open (P2P account or team id), null when none.</summary>
+        public static string OpenSessionId { get; private set; }
+        public static SessionTypeEnum OpenSessionType { get; private set; }
+
+        public static void ConfigSDK(Context context, SDKOptions options, bool mainProcess) { }
+
+        public static void InitSDKDelay(UIKitOptions options, IMMessageFilter filter) => messageFilter = filter;
+
+        public static void RegisterOnlineStatusObserver(IObserver observer) => Register(statusObservers, observer);
+        public static void RegisterCustomMessageObserver(IObserver observer) => Register(messageObservers, observer);
+        public static void RegisterCustomNotificationObserver(IObserver observer) => Register(notificationObservers, observer);
+
+        /// <summary>Drops the observers and the filter; the kept messages stay.</summary>
+        public static void Release()
+        {
+            lock (sync)
+            {
+                statusObservers.Clear();
+                messageObservers.Clear();
+                notificationObservers.Clear();
+                messageFilter = null;
+            }
+        }
+
+        public static void Login(string account, string token, IRequestCallback callback)
+        {
+            if (string.IsNullOrEmpty(account))
+            {
+                Post(() => callback?.OnFailed(LoginRefused));
+                return;
+            }
+            Account = account;
+            UserOf(account);
+            Post(() => callback?.OnSuccess(new Java.Lang.String(account)));
+            Notify(statusObservers, StatusCode.Logined);
+        }
+
+        public static void Logout() => Account = null;
+
+        public static void EnableNotification(bool enable) => NotificationEnabled = enable;
+
+        public static void SendMessage(string sessionId, string content, MsgTypeEnum msgType, SessionTypeEnum sessionType, IRequestCallback callback)
+        {
+            var message = msgType == MsgTypeEnum.Image
+                ? MessageBuilder.CreateImageMessage(sessionId, sessionType, content)
+                : MessageBuilder.CreateTextMessage(sessionId, sessionType, content);
+            Add(message);
+            Post(() => callback?.OnSuccess((Java.Lang.Object)message));
+        }
+
+        public static void SendMessageBatch(IList<IMMessage> messages, IRequestCallback callback)
+        {
+            foreach (var message in messages)
+                Add(message);
+            Post(() => callback?.OnSuccess(null));
+        }
+
+        /// <summary>The messages of a session, oldest first.</summary>
+        public static IList<IMMessage> GetSessionMessages(string sessionId)
+        {
+            lock (sync)
+                return sessions.TryGetValue(sessionId, out var list) ? list.ToList() : new List<IMMessage>();
+        }
+
+        public static RecentContact GetRecentContactFromLocal(string account)
+        {
+            lock (sync)
+                return recentContacts.TryGetValue(account, out var contact) ? contact : null;
+        }
+
+        public static void StartP2PSession(Context context, string account, string comment, ISessionObserveCallback callback) =>
+            OpenSession(account, SessionTypeEnum.P2p, callback);
+
+        public static void StartTeamSession(Context context, string teamId, string comment, ISessionObserveCallback callback) =>
+            OpenSession(teamId, SessionTypeEnum.Team, callback);
+
+        /// <summary>Host: the user leaves the open chat; its callback hears that the session closed.</summary>
+        public static void CloseSession()
+        {
+            var id = OpenSessionId;
+            var callback = sessionCallback;
+            OpenSessionId = null;
+            sessionCallback = null;
+            if (id != null)
+                callback?.OnSessionClosed(id);
+        }
+
+        /// <summary>The user's info, made on first request (named by the account); the callback gets it as well.</summary>
+        public static NimUserInfo GetUserInfo(string account, IRequestCallback callback)
+        {
+            if (string.IsNullOrEmpty(account))
+                return null;
+            var user = UserOf(account);
+            Post(() => callback?.OnSuccess(user));
+            return user;
+        }
+
+        public static void UpdateAvatar(string avatarPath, IRequestCallback callback) => UpdateSelf(u => u.Avatar = avatarPath, callback);
+
+        public static void UpdateName(string name, IRequestCallback callback) => UpdateSelf(u => u.Name = name, callback);
+
+        /// <summary>There is no microphone here: the recording is ready, then fails.</summary>
+        public static void StartRecording(Context context, IAudioRecordCallback callback)
+        {
+            Post(() =>
+            {
+                callback?.OnRecordReady();
+                callback?.OnRecordFail();
+            });
+        }
+
+        public static void StopRecording(bool cancel) { }
+
+        public static void ReleaseRecorder() { }
+
+        /// <summary>There is no speaker here: an existing file is prepared and completes at once; a missing one is an error.</summary>
+        public static void PlayAudio(Context context, string file, IOnPlayListener listener)
+        {
+            Post(() =>
+            {
+                if (listener == null)
+                    return;
+                if (!System.IO.File.Exists(file))
+                {
+                    listener.OnError("File not found: " + file);
+                    return;
+                }
+                listener.OnPrepared();
+                listener.OnCompletion();
+            });
+        }
+
+        public static void StopAudio() { }
+
+        public static void ReleaseAudioPlayer() { }
+
+        static void Register(List<IObserver> observers, IObserver observer)
+        {
+            lock (sync)
+            {
+                if (observer != null && !observers.Contains(observer))
+                    observers.Add(observer);
+            }
+        }
+
+        static void Notify(List<IObserver> observers, Java.Lang.Object e)
+        {
+            IObserver[] targets;
+            lock (sync)
+                targets = observers.ToArray();
+            foreach (var observer in targets)
+                Post(() => observer.OnEvent(e));
+        }
+
+        /// <summary>Keeps a sent message in its session, makes it the session's recent contact and tells the message observers.</summary>
+        static void Add(IMMessage message)
+        {
+            if (message is NimMessage m)
+                m.FromAccount = Account;
+            lock (sync)
+            {
+                if (!sessions.TryGetValue(message.SessionId, out var list))
+                    sessions[message.SessionId] = list = new List<IMMessage>();
+                list.Add(message);
+                var from = message.FromAccount;
+                recentContacts[message.SessionId] = new RecentContact(message, from != null && users.TryGetValue(from, out var u) ? u.Name : from);
+            }
+            if (messageFilter == null || !messageFilter.ShouldIgnore(message))
+                Notify(messageObservers, (Java.Lang.Object)message);
+        }
+
+        static void OpenSession(string id, SessionTypeEnum type, ISessionObserveCallback callback)
+        {
+            OpenSessionId = id;
+            OpenSessionType = type;
+            sessionCallback = callback;
+        }
+
+        static NimUserInfo UserOf(string account)
+        {
+            lock (sync)
+            {
+                if (!users.TryGetValue(account, out var user))
+                    users[account] = user = new NimUserInfo(account) { Name = account, Avatar = string.Empty };
+                return user;
+            }
+        }
+
+        static void UpdateSelf(Action<NimUserInfo> update, IRequestCallback callback)
+        {
+            if (Account == null)
+            {
+                Post(() => callback?.OnFailed(LoginRefused));
+                return;
+            }
+            update(UserOf(Account));
+            Post(() => callback?.OnSuccess(null));
+        }
+
+        /// <summary>Answers arrive on the UI thread, after the call returns, as the SDK delivers them.</summary>
+        static void Post(Action action)
+        {
+            if (Looper.MainLooper != null)
+                new Handler(Looper.MainLooper).Post(action);
+            else
+                action();
+        }
+    }
+}
