@@ -1,0 +1,422 @@
+// The device stand-in and launcher: starts the app as Android would (application, launcher activity) on one UI loop and takes the user's commands.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics.Metrics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Reflection.Metadata;
+using System.Reflection.PortableExecutable;
+using System.Threading;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+
+namespace Wellavio.Device
+{
+    /// <summary>
+    /// One device running the app. Launch creates the [Application] class and the launcher activity of the app's
+    /// assemblies and runs their start on the device's UI thread, whose main looper runs Forms' work, timers and the
+    /// commands in order. Every command runs on that thread, then waits until the app is idle (see WaitIdle) and
+    /// answers the screen as text. The launch intent carries "ext_param" when given; the activity gets no saved state.
+    /// </summary>
+    public sealed class DeviceHost
+    {
+        const int QuietMilliseconds = 200;
+        static long httpInFlight;
+        static MeterListener httpMeter;
+
+        readonly ScreenView screen;
+        readonly List<string> toasts = new List<string>();
+        readonly List<string> crashes = new List<string>();
+        readonly List<PendingDialog> nativeDialogs = new List<PendingDialog>();
+        Thread thread;
+        Handler handler;
+        Android.App.Application application;
+        Activity activity;
+
+        DeviceHost()
+        {
+            screen = new ScreenView(dialog =>
+            {
+                lock (nativeDialogs)
+                    nativeDialogs.Add(dialog);
+            });
+        }
+
+        /// <summary>How long a command may keep the app busy before the screen is shown anyway.</summary>
+        public TimeSpan BusyLimit { get; set; } = TimeSpan.FromSeconds(30);
+
+        /// <summary>The launcher activity has finished (back on its root page): the home screen shows.</summary>
+        public bool ActivityFinished { get; private set; }
+
+        /// <summary>The app was terminated (quit).</summary>
+        public bool Terminated { get; private set; }
+
+        /// <summary>Starts the app; with extParam the launch intent carries it as "ext_param" (a start from another app).</summary>
+        public static DeviceHost Launch(string extParam = null)
+        {
+            var host = new DeviceHost();
+            host.Start(extParam);
+            return host;
+        }
+
+        void Start(string extParam)
+        {
+            WatchHttp();
+            var (applicationType, activityType) = FindApp();
+            StartUiThread();
+            Android.Widget.Toast.Shown += OnToast;
+            AlertDialog.Shown += OnAlertDialog;
+            MessagingCenter.Subscribe<object, string>(this, "Toast", (sender, text) => AddToast(text));
+            var before = Background.Now;
+            Run(() =>
+            {
+                application = (Android.App.Application)Activator.CreateInstance(applicationType, IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
+                application.OnCreate();
+                activity = (Activity)Activator.CreateInstance(activityType);
+                var intent = new Intent().SetAction("android.intent.action.MAIN");
+                if (extParam != null)
+                    intent.PutExtra("ext_param", extParam);
+                activity.Intent = intent;
+                Xamarin.Essentials.Platform.Init(activity, null);
+                activity.PerformCreate(null);
+                activity.PerformResume();
+            });
+            WaitIdle(before);
+        }
+
+        public string Screen()
+        {
+            if (Terminated)
+                return "(the app has quit)" + System.Environment.NewLine;
+            string text = null;
+            Run(() => text = screen.Render(Roots(), Dialogs(), TakeNotes(), ActivityFinished || Terminated));
+            return text;
+        }
+
+        /// <summary>The number of the first line of the screen that contains the text (the screen is drawn anew), or -1.</summary>
+        public int Find(string text)
+        {
+            if (Terminated)
+                return -1;
+            int number = -1;
+            Run(() =>
+            {
+                screen.Render(Roots(), Dialogs(), Array.Empty<string>(), ActivityFinished || Terminated);
+                number = screen.Find(text);
+            });
+            return number;
+        }
+
+        // A number that is not on the screen, or a line that does not take the command, throws ArgumentException.
+        public string Tap(int number) => Command(screen.TapAction(number));
+        public string Type(int number, string text) => Command(screen.TypeAction(number, text));
+        public string Enter(int number) => Command(screen.EnterAction(number));
+
+        /// <summary>Back closes the newest open dialog; else it goes to the activity (OnBackPressed).</summary>
+        public string Back() => Command(() =>
+        {
+            if (ActivityFinished)
+                return;
+            var dialog = Dialogs().LastOrDefault();
+            if (dialog != null)
+            {
+                dialog.Cancel();
+                return;
+            }
+            activity.OnBackPressed();
+            if (activity.IsFinishing)
+            {
+                ActivityFinished = true;
+                activity.PerformPause();
+                activity.PerformDestroy();
+            }
+        });
+
+        public string Wait(int milliseconds)
+        {
+            Thread.Sleep(Math.Max(0, milliseconds));
+            WaitIdle();
+            return Screen();
+        }
+
+        /// <summary>Closes the activity (pause, destroy) and terminates the application, then stops the UI loop.</summary>
+        public void Quit()
+        {
+            if (Terminated)
+                return;
+            Run(() =>
+            {
+                if (!ActivityFinished)
+                {
+                    ActivityFinished = true;
+                    activity.PerformPause();
+                    activity.PerformDestroy();
+                }
+                Terminated = true;
+                application.OnTerminate();
+                // The process ends: nothing stays on the screen.
+                Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopAllAsync(false);
+            });
+            WaitIdle();
+            Android.Widget.Toast.Shown -= OnToast;
+            AlertDialog.Shown -= OnAlertDialog;
+            MessagingCenter.Unsubscribe<object, string>(this, "Toast");
+            handler.Looper.Quit();
+            thread.Join();
+        }
+
+        /// <summary>The crashes and toasts since the last screen (each shows once).</summary>
+        public IReadOnlyList<string> TakeNotes()
+        {
+            lock (toasts)
+            {
+                var notes = crashes.Select(c => "!! crash: " + c).Concat(toasts.Select(t => "~ toast: " + t)).ToList();
+                crashes.Clear();
+                toasts.Clear();
+                return notes;
+            }
+        }
+
+        string Command(Action action)
+        {
+            if (Terminated)
+                throw new InvalidOperationException("The app has been quit.");
+            var before = Background.Now;
+            Run(action);
+            WaitIdle(before);
+            return Screen();
+        }
+
+        /// <summary>The pages shown, bottom first: MainPage, the modal pages, the popups.</summary>
+        IReadOnlyList<Page> Roots()
+        {
+            if (ActivityFinished || Terminated)
+                return Array.Empty<Page>();
+            var main = (activity as FormsAppCompatActivity)?.FormsApplication?.MainPage ?? Xamarin.Forms.Application.Current?.MainPage;
+            if (main == null)
+                return Array.Empty<Page>();
+            return new[] { main }.Concat(main.Navigation.ModalStack)
+                .Concat(Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack).ToList();
+        }
+
+        IReadOnlyList<PendingDialog> Dialogs()
+        {
+            var forms = (activity as FormsAppCompatActivity)?.PendingDialogs ?? (IReadOnlyList<PendingDialog>)Array.Empty<PendingDialog>();
+            lock (nativeDialogs)
+            {
+                nativeDialogs.RemoveAll(d => d.Answered);
+                return forms.Concat(nativeDialogs).ToList();
+            }
+        }
+
+        void OnToast(object sender, EventArgs e) => AddToast(((Android.Widget.Toast)sender).Text);
+
+        void AddToast(string text)
+        {
+            lock (toasts)
+                toasts.Add(text);
+        }
+
+        void OnAlertDialog(object sender, EventArgs e)
+        {
+            var dialog = (AlertDialog)sender;
+            var buttons = new List<(string text, int which)>();
+            if (dialog.PositiveButtonText != null)
+                buttons.Add((dialog.PositiveButtonText, AlertDialog.ButtonPositive));
+            if (dialog.NegativeButtonText != null)
+                buttons.Add((dialog.NegativeButtonText, AlertDialog.ButtonNegative));
+            lock (nativeDialogs)
+                nativeDialogs.Add(new PendingDialog(null, dialog.Message, buttons.Select(b => b.text).ToArray(), i => dialog.Click(buttons[i].which)));
+        }
+
+        /// <summary>
+        /// An exception nothing caught: shown on the screen and handed to the app's crash handler (off the UI thread,
+        /// as its report waits for the network). The device goes on running.
+        /// </summary>
+        void Crash(Exception e)
+        {
+            lock (toasts)
+                crashes.Add(e.GetType().Name + ": " + e.Message);
+            try
+            {
+                Task.Run(() => AndroidEnvironment.RaiseUnhandled(e)).Wait(TimeSpan.FromSeconds(10));
+            }
+            catch (AggregateException failed)
+            {
+                lock (toasts)
+                    crashes.Add("in the crash handler: " + failed.InnerException?.GetType().Name + ": " + failed.InnerException?.Message);
+            }
+        }
+
+        void StartUiThread()
+        {
+            using (var ready = new ManualResetEventSlim())
+            {
+                thread = new Thread(() =>
+                {
+                    Looper.PrepareMainLooper();
+                    handler = new Handler(Looper.MyLooper());
+                    ready.Set();
+                    while (true)
+                    {
+                        try
+                        {
+                            Looper.Loop();
+                            return;
+                        }
+                        catch (Exception e)
+                        {
+                            Crash(e);
+                        }
+                    }
+                }) { Name = "device UI", IsBackground = true };
+                thread.Start();
+                ready.Wait();
+            }
+        }
+
+        /// <summary>Runs the action on the UI thread and waits for it; what it throws is a crash.</summary>
+        void Run(Action action)
+        {
+            using (var done = new ManualResetEventSlim())
+            {
+                handler.Post(() =>
+                {
+                    try
+                    {
+                        action();
+                    }
+                    catch (Exception e)
+                    {
+                        Crash(e);
+                    }
+                    finally
+                    {
+                        done.Set();
+                    }
+                });
+                done.Wait();
+            }
+        }
+
+        /// <summary>
+        /// Waits until the app is quiet for 200 ms: nothing due in the UI queue, no HTTP request in flight and, for
+        /// the first 3 s, no animation and no more timers (Task.Delay) or thread-pool work than before the command.
+        /// Then lays out newly shown pages and waits again if that made work. At most BusyLimit.
+        /// </summary>
+        void WaitIdle(Background before = null)
+        {
+            before = before ?? Background.Now;
+            var start = DateTime.UtcNow;
+            var deadline = start + BusyLimit;
+            for (int round = 0; round < 5; round++)
+            {
+                int quiet = 0;
+                while (quiet < QuietMilliseconds / 5 && DateTime.UtcNow < deadline)
+                {
+                    Thread.Sleep(5);
+                    bool background = DateTime.UtcNow - start < SoftLimit && (Background.Now.Exceeds(before) || Xamarin.Forms.Forms.IsAnimating);
+                    quiet = handler.Looper.Queue.IsIdle && Interlocked.Read(ref httpInFlight) == 0 && !background ? quiet + 1 : 0;
+                }
+                bool changed = false;
+                Run(() => changed = screen.LayOut(Roots()));
+                if (!changed || DateTime.UtcNow >= deadline)
+                    return;
+            }
+        }
+
+        static readonly TimeSpan SoftLimit = TimeSpan.FromSeconds(3);
+
+        /// <summary>Work running off the UI thread: active timers and busy or queued thread-pool work.</summary>
+        sealed class Background
+        {
+            long timers;
+            long workers;
+
+            public static Background Now
+            {
+                get
+                {
+                    ThreadPool.GetAvailableThreads(out var available, out _);
+                    ThreadPool.GetMaxThreads(out var max, out _);
+                    return new Background { timers = Timer.ActiveCount, workers = max - available + ThreadPool.PendingWorkItemCount };
+                }
+            }
+
+            public bool Exceeds(Background before) => timers > before.timers || workers > before.workers;
+        }
+
+        /// <summary>Counts HTTP requests in flight (System.Net.Http's active-requests instrument).</summary>
+        static void WatchHttp()
+        {
+            if (httpMeter != null)
+                return;
+            httpMeter = new MeterListener
+            {
+                InstrumentPublished = (instrument, listener) =>
+                {
+                    if (instrument.Meter.Name == "System.Net.Http" && instrument.Name == "http.client.active_requests")
+                        listener.EnableMeasurementEvents(instrument);
+                },
+            };
+            httpMeter.SetMeasurementEventCallback<long>((instrument, value, tags, state) => Interlocked.Add(ref httpInFlight, value));
+            httpMeter.Start();
+        }
+
+        /// <summary>The app's [Application] class and its launcher activity (MainLauncher), from the assemblies beside the device that build on Mono.Android.</summary>
+        static (Type application, Type activity) FindApp()
+        {
+            var types = Directory.GetFiles(AppContext.BaseDirectory, "*.dll")
+                .Where(BuildsOnAndroid)
+                .Select(file => Assembly.Load(AssemblyName.GetAssemblyName(file)))
+                .Concat(AppDomain.CurrentDomain.GetAssemblies().Where(a => a.GetReferencedAssemblies().Any(r => r.Name == "Mono.Android")))
+                .Distinct().SelectMany(Types).ToList();
+            var application = types.FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null && typeof(Android.App.Application).IsAssignableFrom(t))
+                ?? throw new InvalidOperationException("No [Application] class found in the app's assemblies.");
+            var activity = types.FirstOrDefault(t => IsLauncher(t) && typeof(Activity).IsAssignableFrom(t))
+                ?? throw new InvalidOperationException("No launcher activity ([Activity(MainLauncher = true)] or an intent filter MAIN/LAUNCHER) found in the app's assemblies.");
+            return (application, activity);
+        }
+
+        /// <summary>The launcher: [Activity(MainLauncher = true)] (read by name), or an intent filter for MAIN in the LAUNCHER category.</summary>
+        static bool IsLauncher(Type type) =>
+            type.GetCustomAttributes<IntentFilterAttribute>().Any(f => f.Actions.Contains("android.intent.action.MAIN") && f.Categories?.Contains("android.intent.category.LAUNCHER") == true)
+            || type.GetCustomAttribute<ActivityAttribute>() is ActivityAttribute attribute && attribute.GetType().GetProperty("MainLauncher")?.GetValue(attribute) is true;
+
+        static bool BuildsOnAndroid(string file)
+        {
+            try
+            {
+                using (var pe = new PEReader(File.OpenRead(file)))
+                {
+                    if (!pe.HasMetadata)
+                        return false;
+                    var metadata = pe.GetMetadataReader();
+                    return metadata.AssemblyReferences.Any(r => metadata.GetString(metadata.GetAssemblyReference(r).Name) == "Mono.Android");
+                }
+            }
+            catch (BadImageFormatException)
+            {
+                return false;
+            }
+        }
+
+        static Type[] Types(Assembly assembly)
+        {
+            try
+            {
+                return assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                return e.Types.Where(t => t != null).ToArray();
+            }
+        }
+    }
+}

@@ -1,0 +1,79 @@
+// The device stand-in's launcher: starts the app and reads the user's commands from the terminal or a piped file.
+using System;
+using Wellavio.Device;
+
+// Commands, one a line:
+//   screen          show the screen again
+//   tap N           tap line N (a button, switch, tappable view, list item, tab, dialog button...)
+//   type N text     type the text into line N (an entry, editor or search box; it takes the focus)
+//   enter N         press enter in line N (Completed / search)
+//   back            the back button (the activity's OnBackPressed)
+//   wait MS         let the app run for MS milliseconds
+//   quit            close the activity and terminate the app
+// Start: dotnet run --project stubs/Device [-- --ext-param VALUE]   (the launch as from another app with ext_param)
+string extParam = null;
+for (int i = 0; i + 1 < args.Length; i++)
+{
+    if (args[i] == "--ext-param")
+        extParam = args[i + 1];
+}
+
+var device = DeviceHost.Launch(extParam);
+Console.Write(device.Screen());
+string line;
+while (!device.Terminated && (line = Prompt()) != null)
+{
+    line = line.Trim();
+    if (line.Length == 0 || line.StartsWith("#"))
+        continue;
+    if (Console.IsInputRedirected)
+        Console.WriteLine("> " + line);
+    var parts = line.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+    try
+    {
+        int n = parts.Length > 1 && int.TryParse(parts[1], out var number) ? number : -1;
+        switch (parts[0])
+        {
+            case "screen":
+                Console.Write(device.Screen());
+                break;
+            case "tap" when n > 0:
+                Console.Write(device.Tap(n));
+                break;
+            case "type" when n > 0:
+                Console.Write(device.Type(n, parts.Length > 2 ? parts[2] : ""));
+                break;
+            case "enter" when n > 0:
+                Console.Write(device.Enter(n));
+                break;
+            case "back":
+                Console.Write(device.Back());
+                break;
+            case "wait" when n >= 0:
+                Console.Write(device.Wait(n));
+                break;
+            case "quit":
+                device.Quit();
+                Console.Write(device.Screen());
+                break;
+            default:
+                Console.WriteLine("? commands: screen, tap N, type N text, enter N, back, wait MS, quit");
+                break;
+        }
+    }
+    catch (ArgumentException e)
+    {
+        Console.WriteLine("? " + e.Message);
+    }
+}
+if (!device.Terminated)
+    device.Quit();
+foreach (var note in device.TakeNotes())
+    Console.WriteLine(note);
+
+static string Prompt()
+{
+    if (!Console.IsInputRedirected)
+        Console.Write("> ");
+    return Console.ReadLine();
+}
