@@ -143,6 +143,22 @@ namespace Wellavio.Shared
         }
 
 
+        /// <summary>
+        /// A mostly sideways swipe across at least a fifth of the page turns it: to the left for
+        /// the next page, to the right for the previous one.
+        /// </summary>
+        bool DoChangePage()
+        {
+            var first = _movedDirictions[0];
+            var last = _movedDirictions[_movedDirictions.Count - 1];
+            var dx = last.X - first.X;
+            var dy = last.Y - first.Y;
+            if (Math.Abs(dx) < canvasView.CanvasSize.Width / 5 || Math.Abs(dx) < Math.Abs(dy))
+                return false;
+            ViewModel.MovedPage(dx < 0);
+            return true;
+        }
+
         void OnCanvasViewPaintSurface(object sender, SKPaintSurfaceEventArgs args)
         {
             SKImageInfo info = args.Info;

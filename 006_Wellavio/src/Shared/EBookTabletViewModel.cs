@@ -1,7 +1,6 @@
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
 using MvvmCross.ViewModels;
-using Wellavio.Shared.Approach;
 using Wellavio.Shared.Core;
 using Wellavio.Shared.Model;
 using Wellavio.Shared.Model.DB;

@@ -11,6 +11,7 @@ using Wellavio.Shared.Interface;
 using Wellavio.Shared.Model;
 using Wellavio.Shared.Model.DB;
 using Wellavio.Shared.Service;
+using Wellavio.Teacher.Core;
 using Xamarin.Forms;
 
 namespace Wellavio.Shared

@@ -1,7 +1,6 @@
 using FFImageLoading.Extensions;
 using Wellavio.Shared.Control;
 using Wellavio.Shared.Model;
-using Wellavio.Shared.ViewModel;
 using Rg.Plugins.Popup.Extensions;
 using Syncfusion.ListView.XForms;
 using System;

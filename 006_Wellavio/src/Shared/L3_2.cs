@@ -1,5 +1,4 @@
 using Wellavio.Shared.Control;
-using Wellavio.Shared.Helpers;
 using Wellavio.Shared.Model;
 using Wellavio.Shared.Model.DB;
 using System;

@@ -132,6 +132,14 @@ namespace Wellavio.Shared
         /// With no choice made, Result is returned unchanged. Otherwise "1" is the right image and
         /// "0" the wrong one.
         /// </summary>
+        private void TapGestureRecognizer_Tapped(object sender, EventArgs e)
+        {
+            // The tapped image is the choice and shows at half opacity, as a saved answer does.
+            lastOne = sender as CustomImage;
+            rightImage.Opacity = lastOne == rightImage ? 0.5 : 1;
+            wrongImage.Opacity = lastOne == wrongImage ? 0.5 : 1;
+        }
+
         public override TitleResult GetResult(bool isTimeout)
         {
             if (lastOne==null || lastOne.Source==null)

@@ -4,7 +4,6 @@ using Xamarin.Forms;
 using System.Linq;
 using Wellavio.Shared.Control;
 using Wellavio.Shared.Model;
-using static Wellavio.Shared.Control.PopView;
 
 namespace Wellavio.Shared
 {

@@ -7,9 +7,7 @@ using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using Newtonsoft.Json;
 using Wellavio.Shared.Core;
-using Wellavio.Shared.Helper;
 using Wellavio.Shared.Interface;
-using Wellavio.Shared.Manage;
 using Wellavio.Shared.Model;
 using Wellavio.Shared.Model.DB;
 using Wellavio.Teacher.Core;
@@ -259,7 +257,7 @@ namespace Wellavio.Shared
                 ClearLoadedResource(x => x.ResourceType == type);
             }
         }
-        public static void ClearLoadedResource(Predicate<BookInfo> match)
+        public static void ClearLoadedResource(Predicate<BookInfo> match = null)
         {
             cacheLock.EnterWriteLock();
             try

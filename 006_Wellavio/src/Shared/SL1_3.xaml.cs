@@ -1,6 +1,5 @@
 using Wellavio.Shared.Control;
 using Wellavio.Shared.Model;
-using Wellavio.Shared.WorkbookEnum;
 using System;
 using System.Collections.Generic;
 using System.Linq;

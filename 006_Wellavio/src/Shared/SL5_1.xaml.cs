@@ -1,6 +1,5 @@
 using Wellavio.Shared.Control;
 using Wellavio.Shared.Model;
-using Wellavio.Teacher.Core.Const;
 using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;

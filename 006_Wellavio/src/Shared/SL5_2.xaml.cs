@@ -1,7 +1,5 @@
 using Wellavio.Shared.Control;
 using Wellavio.Shared.Model;
-using Wellavio.Shared.ViewModels;
-using Wellavio.Teacher.Core.Const;
 using System;
 using System.Collections.Generic;
 using System.Linq;

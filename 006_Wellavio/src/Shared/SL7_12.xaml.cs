@@ -8,18 +8,12 @@ using Wellavio.Shared.Control;
 using SkiaSharp.Views.Forms;
 using Syncfusion.XForms.Buttons;
 using Plugin.Toast;
-using Wellavio.Shared.Web;
 using Wellavio.Shared.Core;
 using Wellavio.Shared.Control.SkiaSharp;
 using System.Windows.Input;
 using Newtonsoft.Json;
 using SkiaSharp;
-using Wellavio.Shared.SQLite;
-using Wellavio.Shared.Utils;
 using MvvmCross;
-using Wellavio.Shared.Model.Request;
-using Wellavio.Shared.Localization;
-using Wellavio.Shared.Core.Interface;
 using XFShapeView;
 using Shapes = Xamarin.Forms.Shapes;
 

@@ -538,6 +538,22 @@ namespace Wellavio.Shared
         /// leftPoint, and any line already ending at rightPoint, is removed from the list, the
         /// layout and linkDictionary before the new one is added.
         /// </summary>
+        private Grid _tappedGrid;
+
+        /// <summary>
+        /// The tapped picture shows as chosen (dimmed) until another one is tapped; a second tap
+        /// on it shows it plain again.
+        /// </summary>
+        private void LongPress_Tapped(object sender, EventArgs e)
+        {
+            var grid = sender as Grid;
+            if (_tappedGrid != null)
+                _tappedGrid.Opacity = 1;
+            _tappedGrid = _tappedGrid == grid ? null : grid;
+            if (_tappedGrid != null)
+                _tappedGrid.Opacity = 0.5;
+        }
+
         private void LineToObject(CustomShapeView leftPoint, CustomShapeView rightPoint)
         {
             Line line = new Line()

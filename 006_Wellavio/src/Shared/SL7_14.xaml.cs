@@ -2,7 +2,6 @@ using FFImageLoading.Forms;
 using Wellavio.Shared.Control;
 using Wellavio.Shared.Core;
 using Wellavio.Shared.Model;
-using Wellavio.Shared.Model.SuperWorkBook;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -327,6 +326,27 @@ namespace Wellavio.Shared
 			absoluteLayout.Children.Insert(0, line);
 			Lines.Add(line);
 		}
+		/// <summary>
+		/// Whether the line joins the two points, its ends being their centres.
+		/// </summary>
+		private bool IsInLine(CustomShapeView leftPoint, CustomShapeView rightPoint, Line line)
+		{
+			return IsLineEnd(leftPoint, line.X1, line.Y1) && IsLineEnd(rightPoint, line.X2, line.Y2);
+		}
+
+		/// <summary>
+		/// Whether one end of the line is the point.
+		/// </summary>
+		private bool IsInLine(CustomShapeView point, Line line)
+		{
+			return IsLineEnd(point, line.X1, line.Y1) || IsLineEnd(point, line.X2, line.Y2);
+		}
+
+		private bool IsLineEnd(CustomShapeView point, double x, double y)
+		{
+			return point.X + circleWidth / 2 == x && point.Y + circleWidth / 2 == y;
+		}
+
 		private void SetView(string[] contentArray, int columNum, bool isLabel)
 		{
 			var numStar = 0;

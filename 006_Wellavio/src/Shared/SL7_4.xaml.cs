@@ -536,6 +536,20 @@ namespace Wellavio.Shared
         private Grid _selectedItem;
 
         /// <summary>
+        /// The tapped cell shows as chosen (dimmed) until another cell is tapped; a second tap on
+        /// it shows it plain again.
+        /// </summary>
+        private void TapGestureRecognizer_Tapped(object sender, EventArgs e)
+        {
+            var grid = sender as Grid;
+            if (_selectedItem != null)
+                _selectedItem.Opacity = 1;
+            _selectedItem = _selectedItem == grid ? null : grid;
+            if (_selectedItem != null)
+                _selectedItem.Opacity = 0.5;
+        }
+
+        /// <summary>
         /// Two-tap linking. The first tap selects an item. A second tap in the next column to
         /// either side draws a line between them. Tapping two columns apart clears the selection,
         /// and tapping the same item again deselects it.

@@ -199,6 +199,7 @@ namespace Wellavio.Shared.Control
         /// <summary>
         /// Font Size
         /// </summary>
+        [Xamarin.Forms.TypeConverter(typeof(FontSizeConverter))]
         public new double FontSize
         {
             get => (double)GetValue(FontSizeProperty);

@@ -10,7 +10,7 @@ namespace Wellavio.Shared.Control
     /// <summary>
     /// Color changable button.
     /// </summary>
-    public class ColorChangableButton : ShapeView, IAnimatableTouch
+    public partial class ColorChangableButton : ShapeView, IAnimatableTouch
     {
         public static readonly BindableProperty AutoCornerRadiusProperty = BindableProperty.Create(nameof(AutoCornerRadius), typeof(bool), typeof(ColorChangableButton), default(bool), BindingMode.TwoWay);
         public bool AutoCornerRadius

@@ -694,7 +694,7 @@ namespace Wellavio.Shared.Control
                     {
                         HeightRequest = eachLineHeight,
                         WidthRequest = eachLineHeight,
-                        Source = item.IsFromResouce ? (ImageSource)item.Content : Xamarin.Forms.ImageSource.FromResource(item.Content, null),
+                        Source = item.IsFromResouce ? (ImageSource)item.Content : Xamarin.Forms.ImageSource.FromResource(item.Content, (Type)null),
                         Aspect = Aspect.AspectFit,
                         GestureRecognizers = { _itemTapGesture }
                     };
@@ -900,6 +900,90 @@ namespace Wellavio.Shared.Control
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// A tap on an item: the first tap selects it, a tap on an item of a neighbouring column
+        /// links the two and records the link in answerDic (the reverse of LineTapGesture_Tapped).
+        /// A second tap on the same item, or a link that exists already or that OneToOneMode
+        /// forbids, drops the selection; a tap in another column moves it.
+        /// </summary>
+        private void ConnectTo(ConnectionGridItem item)
+        {
+            if (_lastTapped == null)
+            {
+                _lastTapped = item;
+                item.Select();
+                return;
+            }
+            var from = _lastTapped;
+            from.UnSelect();
+            _lastTapped = null;
+            if (from == item)
+            {
+                return;
+            }
+            if (Math.Abs(from.Position.X - item.Position.X) != 2)
+            {
+                _lastTapped = item;
+                item.Select();
+                return;
+            }
+            if (from.ConnectTo.Contains(item.Position))
+            {
+                return;
+            }
+            if (OneToOneMode && (from.ConnectTo.Any(p => p.X == item.Position.X) || item.ConnectTo.Any(p => p.X == from.Position.X)))
+            {
+                return;
+            }
+
+            _lastTapped = from;
+            AddConnectionLine(item);
+            _lastTapped = null;
+            from.ConnectTo.Add(item.Position);
+            item.ConnectTo.Add(from.Position);
+
+            if (isTwoCol)
+            {
+                if (originItemCollection[0].Contains(from.Content))
+                {
+                    answerDic[0][originItemCollection[1].IndexOf(item.Content)].Add(originItemCollection[0].IndexOf(from.Content));
+                }
+                else if (originItemCollection[1].Contains(from.Content))
+                {
+                    answerDic[0][originItemCollection[1].IndexOf(from.Content)].Add(originItemCollection[0].IndexOf(item.Content));
+                }
+            }
+            else
+            {
+                if (originItemCollection[0].Contains(from.Content) && originItemCollection[1].Contains(item.Content))
+                {
+                    answerDic[0][originItemCollection[0].IndexOf(from.Content)].Add(originItemCollection[1].IndexOf(item.Content));
+                }
+                else if (originItemCollection[1].Contains(from.Content) && originItemCollection[0].Contains(item.Content))
+                {
+                    answerDic[0][originItemCollection[0].IndexOf(item.Content)].Add(originItemCollection[1].IndexOf(from.Content));
+                }
+                else if (originItemCollection[1].Contains(from.Content) && originItemCollection[2].Contains(item.Content))
+                {
+                    answerDic[1][originItemCollection[1].IndexOf(from.Content)].Add(originItemCollection[2].IndexOf(item.Content));
+                }
+                else if (originItemCollection[2].Contains(from.Content) && originItemCollection[1].Contains(item.Content))
+                {
+                    answerDic[1][originItemCollection[1].IndexOf(item.Content)].Add(originItemCollection[2].IndexOf(from.Content));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Rotation in degrees of the line from the left position to the right one; positive
+        /// when it goes down.
+        /// </summary>
+        private double GetAngle(Point from, Point to)
+        {
+            var dy = (to.Y - from.Y) / 2 * (eachLineHeight + eachBlank);
+            return Math.Atan2(dy, connectionLineWidth) * 180 / Math.PI;
         }
 
         private void HomeworkEntryTapped(object sender,bool e)

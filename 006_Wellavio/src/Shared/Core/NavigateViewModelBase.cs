@@ -54,7 +54,7 @@ namespace Wellavio.Shared.Core
         }
         
         /// <inheritdoc cref="DisplayAlert"/>
-        public Task<bool> DisplayAlert(string title, string message, string okText = "确定", string cancelText = "取消")
+        public Task<bool> DisplayAlert(string title, string message, string okText, string cancelText)
         {
             // Passing cancelText selects this overload, which shows a confirm dialog. It resolves
             // to true when OK is pressed.

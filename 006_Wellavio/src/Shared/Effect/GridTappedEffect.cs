@@ -1,5 +1,4 @@
 using Wellavio.Shared.Model;
-using Wellavio.Shared.Model.Shared;
 using Xamarin.Forms;
 
 namespace Wellavio.Shared.Effect

@@ -14,5 +14,9 @@ namespace Wellavio.Shared.Interface
         Interrupted = 5,
         Processing = 6,
         Error = 7,
+        // Other names of the same states.
+        Pending = NotStarted,
+        Running = Started,
+        InProgress = Started,
     }
 }

@@ -5,21 +5,21 @@ namespace Wellavio.Shared.Interface
 {
 	/// <summary>
 	/// Each Get...Path method maps a bare file name into that resource kind's own directory, so use
-	/// the method that matches the ResourceType.
+	/// the method that matches the ResourceType. Without a name, some of them give the directory.
 	/// </summary>
 	public interface IFileHelper
     {
         string GetDbFilePath(string filename);
      
-        string GetEBookResourcePath(string filename);
+        string GetEBookResourcePath(string filename = "");
 
-        string GetWorkbookResourcePath(string filename);
+        string GetWorkbookResourcePath(string filename = "");
 
         string GetStateBookResourcePath(string filename);
 
-        string GetPreviewResourcePath(string filename);
+        string GetPreviewResourcePath(string filename = "");
 
-        string GetCdResourcePath(string filename);
+        string GetCdResourcePath(string filename = "");
 
         string GetReadingBookResourcePath(string filename);
 
@@ -29,7 +29,7 @@ namespace Wellavio.Shared.Interface
 
         string GetKeBenBenResourcePath(string filename);
 
-        string GetOtherBookResourcePath(string filename);
+        string GetOtherBookResourcePath(string filename = "");
 
         /// <summary>
         /// Decompress and Delete report success as a bool instead of throwing.
@@ -42,7 +42,7 @@ namespace Wellavio.Shared.Interface
 
         Stream LoadFile(string fileName);
 
-        string GetScreenShotPath(string filename);
+        string GetScreenShotPath(string filename = "");
 
         /// <summary>
         /// This method takes no name and returns the cache directory itself.

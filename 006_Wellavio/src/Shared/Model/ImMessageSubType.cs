@@ -21,6 +21,10 @@ namespace Wellavio.Shared.Model
         TalkieHomeworkShare = 114,  // 分享国参晨读或短文领读作业
         RequestVip = 115,           // 发送VIP申请
         RequestVipResult = 116,     // VIP申请结果
+        AddStudent = 117,           //班级加入学生
+        RemoveStudent = 118,        //班级移出学生
+        ClassGas = 119,             //班级加油
+        CloseClass = 120,           //关闭班级
         /// <summary>
         /// DeleteClass, PKRequest and CommonPKMessage use the 2xx range, apart from the others.
         /// </summary>

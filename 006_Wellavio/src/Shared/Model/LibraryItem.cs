@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 
 using Wellavio.Shared.Model.DB;
-using Wellavio.Teacher.Core.ViewModel.Download;
 using Xamarin.Forms;
 
 namespace Wellavio.Shared.Model

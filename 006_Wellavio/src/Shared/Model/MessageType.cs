@@ -37,5 +37,14 @@ namespace Wellavio.Shared.Model
         /// All is a filter value, not a real message kind.
         /// </summary>
         All = 101,
+
+        /// <summary>
+        /// Server messages to a class room, to one user, or to everyone.
+        /// </summary>
+        Room = 102,
+
+        Direct = 103,
+
+        Broadcast = 104,
     }
 }

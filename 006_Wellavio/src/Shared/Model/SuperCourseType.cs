@@ -11,5 +11,6 @@ namespace Wellavio.Shared.Model
         Preview = 3,    
         PMReading = 5,  //句群阅读
         Talkie = 7, //国元晨读、短文领读
+        OnlineHomework = 8,
     }
 }

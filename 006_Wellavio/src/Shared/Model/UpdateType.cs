@@ -9,6 +9,7 @@ namespace Wellavio.Shared.Model
     public enum UpdateType
     {
         None = 0,
+        NoUpdate = None,
         File = 0x0001,
         Title = 0x0002
     }

@@ -5,14 +5,13 @@ using System;
 using System.Linq;
 using Syncfusion.ListView.XForms;
 using Xamarin.Forms.Xaml;
-using Wellavio.Teacher.Core.ViewModels;
 using Xamarin.Forms;
 
 namespace Wellavio.Teacher.Core
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     [MvvmCross.Forms.Presenters.Attributes.MvxContentPagePresentationAttribute(WrapInNavigationPage = true)]
-    public partial class BatchSubscribePage: ContentPageBase<BatchSubscribeViewModel>
+    public partial class BatchSubscribePage: ContentPageBase<SuperBatchSubscribeViewModel>
     {
         #region 属性
 

@@ -11,8 +11,8 @@ namespace Wellavio.Teacher.Core
             // Items must be LibraryItem; anything else, or null, throws on the State check below.
             var libItem = item as LibraryItem;
 
-            // Only the New state maps to OpenTemplate; every other state gets DownloadTemplate.
-            if (libItem.State != LibraryItemState.New)
+            // Only the CanOpen state maps to OpenTemplate; every other state gets DownloadTemplate.
+            if (libItem.State != Shared.Model.DB.BookState.CanOpen)
                 return DownloadTemplate;
             else
                 return OpenTemplate;

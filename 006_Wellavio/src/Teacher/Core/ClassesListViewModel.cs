@@ -15,7 +15,6 @@ using System;
 using Xamarin.Forms;
 using System.Threading.Tasks;
 using Syncfusion.DataSource.Extensions;
-using Wellavio.Shared.Enum;
 
 namespace Wellavio.Teacher.Core
 {

@@ -142,7 +142,7 @@ namespace Wellavio.Teacher.Core
                 BackgroundColor = Color.Black,
                 Opacity = 0.7,
                 Margin = 0
-            }, column: 0, row: 0);
+            }, left: 0, top: 0);
             overlay.Children.Add(new BoxView
             {
                 VerticalOptions = LayoutOptions.Fill,
@@ -150,7 +150,7 @@ namespace Wellavio.Teacher.Core
                 BackgroundColor = Color.Black,
                 Opacity = 0.7,
                 Margin = 0
-            }, column: 0, row: 2);
+            }, left: 0, top: 2);
             //中部
             var centerGrid = new Grid
             {
@@ -172,7 +172,7 @@ namespace Wellavio.Teacher.Core
                 BackgroundColor = Color.Black,
                 Opacity = 0.7,
                 Margin = 0
-            }, column: 0, row: 0);
+            }, left: 0, top: 0);
             centerGrid.Children.Add(new BoxView
             {
                 VerticalOptions = LayoutOptions.FillAndExpand,
@@ -180,7 +180,7 @@ namespace Wellavio.Teacher.Core
                 BackgroundColor = Color.Black,
                 Opacity = 0.7,
                 Margin = 0
-            }, column: 2, row: 0);
+            }, left: 2, top: 0);
             //扫码线
             centerGrid.Children.Add(new BoxView
             {
@@ -189,9 +189,9 @@ namespace Wellavio.Teacher.Core
                 HeightRequest = 3,
                 BackgroundColor = Color.Red,
                 Opacity = 0.6
-            }, column: 1, row: 0);
+            }, left: 1, top: 0);
 
-            overlay.Children.Add(centerGrid, column: 0, row: 1);
+            overlay.Children.Add(centerGrid, left: 0, top: 1);
             var qrLineHeightLabel = new Label
             {
                 VerticalOptions = LayoutOptions.Center,

@@ -7,9 +7,17 @@ using Xamarin.Forms;
 
 namespace Wellavio.Teacher.Core
 {
-    [MvvmCross.Forms.Presenters.Attributes.MvxContentPagePresentationAttribute(WrapInNavigationPage = true)]
     public partial class DetailedClassPage : ContentPageBase<DetailedClassViewModel>
     {
+        private DetailedClassPage _page;
+        private Grid _main;
+        private Grid _menuContainer;
+        private Grid _smallGrid;
+        private ColorChangableButton _workButton;
+        private SfListView listView;
+        private DataTemplate RightSwipeTemplate;
+        private SfRadialMenu _menu;
+
         /// <summary>
         /// Builds the page in code; name registration at the end requires the fields to be assigned
         /// before it runs.

@@ -5,7 +5,6 @@ using MvvmCross.Binding.BindingContext;
 using MvvmCross.Forms.Presenters.Attributes;
 using Wellavio.Shared.Control;
 using Wellavio.Shared.Core;
-using Wellavio.Shared.Core.Resource;
 using Syncfusion.ListView.XForms;
 using Syncfusion.ListView.XForms.Control;
 using Syncfusion.SfRadialMenu.XForms;
@@ -16,26 +15,6 @@ namespace Wellavio.Teacher.Core
 {
     public partial class DetailedClassPage : ContentPageBase<DetailedClassViewModel>
     {
-        private void __InitComponentRuntime()
-        {
-            // The XAML must be loaded before the FindByName lookups below, or every lookup finds
-            // nothing and the fields stay null.
-            Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof(DetailedClassPage));
-
-            // Each name must match an x:Name in the XAML exactly; a mismatched or wrong-typed name
-            // leaves the field null instead of failing here.
-            _page = this.FindByName<ContentPageBase<DetailedClassViewModel>>
-                ("_page");
-
-            _main = this.FindByName<Grid>("_main");
-            _menuContainer = this.FindByName<Grid>("_menuContainer");
-            _smallGrid = this.FindByName<Grid>("_smallGrid");
-            _workButton = this.FindByName<ColorChangableButton>("_workButton");
-            listView = this.FindByName<SfListView>("listView");
-            RightSwipeTemplate = this.FindByName<DataTemplate>("RightSwipeTemplate");
-            _menu = this.FindByName<SfRadialMenu>("_menu");
-        }
-
         private static DataTemplate CreateStudentTemplate()
         {
             // The factory runs for each item view the list creates, so every student gets its own

@@ -2,7 +2,6 @@ using MvvmCross.Forms.Presenters.Attributes;
 using Wellavio.Shared.Control;
 using Wellavio.Shared.Core;
 using Xamarin.Forms;
-using Wellavio.Message;
 using Syncfusion.ListView.XForms;
 using Xamarin.Essentials;
 using Syncfusion.SfRadialMenu.XForms;
@@ -10,7 +9,6 @@ using Xamarin.CommunityToolkit.Effects;
 
 namespace Wellavio.Teacher.Core
 {
-    [MvxContentPagePresentationAttribute(WrapInNavigationPage = true)]
     public partial class DetailedClassPage : ContentPageBase<DetailedClassViewModel>
     {
         private object LoadDataTemplate()

@@ -9,7 +9,6 @@ using Wellavio.Shared;
 using Wellavio.Shared.Control;
 using Wellavio.Shared.Core;
 using Wellavio.Shared.Model;
-using Wellavio.Shared.Extensions;
 
 namespace Wellavio.Teacher.Core
 {

@@ -13,6 +13,11 @@ namespace Wellavio.Teacher.Core
         public string Audio { set; get; }
         public string Translate { set; get; }
         public List<Rectangle> Locations { set; get; }
+        /// <summary>
+        /// The one rectangle and the audio files of an item read from a page's XML.
+        /// </summary>
+        public Rectangle Location { set; get; }
+        public List<string> Audios { set; get; } = new List<string>();
         public double Rotation { set; get; }
         public TextItem()
         {

@@ -1,4 +1,4 @@
-using Wellavio.Shared.Models.DB;
+using QuestionType = Wellavio.Shared.Model.QuestionTypes;
 using System.Collections.Generic;
 
 namespace Wellavio.Teacher.Core

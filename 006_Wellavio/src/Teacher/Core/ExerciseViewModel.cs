@@ -9,7 +9,6 @@ using MvvmCross.Navigation;
 using Wellavio.Shared;
 using Wellavio.Shared.Core;
 using Wellavio.Shared.Interface;
-using Wellavio.Shared.Messenger;
 using Wellavio.Shared.Model;
 using Wellavio.Shared.Model.DB;
 using Wellavio.Shared.Service;

@@ -1,6 +1,5 @@
 using FFImageLoading.Forms;
 using MvvmCross.Forms.Presenters.Attributes;
-using Wellavio.Core.Social.Data;
 using Wellavio.Shared.Core;
 using Rg.Plugins.Popup.Extensions;
 using Xamarin.Forms;
@@ -8,14 +7,8 @@ using XFShapeView;
 
 namespace Wellavio.Teacher.Core
 {
-    [MvxContentPagePresentation(WrapInNavigationPage = true)]
     public partial class HistoryRecordPage : ContentPageBase<HistoryRecordViewModel>
     {
-        public HistoryRecordPage()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Builds a row with a thumbnail and a description; tapping anywhere on the grid opens that
         /// title.

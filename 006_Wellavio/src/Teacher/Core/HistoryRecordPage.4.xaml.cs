@@ -1,5 +1,4 @@
 using MvvmCross.Forms.Presenters.Attributes;
-using Wellavio.Teacher.Core.ViewModels;
 using Wellavio.Shared.Core;
 using Wellavio.Shared.Control;
 using FFImageLoading.Forms;
@@ -11,7 +10,6 @@ using Newtonsoft.Json;
 
 namespace Wellavio.Teacher.Core
 {
-    [MvxContentPagePresentation(WrapInNavigationPage = true)]
     public partial class HistoryRecordPage : ContentPageBase<HistoryRecordViewModel>
     {
         private DataTemplate CreateAudioMessageTemplate()

@@ -1,6 +1,4 @@
 using Wellavio.Shared.Core;
-using Wellavio.Shared.Model.Dto;
-using Wellavio.Shared.Util;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -15,7 +15,7 @@ namespace Wellavio.Teacher.Core
         private CachedImage _imgMi;
         private ContentPresenter _contentView;
         private CustomEntry _noteText;
-        private CheckBox _chkConfirm;
+        private Xamarin.Forms.CheckBox _chkConfirm;
 
         /// <summary>
         /// Builds the whole page in code. The outer grid has four rows: 18-unit top padding, the
@@ -400,7 +400,7 @@ namespace Wellavio.Teacher.Core
             Grid.SetRow(confirmLayout, 1);
             confirmLayout.SetBinding(VisualElement.IsVisibleProperty, "SelectedHomeworkVM.IsEnabled");
 
-            _chkConfirm = new CheckBox
+            _chkConfirm = new Xamarin.Forms.CheckBox
             {
                 Color = Color.FromHex("#45BEF3"),
                 HeightRequest = PlatformValue(20d, 15d)

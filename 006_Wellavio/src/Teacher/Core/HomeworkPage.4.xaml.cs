@@ -7,11 +7,94 @@ using XFShapeView;
 
 namespace Wellavio.Teacher.Core
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
-    [MvvmCross.Forms.Presenters.Attributes.MvxTabbedPagePresentation(TabbedPosition.Tab, WrapInNavigationPage = false, Position = TabbedPosition.Tab, NoHistory = true,Animated =false)]
-
     public partial class HomeworkPage : ContentPageBase<HomeworkViewModel>
     {
+        /// <summary>
+        /// The item view for a homework type with two choices (e.g. unit and exercises).
+        /// </summary>
+        private object LoadTwoWheelsTemplate()
+        {
+            return new HomeworkWheelTemplate().LoadDataTemplate();
+        }
+
+        /// <summary>
+        /// The item view for a homework type with one choice: its title over one wheel bound to
+        /// ListItems1 and SelectedIndex1, or the error message when the item is not enabled.
+        /// </summary>
+        private object LoadOneWheelTemplate()
+        {
+            var root = new Grid();
+
+            var errorLabel = new Label
+            {
+                HorizontalOptions = LayoutOptions.Center,
+                VerticalOptions = LayoutOptions.Center,
+                Margin = new Thickness(20, 0),
+                IsVisible = false,
+                FontSize = Device.GetNamedSize(NamedSize.Medium, typeof(Label)),
+                TextColor = Color.DarkGray
+            };
+            errorLabel.SetBinding(Label.TextProperty, new Binding("ErrorMessage"));
+            var errorTrigger = new DataTrigger(typeof(Label)) { Binding = new Binding("IsEnabled"), Value = "False" };
+            errorTrigger.Setters.Add(new Setter { Property = VisualElement.IsVisibleProperty, Value = true });
+            errorLabel.Triggers.Add(errorTrigger);
+            root.Children.Add(errorLabel);
+
+            var content = new Grid { ColumnSpacing = 0, RowSpacing = 2, IsVisible = false };
+            var contentTrigger = new DataTrigger(typeof(Grid)) { Binding = new Binding("IsEnabled"), Value = "True" };
+            contentTrigger.Setters.Add(new Setter { Property = VisualElement.IsVisibleProperty, Value = true });
+            content.Triggers.Add(contentTrigger);
+            content.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+            content.RowDefinitions.Add(new RowDefinition());
+            content.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(0.1, GridUnitType.Star) });
+            content.ColumnDefinitions.Add(new ColumnDefinition());
+            content.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(0.1, GridUnitType.Star) });
+
+            var divider = new BoxView
+            {
+                Color = Color.FromHex("#B1E7FF"),
+                VerticalOptions = LayoutOptions.CenterAndExpand,
+                HorizontalOptions = LayoutOptions.FillAndExpand,
+                Margin = new Thickness(6),
+                HeightRequest = 1
+            };
+            Grid.SetColumnSpan(divider, 3);
+            content.Children.Add(divider);
+
+            var title = new Label
+            {
+                HorizontalOptions = LayoutOptions.Center,
+                VerticalOptions = LayoutOptions.Center,
+                TextColor = Color.White,
+                FontSize = 18,
+                Margin = new Thickness(0, 3)
+            };
+            title.SetBinding(Label.TextProperty, new Binding("ColTitle1"));
+            var header = new ShapeView
+            {
+                ShapeType = ShapeType.Box,
+                CornerRadius = 5f,
+                VerticalOptions = LayoutOptions.Start,
+                Margin = new Thickness(6),
+                Color = Color.FromHex("#B1E7FF"),
+                Content = title
+            };
+            Grid.SetColumn(header, 1);
+            content.Children.Add(header);
+
+            var wheel = new WheelView();
+            Grid.SetRow(wheel, 1);
+            Grid.SetColumn(wheel, 1);
+            wheel.SetValue(WheelView.SelectedColorProperty, Color.FromHex("#6BB0D0"));
+            wheel.SetValue(WheelView.UnSelectedColorProperty, Color.FromHex("#79D0FF"));
+            wheel.SetBinding(WheelView.ItemsSourceProperty, new Binding("ListItems1"));
+            wheel.SetBinding(WheelView.SelectedIndexProperty, new Binding("SelectedIndex1", BindingMode.TwoWay));
+            content.Children.Add(wheel);
+
+            root.Children.Add(content);
+            return root;
+        }
+
         private sealed class HomeworkWheelTemplate
         {
             /// <summary>

@@ -7,13 +7,10 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using Wellavio.Main.Core;
 using Wellavio.Shared;
-using Wellavio.Shared.Control.Control;
 using Wellavio.Shared.Core;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Wellavio.Shared.Core.Interface;
 using Wellavio.Shared.Control;
 
 namespace Wellavio.Teacher.Core

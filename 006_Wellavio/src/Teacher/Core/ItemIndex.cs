@@ -5,13 +5,11 @@ using SkiaSharp;
 using Wellavio.Teacher.Core;
 using Wellavio.Shared.Model.DB;
 using System.Net.Http;
-using Wellavio.Shared.Manager;
 using Wellavio.Shared;
 using Newtonsoft.Json.Linq;
 using Wellavio.Shared.Model;
 using Plugin.Toast;
 using SkiaSharp.Views.Forms;
-using Wellavio.Core;
 
 namespace Wellavio.Teacher.Core
 {

@@ -4,15 +4,10 @@ using MvvmCross.Presenters.Hints;
 using MvvmCross.ViewModels;
 using Wellavio.Shared.Core;
 using Wellavio.Shared.Model.DB;
-using Wellavio.Shared.Models;
-using Wellavio.Shared.Models.DB;
-using Wellavio.Shared.Repository;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Xamarin.Forms;
-using Wellavio.Shared.Phaseless;
-using Wellavio.Shared.RequestBuilders;
 using VideoShell;
 
 namespace Wellavio.Teacher.Core

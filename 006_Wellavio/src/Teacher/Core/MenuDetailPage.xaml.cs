@@ -17,6 +17,10 @@ namespace Wellavio.Teacher.Core
             InitializeComponent();
 
             _main.Margin = new Thickness(0, CommonConstant.SafeTopMargin, 0, 0);
+            // The lists are declared in the XAML; their rows and group headers are built here.
+            _list.ItemTemplate = _typeList.ItemTemplate = CreateMistakeItemTemplate();
+            _list.GroupHeaderTemplate = _typeList.GroupHeaderTemplate = _wordList.GroupHeaderTemplate = CreateGroupHeaderTemplate();
+            _wordList.ItemTemplate = new DataTemplate(LoadDataTemplate);
         }
 
 

@@ -38,7 +38,7 @@ namespace Wellavio.Teacher.Core
         {
             if (ViewModel == null) return false;
             // TypeValue -1 means "all types" and passes every item; 0 keeps P2P, 1 keeps Team, and
-            // 10001 keeps Meeting, Notification and System together.
+            // 10001 keeps SystemNotify, RequestAdmin and RequestVip together.
             int type = ViewModel.TypeList[_filter.SelectedIndex].TypeValue;
             if (type == -1) return true;
             SessionType st = (obj as MessageListItem).MessageType;
@@ -48,9 +48,9 @@ namespace Wellavio.Teacher.Core
                     return type == 0;
                 case SessionType.Team:
                     return type == 1;
-                case SessionType.Meeting:
-                case SessionType.Notification:
-                case SessionType.System:
+                case SessionType.SystemNotify:
+                case SessionType.RequestAdmin:
+                case SessionType.RequestVip:
                     return type == 10001;
                 default:
                     return false;

@@ -8,7 +8,6 @@ using Xamarin.Forms.Xaml;
 namespace Wellavio.Teacher.Core
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    [MvvmCross.Forms.Presenters.Attributes.MvxContentPagePresentationAttribute(WrapInNavigationPage = true)]
     public partial class MistakeRecorderPage : ContentPageBase<MistakeRecorderViewModel>
     {
         #region Constructers

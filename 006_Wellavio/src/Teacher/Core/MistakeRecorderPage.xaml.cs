@@ -1,8 +1,5 @@
 using Wellavio.Shared.Core;
-using Wellavio.Shared.Facade;
-using Wellavio.Shared.Utility;
 using Wellavio.Shared.Service;
-using Wellavio.Shared.Model.DTO;
 
 using MvvmCross.Forms.Presenters.Attributes;
 
@@ -13,7 +10,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Wellavio.Teacher.Core
 {
-    [MvxContentPagePresentation(WrapInNavigationPage = true)]
     public partial class MistakeRecorderPage : ContentPageBase<MistakeRecorderViewModel>
     {
         private DataTemplate CreateGroupHeaderTemplate()
@@ -72,25 +68,12 @@ namespace Wellavio.Teacher.Core
                 // collapsed arrow binds to IsExpand unchanged and shows alongside the expanded
                 // one.
                 collapsedImage.SetBinding(VisualElement.IsVisibleProperty,
-                    new Binding("IsExpand", converter: FindConverter("visibleConverter"), converterParameter: "False"));
+                    new Binding("IsExpand", converter: GetConverter("visibleConverter"), converterParameter: "False"));
                 Grid.SetColumn(collapsedImage, 2);
                 grid.Children.Add(collapsedImage);
 
                 return grid;
             });
-        }
-
-        private IValueConverter FindConverter(string key)
-        {
-            // Page resources are checked before application resources, so a page-level entry with
-            // the same key takes precedence.
-            if (Resources != null && Resources.TryGetValue(key, out var value))
-                return value as IValueConverter;
-
-            if (Application.Current?.Resources != null && Application.Current.Resources.TryGetValue(key, out value))
-                return value as IValueConverter;
-
-            return null;
         }
     }
 }

@@ -4,7 +4,6 @@ using Newtonsoft.Json.Linq;
 using Wellavio.Shared.Model.DB;
 using Plugin.Toast;
 using Wellavio.Shared;
-using Wellavio.Shared.Manager;
 using Acr.UserDialogs;
 
 namespace Wellavio.Teacher.Core

@@ -10,6 +10,7 @@ namespace Wellavio.Teacher.Core
 		Spell = 2,
 		AudioToText = 3,
 		AudioToImage = 4,
-		TextToImage = 5
+		TextToImage = 5,
+		TextToAudio = 6
 	}
 }

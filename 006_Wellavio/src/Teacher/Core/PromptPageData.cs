@@ -10,7 +10,7 @@ namespace Wellavio.Teacher.Core
         public object Data { get; set; }
 
         public bool Result { get; set; }
-        public PromptPageData(TipType type, object data)
+        public PromptPageData(TipType type, object data = null)
         {
             Type = type;
             Data = data;

@@ -2,13 +2,11 @@ using FFImageLoading.Forms;
 using Wellavio.Shared;
 using Wellavio.Shared.Control;
 using Wellavio.Shared.Service;
-using Wellavio.Shared.View;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace Wellavio.Teacher.Core
 {
-	[XamlFilePath("Views\\Super\\PreviewTemplates\\SPO4.xaml")]
 	public partial class SPO4 : PreviewTaskTemplateBase
 	{
 		private bool _complete;

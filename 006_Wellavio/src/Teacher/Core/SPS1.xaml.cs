@@ -9,10 +9,8 @@ using Syncfusion.ListView.XForms;
 
 using Wellavio.Shared.Model;
 using Wellavio.Shared.Control;
-using Wellavio.Shared.Views.CommonTemplates;
 using Wellavio.Shared.Core;
 using Wellavio.Shared.Service;
-using Wellavio.Shared.Helper;
 
 namespace Wellavio.Teacher.Core
 {

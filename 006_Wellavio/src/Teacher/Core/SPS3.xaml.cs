@@ -6,7 +6,6 @@ using Wellavio.Shared;
 using Wellavio.Shared.Control;
 using Wellavio.Shared.Core;
 using Wellavio.Shared.Model;
-using Wellavio.Shared.Model.BasicData;
 using Wellavio.Shared.Model.DB;
 using Wellavio.Shared.Service;
 using Xamarin.Essentials;

@@ -7,11 +7,8 @@ using Wellavio.Shared.Service;
 using System.Linq;
 using System.Windows.Input;
 using Syncfusion.ListView.XForms;
-using Wellavio.Teacher.ApiService;
-using Wellavio.Teacher.ApiTransfer.Response;
 using Wellavio.Shared.Model;
 using Wellavio.Shared;
-using Wellavio.Shared.CommonLayout.PopViews;
 
 namespace Wellavio.Teacher.Core
 {

@@ -414,7 +414,7 @@ namespace Wellavio.Teacher.Core
 
                      if (string.IsNullOrEmpty(homework.AttachData.Name))
                      {
-                         homework.homework_name = HomeworkInfo.GetDefaultName(1, homework.course_id, unitId, homework.is_custom == 1);
+                         homework.homework_name = HomeworkInfo.GetDefaultName(1, homework.course_id, unitId, homework.is_custom == 1, 0, 0);
                      }
                      else
                      {

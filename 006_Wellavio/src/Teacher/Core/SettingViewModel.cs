@@ -15,7 +15,6 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Newtonsoft.Json;
 using Wellavio.Shared;
-using Wellavio.Shared.DemoData;
 
 namespace Wellavio.Teacher.Core
 {

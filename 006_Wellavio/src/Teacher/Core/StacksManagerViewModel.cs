@@ -8,7 +8,6 @@ using Wellavio.Shared.Core;
 using Wellavio.Shared.Interface;
 using Wellavio.Shared.Model;
 using Wellavio.Shared.Model.DB;
-using Wellavio.Shared.Resources;
 using Wellavio.Shared.Service;
 using SkiaSharp;
 using System;

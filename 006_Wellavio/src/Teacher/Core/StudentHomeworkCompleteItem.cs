@@ -7,12 +7,19 @@ using System;
 namespace Wellavio.Teacher.Core
 {
     /// <summary>
-    /// The attribute weaves change notification. The setters below also raise the display
-    /// properties that are derived from each field.
+    /// Change notification is woven into every property (the class implements
+    /// INotifyPropertyChanged). The setters below also raise the display properties that are
+    /// derived from each field.
     /// </summary>
-    [AddINotifyPropertyChangedInterface]
-    public class StudentHomeworkCompleteItem : HomeworkInfo
+    public class StudentHomeworkCompleteItem : HomeworkInfo, System.ComponentModel.INotifyPropertyChanged
     {
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+        }
+
         #region 返回字段
         [JsonProperty(NullValueHandling = NullValueHandling.Ignore, PropertyName = "complete_time")]
         public long CompleteTime 

@@ -4,7 +4,6 @@ using Wellavio.Shared;
 using Wellavio.Shared.Core;
 using Wellavio.Shared.Interface;
 using Wellavio.Shared.Model.DB;
-using Wellavio.Shared.Resources;
 using Wellavio.Shared.Service;
 using System;
 using System.Collections.Generic;

@@ -1,8 +1,6 @@
 #nullable enable
 using System;
 using Newtonsoft.Json;
-using Wellavio.Shared.Conversion;
-using Wellavio.Shared.Export;
 using Wellavio.Shared.Model;
 using Wellavio.Shared.Service;
 using Xamarin.Essentials;

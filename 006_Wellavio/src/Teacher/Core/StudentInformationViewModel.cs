@@ -13,7 +13,6 @@ using Newtonsoft.Json;
 using Wellavio.Shared.Service;
 using Wellavio.Shared.Model.DB;
 using MvvmCross.Navigation;
-using Wellavio.Shared.Model.DB.DAO;
 
 namespace Wellavio.Teacher.Core
 {

@@ -1,7 +1,6 @@
 using FFImageLoading.Forms;
 using Wellavio.Shared.Core;
 using Wellavio.Shared.Model;
-using Wellavio.Teacher.Core.ViewModel;
 using XFShapeView;
 using Xamarin.CommunityToolkit.Core;
 using Xamarin.Forms;

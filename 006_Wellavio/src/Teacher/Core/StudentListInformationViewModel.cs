@@ -5,7 +5,6 @@ using Newtonsoft.Json;
 using Wellavio.Shared;
 using Wellavio.Shared.Core;
 using Wellavio.Shared.Model;
-using Wellavio.Shared.Model.DB.DAO;
 using Wellavio.Shared.Service;
 using System;
 using System.Collections.Generic;

@@ -92,5 +92,10 @@ namespace Wellavio.Teacher.Core
 		    HeadString = dateString;
 		    Expanded = expanded;
 	    }
+
+	    void OnPropertyChanged(string propertyName)
+	    {
+		    OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+	    }
     }
 }

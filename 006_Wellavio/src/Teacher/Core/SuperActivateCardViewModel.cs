@@ -2,7 +2,6 @@ using MvvmCross.ViewModels;
 using Newtonsoft.Json;
 using Wellavio.Shared;
 using Wellavio.Shared.Core;
-using Wellavio.Shared.Model.DB.DAO;
 using Wellavio.Shared.Service;
 using System;
 using System.Collections.Generic;

@@ -568,6 +568,14 @@ namespace Wellavio.Teacher.Core
         }
 
 
+        /// <summary>
+        /// A price in hundredths shown in yuan, e.g. 1990 gives "19.9".
+        /// </summary>
+        private static string GetDisplayPrice(double price)
+        {
+            return (price / 100).ToString("0.##");
+        }
+
         private async void RequestVip(SchoolGoodsItem item)
         {
             // Builds a comma-separated list of selected student ids with a trailing comma, for

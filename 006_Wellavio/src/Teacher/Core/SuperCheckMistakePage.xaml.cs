@@ -1,10 +1,8 @@
 using System;
 using Xamarin.Forms;
 using Wellavio.Shared.Core;
-using Wellavio.Shared.ViewModel;
 using MvvmCross.Forms.Presenters.Attributes;
 using Wellavio.Shared.Service;
-using Wellavio.Shared.Event;
 using MvvmCross;
 using System.Threading.Tasks;
 using Wellavio.Shared;

@@ -14,7 +14,6 @@ using Wellavio.Shared.Service;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
-using Wellavio.Teacher.Core.Util;
 using static System.String;
 
 

@@ -7,14 +7,9 @@ using Xamarin.Forms.Xaml;
 
 namespace Wellavio.Teacher.Core
 {
-    [MvxContentPagePresentation(WrapInNavigationPage = true)]
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SuperClassInfoPage : ContentPageBase<SuperClassInfoViewModel>
     {
-        public SuperClassInfoPage()
-        {
-        }
-
         /// <summary>
         /// Builds the template for the operations menu. Each row is a ColorChangableButton whose
         /// label is styled by triggers bound to the view model, and a one-pixel divider sits at the

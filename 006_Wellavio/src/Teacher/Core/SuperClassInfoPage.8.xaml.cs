@@ -1,7 +1,3 @@
-using Wellavio.Announcement.Service;
-using Wellavio.Class.Core;
-using Wellavio.Score.Core;
-using Wellavio.Service;
 using Wellavio.Shared.Core;
 using Wellavio.Shared.Service;
 using Rg.Plugins.Popup.Extensions;
@@ -17,6 +13,9 @@ namespace Wellavio.Teacher.Core
     {
         private sealed partial class TransferButtonTemplate
         {
+            internal object[] parentValues;
+            internal SuperClassInfoPage root;
+
             internal object LoadDataTemplate()
             {
                 // Look up the page by name so the command and visibility bindings reach the page's

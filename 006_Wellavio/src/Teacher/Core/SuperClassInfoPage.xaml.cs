@@ -10,10 +10,8 @@ namespace Wellavio.Teacher.Core
     using MvvmCross.Forms.Presenters.Attributes;
     using Wellavio.Shared.Core;
     using Wellavio.Shared.Model.DB;
-    using Wellavio.ViewModel;
 
     [MvxContentPagePresentation(WrapInNavigationPage = true)]
-    [XamlFilePathAttribute(@"Views\Super\SuperClassInfoPage.xaml")]
     public partial class SuperClassInfoPage : ContentPageBase<SuperClassInfoViewModel>
     {
         public SuperClassInfoPage()

@@ -346,7 +346,7 @@ namespace Wellavio.Teacher.Core
                 if (CurrentLibraryItem == null) return;
                 // A book that is not yet downloaded first goes to content selection, picked by the
                 // super flag. Any other state is handed to the shared download command.
-                if (CurrentLibraryItem.State == LibraryItemState.NotDownload)
+                if (CurrentLibraryItem.State == BookState.NeedDownload)
                 {
                     if (_isSuper)
                     {

@@ -171,16 +171,16 @@ namespace Wellavio.Teacher.Core
                 {
                     _educationalNewsCommand = new Command(async e =>
                     {
-                        if (NavigationService.CanNavigate(typeof(EducationalNewsViewModel)))
+                        if (NavigationService.CanNavigate(typeof(SuperEducationalNewsViewModel)))
                         {
                             // Only the two listed states navigate; any other value is ignored.
                             switch ((EducationalNewsViewState)e)
                             {
                                 case EducationalNewsViewState.官方资讯:
-                                    await NavigationService.Navigate<EducationalNewsViewModel>((EducationalNewsViewState)e);
+                                    await NavigationService.Navigate<SuperEducationalNewsViewModel>((EducationalNewsViewState)e);
                                     break;
                                 case EducationalNewsViewState.我的资讯:
-                                    await NavigationService.Navigate<EducationalNewsViewModel>((EducationalNewsViewState)e);
+                                    await NavigationService.Navigate<SuperEducationalNewsViewModel>((EducationalNewsViewState)e);
                                     break;
                                 default:
                                     break;

@@ -1,6 +1,4 @@
 using Wellavio.Shared.Core;
-using Wellavio.Shared.Core.Models.dtos;
-using Wellavio.Shared.Façade.GateWays;
 using Wellavio.Shared.Service;
 using Wellavio.Shared.Control;
 using Syncfusion.ListView.XForms;
@@ -47,7 +45,7 @@ namespace Wellavio.Teacher.Core
                     new Setter { Property = StackLayout.OrientationProperty, Value = StackOrientation.Horizontal },
                     new Setter { Property = VisualElement.BackgroundColorProperty, Value = Color.White },
                     new Setter { Property = View.MarginProperty, Value = new Thickness(0, 5, 0, 0) },
-                    new Setter { Property = Layout.PaddingProperty, Value = new Thickness(40, 0, 0, 0) }
+                    new Setter { Property = Xamarin.Forms.Layout.PaddingProperty, Value = new Thickness(40, 0, 0, 0) }
                 }
             });
             Resources.Add("_listLabel", new Style(typeof(Label))

@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using Wellavio.Core.Messages.Super;
 using Wellavio.Shared.Control;
 using Wellavio.Shared.Core;
 using Xamarin.Forms;

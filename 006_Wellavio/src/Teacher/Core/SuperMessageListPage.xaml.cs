@@ -7,7 +7,6 @@ using XFShapeView;
 
 namespace Wellavio.Teacher.Core
 {
-    [MvvmCross.Forms.Presenters.Attributes.MvxContentPagePresentationAttribute(WrapInNavigationPage = true)]
     public partial class SuperMessageListPage : ContentPageBase<SuperMessageListViewModel>
     {
         /// <summary>
@@ -44,7 +43,7 @@ namespace Wellavio.Teacher.Core
                     new Setter { Property = StackLayout.OrientationProperty, Value = StackOrientation.Horizontal },
                     new Setter { Property = VisualElement.BackgroundColorProperty, Value = Color.White },
                     new Setter { Property = View.MarginProperty, Value = new Thickness(0, 5, 0, 0) },
-                    new Setter { Property = Layout.PaddingProperty, Value = new Thickness(40, 0, 0, 0) }
+                    new Setter { Property = Xamarin.Forms.Layout.PaddingProperty, Value = new Thickness(40, 0, 0, 0) }
                 }
             });
             Resources.Add("_listLabel", new Style(typeof(Label))

@@ -18,7 +18,6 @@ using Wellavio.Shared.Model.DB;
 
 using Xamarin.Forms;
 using Syncfusion.DataSource.Extensions;
-using Wellavio.Shared.Model.Message;
 
 namespace Wellavio.Teacher.Core
 {
@@ -197,6 +196,8 @@ namespace Wellavio.Teacher.Core
                 });
             }
         }
+        public ICommand LoadDataCommand => new MvxCommand(LoadData);
+
         private void LoadData()
         {
             // The list must be loaded before Count is read, or the empty-state message would

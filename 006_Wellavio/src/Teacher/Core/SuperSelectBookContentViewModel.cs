@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Wellavio.Shared.Model;
 using Wellavio.Shared.Model.DB;
-using static Wellavio.Shared.Constants;
 using System.Threading.Tasks;
 using Wellavio.Shared;
 using Wellavio.Shared.Interface;

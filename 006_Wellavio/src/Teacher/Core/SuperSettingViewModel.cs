@@ -17,7 +17,6 @@ using Wellavio.Shared.Interface;
 using Wellavio.Shared.Core;
 using Wellavio.Shared.Model;
 using Wellavio.Shared.Service;
-using Wellavio.Shared.Configuration;
 using Wellavio.Shared.Model.DB;
 
 namespace Wellavio.Teacher.Core

@@ -11,14 +11,16 @@ using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 using XFShapeView;
-using static Wellavio.Shared.Core.Resources.AppResourcesService;
 
 namespace Wellavio.Teacher.Core {
-    [MvxContentPagePresentation(WrapInNavigationPage = true)]
     public partial class SuperTodayHomeworkPage : ContentPageBase<SuperTodayHomeworkViewModel> {
-        public SuperTodayHomeworkPage () {
-            InitializeComponent ();
-        }
+        private SuperTodayHomeworkPage _page;
+        private SfListView _tabList;
+        private NoBorderEntry _searchBar;
+        private SfListView _listview;
+        private DataTemplate _onlineWork;
+        private DataTemplate _otherWork;
+        private DataTemplate _groupHeadInfo;
 
         /// <summary>
         /// Builds the whole page in code, so keyed resources, templates and the layout tree are all

@@ -9,7 +9,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Wellavio.Teacher.Core
 {
-    [MvxContentPagePresentation(WrapInNavigationPage = true)]
     public partial class SuperTodayHomeworkPage : ContentPageBase<SuperTodayHomeworkViewModel>
     {
         /// <summary>

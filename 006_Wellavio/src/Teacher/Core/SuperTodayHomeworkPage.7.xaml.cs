@@ -3,7 +3,6 @@ using Wellavio.Shared.Core;
 using FFImageLoading.Forms;
 using Xamarin.Forms;
 using MvvmCross.Forms.Presenters.Attributes;
-using Wellavio.Teacher.Core.ViewModels.Super;
 using Wellavio.Shared.Control;
 
 namespace Wellavio.Teacher.Core

@@ -1,6 +1,5 @@
 using MvvmCross.Forms.Presenters.Attributes;
 using Wellavio.Shared.Core;
-using Wellavio.Shared.Utils;
 using Syncfusion.Data;
 using Syncfusion.ListView.XForms;
 using Syncfusion.XForms.Border;
@@ -9,7 +8,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Wellavio.Teacher.Core
 {
-    [MvxContentPagePresentation(WrapInNavigationPage = true)]
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SuperTodayHomeworkPage : ContentPageBase<SuperTodayHomeworkViewModel>
     {

@@ -6,6 +6,7 @@ using MvvmCross.Forms.Presenters.Attributes;
 using Wellavio.Shared.Core;
 using Syncfusion.DataSource;
 using Wellavio.Shared;
+using Wellavio.Shared.Model;
 
 namespace Wellavio.Teacher.Core
 {

@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using MvvmCross.Forms.Presenters.Attributes;
 using Wellavio.Shared.Control;
 using Wellavio.Shared.Core;
-using Wellavio.Shared.Core.Ulits;
 using Wellavio.Shared.Model;
 using System;
 using System.Linq;

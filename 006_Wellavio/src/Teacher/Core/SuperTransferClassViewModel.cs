@@ -5,10 +5,8 @@ using System.Windows.Input;
 using MvvmCross.Navigation;
 using Wellavio.Shared;
 using Wellavio.Shared.Core;
-using Wellavio.Shared.Event;
 using Wellavio.Shared.Service;
 using Wellavio.Teacher.Core.Models;
-using Wellavio.Teacher.Core.ViewModels;
 using Xamarin.Forms;
 
 namespace Wellavio.Teacher.Core

@@ -1,7 +1,5 @@
 using System;
-using Wellavio.Shared.Base;
 using Wellavio.Shared.Model;
-using Wellavio.Shared.Util;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

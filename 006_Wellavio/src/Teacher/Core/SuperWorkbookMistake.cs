@@ -64,5 +64,10 @@ namespace Wellavio.Teacher.Core {
                 RaisePropertyChanged(()=> StudentInfo);
             }
          }
+
+        void RaisePropertyChanged<T>(System.Linq.Expressions.Expression<System.Func<T>> property)
+        {
+            NotifyPropertyChanged(((System.Linq.Expressions.MemberExpression)property.Body).Member.Name);
+        }
     }
 }

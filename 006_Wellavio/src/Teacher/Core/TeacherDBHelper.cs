@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Wellavio.Shared;
 using Wellavio.Shared.Model.DB;
-using Wellavio.Shared.Manager;
 using Wellavio.Shared.Model;
 using Newtonsoft.Json;
 

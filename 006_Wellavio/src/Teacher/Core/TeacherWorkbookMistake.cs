@@ -50,5 +50,10 @@ namespace Wellavio.Teacher.Core
                 OnPropertyChanged(nameof(IsSelected));
             }
         }
+
+        protected void OnPropertyChanged(string propertyName)
+        {
+            NotifyPropertyChanged(propertyName);
+        }
     }
 }

@@ -14,7 +14,6 @@ using System.Windows.Input;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Newtonsoft.Json;
-using Wellavio.Shared.Utils;
 
 namespace Wellavio.Teacher.Core
 {

@@ -8,7 +8,6 @@ using Wellavio.Shared.Control;
 
 namespace Wellavio.Teacher.Core
 {
-    [MvxPopupPagePresentation(WrapInNavigationPage = true)]
     public partial class UserInformationsPage : PopupPageBase<UserInformationsViewModel>
     {
         /// <summary>

@@ -2,22 +2,33 @@ using FFImageLoading.Forms;
 using Wellavio.Shared.Control;
 using Wellavio.Shared.Core;
 using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
 
 namespace Wellavio.Teacher.Core
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
-    [MvxPopupPagePresentation(WrapInNavigationPage = true)]
     public partial class UserInformationsPage : PopupPageBase<UserInformationsViewModel>
     {
+        private CachedImage TiltleImage;
+        private AnimateImageButton CloseImage;
+        private Image LeftImage;
+        private Image MidImage;
+        private Image RightImage;
+        private CustomEntry NameEntry;
+        private Grid _codeContainer;
+        private Grid _passwordGrid;
+        private CustomEntry _oldPassword;
+        private CustomEntry _password;
+        private CustomEntry _confirmPassword;
+
         /// <summary>
-        /// Builds the item template for the medal list; each item is faded or highlighted through
-        /// its own MedalOpacity value rather than by the page.
+        /// Builds one item of the medal list; each item is faded or highlighted through its own
+        /// MedalOpacity value rather than by the page.
         /// </summary>
-        private static DataTemplate CreateMedalTemplate()
+        private sealed class MedalTemplateLoader
         {
-            // The factory runs once per realized item, so every medal gets its own grid and image.
-            return new DataTemplate(() =>
+            internal UserInformationsPage root;
+
+            // Runs once per realized item, so every medal gets its own grid and image.
+            internal object LoadDataTemplate()
             {
                 var medalGrid = new Grid
                 {
@@ -36,7 +47,7 @@ namespace Wellavio.Teacher.Core
 
                 medalGrid.Children.Add(medalImage);
                 return medalGrid;
-            });
+            }
         }
     }
 }

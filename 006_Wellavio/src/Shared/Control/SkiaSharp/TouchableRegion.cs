@@ -35,6 +35,20 @@ namespace Wellavio.Shared.Control.SkiaSharp
         {
         }
 
+        /// <summary>
+        /// A rectangle turned by rotation degrees about its centre.
+        /// </summary>
+        public TouchableRegion(SKRect rect, double rotation)
+        {
+            this._rect = rect;
+            if (rotation != 0)
+            {
+                this._path = new SKPath();
+                this._path.AddRect(rect);
+                this._path.Transform(SKMatrix.CreateRotationDegrees((float)rotation, rect.MidX, rect.MidY));
+            }
+        }
+
         public virtual void Paint(SKCanvas canvas)
         {
             // The paint is shared, so the current colour is copied in on every draw.

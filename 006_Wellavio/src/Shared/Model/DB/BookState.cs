@@ -16,6 +16,10 @@ namespace Wellavio.Shared.Model.DB
         /// <summary>
         /// Combined flags stack up. NeedDownload|NeedUncompress gives 6.
         /// </summary>
-        NeedData=0x0008
+        NeedData=0x0008,
+        // Other names of CanOpen.
+        Downloaded = CanOpen,
+        Ready = CanOpen,
+        Default = CanOpen
     }
 }

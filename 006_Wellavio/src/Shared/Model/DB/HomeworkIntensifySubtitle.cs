@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json;
 using Wellavio.Shared.Service;
-using Wellavio.Shared.Service.Shared;
 using SQLite;
 
 namespace Wellavio.Shared.Model.DB

@@ -8,12 +8,17 @@ using Wellavio.Shared.Service;
 namespace Wellavio.Shared.Model.DB
 {
     /// <summary>
-    /// PropertyChanged.Fody weaves the raising of PropertyChanged into the setters, so there is no
-    /// hand-written raise.
+    /// PropertyChanged.Fody weaves the raising of PropertyChanged into the setters;
+    /// NotifyPropertyChanged raises it by hand for the properties a setter's change affects.
     /// </summary>
     public class HomeworkMistakeBase : INotifyPropertyChanged
     {
         public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void NotifyPropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
 
         [PrimaryKey]
         public int Id { get; set; }

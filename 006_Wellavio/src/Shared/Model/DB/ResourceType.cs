@@ -1,7 +1,7 @@
 namespace Wellavio.Shared.Model.DB
 {
     /// <summary>
-    /// The values skip 8 and 10. CDW is a CD shown as a Workbook preview.
+    /// The values skip 10. CDW is a CD shown as a Workbook preview.
     /// </summary>
     public enum ResourceType
     {
@@ -12,6 +12,7 @@ namespace Wellavio.Shared.Model.DB
         CDW = 5,        //CD转CW预览
         Preview = 6,    //复习卡
         Pindu = 7,
+        Video = 8,
         KBB = 9,
         OtherBook=11    //有声图书等其他图书类
     }

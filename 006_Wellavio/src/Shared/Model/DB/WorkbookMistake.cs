@@ -112,5 +112,12 @@ namespace Wellavio.Shared.Model.DB
 
         private string _rate = string.Empty;
 
+        /// <summary>
+        /// The group of the mistake by its error rate (0 to 1), in steps of ten percent: 0.83 gives
+        /// "错误率80%以上".
+        /// </summary>
+        [Ignore]
+        public string RealErrorRate => $"错误率{(int)(ErrorRate * 10) * 10}%以上";
+
     }
 }

@@ -66,5 +66,10 @@ namespace Wellavio.Teacher.Core.Models
                 }
             }
         }
+
+        void NotifyOfPropertyChange<T>(System.Linq.Expressions.Expression<Func<T>> property)
+        {
+            OnPropertyChanged(((System.Linq.Expressions.MemberExpression)property.Body).Member.Name);
+        }
     }
 }

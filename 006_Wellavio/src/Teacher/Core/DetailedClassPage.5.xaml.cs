@@ -1,0 +1,47 @@
+namespace Wellavio.Teacher.Core
+{
+    public partial class DetailedClassPage
+    {
+        /// <summary>
+        /// A student tile of the class list.
+        /// </summary>
+        private sealed class akl
+        {
+            internal object[] parentValues;
+            internal DetailedClassPage root;
+
+            internal object LoadDataTemplate()
+            {
+                return CreateStudentTemplate().CreateContent();
+            }
+        }
+
+        /// <summary>
+        /// The "add a student" tile at the end of the class list.
+        /// </summary>
+        private sealed class akm
+        {
+            internal object[] parentValues;
+            internal DetailedClassPage root;
+
+            internal object LoadDataTemplate()
+            {
+                return CreateAddStudentTemplate().CreateContent();
+            }
+        }
+
+        /// <summary>
+        /// The buttons a student tile shows when swiped (delete, remind, transfer).
+        /// </summary>
+        private sealed class akn
+        {
+            internal object[] parentValues;
+            internal DetailedClassPage root;
+
+            internal object LoadDataTemplate()
+            {
+                return root.LoadDataTemplate();
+            }
+        }
+    }
+}
