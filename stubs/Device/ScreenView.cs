@@ -360,7 +360,7 @@ namespace Wellavio.Device
             var structured = items as StructuredItemsView;
             WalkHeader(structured?.Header);
             var source = items.ItemsSource?.Cast<object>().ToList() ?? new List<object>();
-            if (items is CarouselView carousel)
+            if (items is Xamarin.Forms.CarouselView carousel)
                 source = carousel.Position >= 0 && carousel.Position < source.Count ? new List<object> { source[carousel.Position] } : new List<object>();
             var views = itemViews.GetOrCreateValue(items);
             foreach (var gone in views.Keys.Where(k => !source.Contains(k)).ToList())

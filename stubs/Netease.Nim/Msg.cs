@@ -71,6 +71,13 @@ namespace Com.Netease.Nimlib.Sdk.Msg.Model
         public long Time { get; }
     }
 
+    /// <summary>A notification the app's server sends through IM; Content is its text (the server's JSON).</summary>
+    [Register("com/netease/nimlib/sdk/msg/model/CustomNotification", DoNotGenerateAcw = true)]
+    public class CustomNotification : Java.Lang.Object
+    {
+        public string Content { get; set; }
+    }
+
     sealed class NimMessage : Java.Lang.Object, IMMessage
     {
         public NimMessage(string sessionId, SessionTypeEnum sessionType, MsgTypeEnum msgType, string content)

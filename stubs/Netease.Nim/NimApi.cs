@@ -136,6 +136,10 @@ namespace Com.Aimnext.Nim.Api
                 callback?.OnSessionClosed(id);
         }
 
+        /// <summary>Host: a custom notification from the app's server arrives; the notification observers hear of it.</summary>
+        public static void ReceiveCustomNotification(string content) =>
+            Notify(notificationObservers, new CustomNotification { Content = content });
+
         /// <summary>The user's info, made on first request (named by the account); the callback gets it as well.</summary>
         public static NimUserInfo GetUserInfo(string account, IRequestCallback callback)
         {

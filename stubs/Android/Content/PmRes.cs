@@ -63,6 +63,9 @@ namespace Android.Content.PM
             var app = (Android.App.Application.Context?.GetType() ?? typeof(PackageManager)).Assembly;
             return new PackageInfo { VersionName = app.GetName().Version?.ToString() ?? "1.0" };
         }
+
+        /// <summary>No other app is installed on the device: there is nothing to launch.</summary>
+        public virtual Intent GetLaunchIntentForPackage(string packageName) => null;
     }
 }
 

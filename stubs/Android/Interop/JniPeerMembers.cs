@@ -1,4 +1,4 @@
-// Stand-in for Java.Interop's peer-member tables (no JVM here): every call or field access into the Java class fails naming it.
+// Stand-in for Java.Interop's peer-member tables (no JVM here): calls reach the class's registered stand-in, else fail naming it.
 using System;
 using Android.Runtime;
 
@@ -28,6 +28,13 @@ namespace Java.Interop
 
         Exception Missing(string member) => JavaHandles.Missing(JniPeerTypeName, member);
 
+        /// <summary>A call into the Java side: the class's registered stand-in answers it (JavaClassStandIns), else it fails.</summary>
+        object Call(string member, IJavaPeerable self, JniArguments parameters)
+        {
+            var side = JavaClassStandIns.Find(JniPeerTypeName) ?? throw Missing(member);
+            return side(member, self, JavaClassStandIns.Arguments(member, parameters));
+        }
+
         public sealed class JniInstanceMethods
         {
             readonly JniPeerMembers members;
@@ -37,16 +44,21 @@ namespace Java.Interop
             public JniObjectReference StartCreateInstance(string constructorSignature, Type declaringType, JniArguments parameters) =>
                 new JniObjectReference(JavaHandles.Reserve());
 
-            public void FinishCreateInstance(string constructorSignature, IJavaPeerable self, JniArguments parameters) { }
+            /// <summary>A class with a stand-in runs its Java constructor there ("&lt;init&gt;.(sig)V"); others need none.</summary>
+            public void FinishCreateInstance(string constructorSignature, IJavaPeerable self, JniArguments parameters)
+            {
+                if (JavaClassStandIns.Find(members.JniPeerTypeName) != null)
+                    members.Call("<init>." + constructorSignature, self, parameters);
+            }
 
-            public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArguments parameters) => throw members.Missing(encodedMember);
-            public void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArguments parameters) => throw members.Missing(encodedMember);
-            public void InvokeNonvirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArguments parameters) => throw members.Missing(encodedMember);
-            public JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArguments parameters) => throw members.Missing(encodedMember);
-            public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArguments parameters) => throw members.Missing(encodedMember);
-            public bool InvokeAbstractBooleanMethod(string encodedMember, IJavaPeerable self, JniArguments parameters) => throw members.Missing(encodedMember);
-            public int InvokeVirtualInt32Method(string encodedMember, IJavaPeerable self, JniArguments parameters) => throw members.Missing(encodedMember);
-            public long InvokeVirtualInt64Method(string encodedMember, IJavaPeerable self, JniArguments parameters) => throw members.Missing(encodedMember);
+            public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArguments parameters) => members.Call(encodedMember, self, parameters);
+            public void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArguments parameters) => members.Call(encodedMember, self, parameters);
+            public void InvokeNonvirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArguments parameters) => members.Call(encodedMember, self, parameters);
+            public JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArguments parameters) => JavaClassStandIns.Reference(members.Call(encodedMember, self, parameters));
+            public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArguments parameters) => (bool)members.Call(encodedMember, self, parameters);
+            public bool InvokeAbstractBooleanMethod(string encodedMember, IJavaPeerable self, JniArguments parameters) => (bool)members.Call(encodedMember, self, parameters);
+            public int InvokeVirtualInt32Method(string encodedMember, IJavaPeerable self, JniArguments parameters) => (int)members.Call(encodedMember, self, parameters);
+            public long InvokeVirtualInt64Method(string encodedMember, IJavaPeerable self, JniArguments parameters) => (long)members.Call(encodedMember, self, parameters);
         }
 
         public sealed class JniStaticMethods
@@ -54,10 +66,10 @@ namespace Java.Interop
             readonly JniPeerMembers members;
             internal JniStaticMethods(JniPeerMembers members) { this.members = members; }
 
-            public void InvokeVoidMethod(string encodedMember, JniArguments parameters) => throw members.Missing(encodedMember);
-            public JniObjectReference InvokeObjectMethod(string encodedMember, JniArguments parameters) => throw members.Missing(encodedMember);
-            public bool InvokeBooleanMethod(string encodedMember, JniArguments parameters) => throw members.Missing(encodedMember);
-            public double InvokeDoubleMethod(string encodedMember, JniArguments parameters) => throw members.Missing(encodedMember);
+            public void InvokeVoidMethod(string encodedMember, JniArguments parameters) => members.Call(encodedMember, null, parameters);
+            public JniObjectReference InvokeObjectMethod(string encodedMember, JniArguments parameters) => JavaClassStandIns.Reference(members.Call(encodedMember, null, parameters));
+            public bool InvokeBooleanMethod(string encodedMember, JniArguments parameters) => (bool)members.Call(encodedMember, null, parameters);
+            public double InvokeDoubleMethod(string encodedMember, JniArguments parameters) => (double)members.Call(encodedMember, null, parameters);
         }
 
         public sealed class JniInstanceFields

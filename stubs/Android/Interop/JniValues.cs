@@ -29,6 +29,10 @@ namespace Java.Interop
         public JniArgumentValue(IntPtr value) : this() { l = value; }
         public JniArgumentValue(JniObjectReference value) : this() { l = value.Handle; }
         public JniArgumentValue(IJavaPeerable value) : this() { l = value == null ? IntPtr.Zero : value.PeerReference.Handle; }
+
+        internal long Number => j;
+        internal double Real => d;
+        internal IntPtr Reference => l;
     }
 
     /// <summary>

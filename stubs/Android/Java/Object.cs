@@ -14,9 +14,14 @@ namespace Java.Lang
 
         public Object() : this(IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 
-        /// <summary>A zero handle makes a new peer with a fresh handle; a given handle is taken over as it is.</summary>
+        /// <summary>
+        /// A zero handle makes a new peer with a fresh handle, except for a class with a Java stand-in, whose binding
+        /// constructor then creates the Java side; a given handle is taken over as it is.
+        /// </summary>
         public Object(IntPtr handle, JniHandleOwnership transfer)
         {
+            if (handle == IntPtr.Zero && JavaClassStandIns.HasJavaSide(GetType()))
+                return;
             SetHandle(handle == IntPtr.Zero ? JavaHandles.Reserve() : handle, transfer);
         }
 

@@ -171,6 +171,17 @@ namespace Android.Media
                 throw new Java.Lang.IllegalStateException($"MediaPlayer.{call} in state {state}");
         }
 
+        /// <summary>
+        /// Whether the state allows a playback call. One it does not allow goes, on Android, to the error listener
+        /// (there is none here) and changes nothing; only a released player throws.
+        /// </summary>
+        bool Allowed(string call, params State[] states)
+        {
+            if (state == State.End)
+                throw new Java.Lang.IllegalStateException($"MediaPlayer.{call} after release");
+            return Array.IndexOf(states, state) >= 0;
+        }
+
         public void SetDataSource(string path)
         {
             Expect("setDataSource", State.Idle);
@@ -196,8 +207,7 @@ namespace Android.Media
 
         public void Start()
         {
-            Expect("start", State.Prepared, State.Started, State.Paused, State.Completed);
-            if (state == State.Started)
+            if (!Allowed("start", State.Prepared, State.Started, State.Paused, State.Completed) || state == State.Started)
                 return;
             if (state == State.Completed)
                 position = 0;
@@ -206,8 +216,7 @@ namespace Android.Media
 
         public void Pause()
         {
-            Expect("pause", State.Started, State.Paused, State.Completed);
-            if (state != State.Started)
+            if (!Allowed("pause", State.Started, State.Paused, State.Completed) || state != State.Started)
                 return;
             position = CurrentPosition;
             state = State.Paused;
@@ -216,7 +225,8 @@ namespace Android.Media
 
         public void SeekTo(int msec)
         {
-            Expect("seekTo", State.Prepared, State.Started, State.Paused, State.Completed);
+            if (!Allowed("seekTo", State.Prepared, State.Started, State.Paused, State.Completed))
+                return;
             position = Math.Max(0, duration >= 0 ? Math.Min(msec, duration) : msec);
             if (state == State.Started)
                 Run();
@@ -224,7 +234,8 @@ namespace Android.Media
 
         public void Stop()
         {
-            Expect("stop", State.Prepared, State.Started, State.Paused, State.Stopped, State.Completed);
+            if (!Allowed("stop", State.Prepared, State.Started, State.Paused, State.Stopped, State.Completed))
+                return;
             Halt(State.Stopped);
             position = 0;
         }

@@ -84,6 +84,7 @@ namespace Android.Views
         public int Height { get; protected set; }
         public float ScaleY { get; set; } = 1f;
         public ViewStates Visibility { get; set; }
+        public StatusBarVisibility SystemUiVisibility { get; set; }
         public int MeasuredWidth { get; protected set; }
         public int MeasuredHeight { get; protected set; }
         internal Color BackgroundColor { get; private set; }
@@ -143,6 +144,17 @@ namespace Android.Views
         public virtual void RemoveView(View view) => children.Remove(view);
     }
 
+    public enum StatusBarVisibility
+    {
+        Visible = 0,
+    }
+
+    [Flags]
+    public enum SystemUiFlags
+    {
+        LightStatusBar = 0x2000,
+    }
+
     [Flags]
     public enum WindowManagerFlags
     {
@@ -166,6 +178,9 @@ namespace Android.Views
     [Register("android/view/Window", DoNotGenerateAcw = true)]
     public class Window : Java.Lang.Object
     {
+        View decorView;
+
+        public View DecorView => decorView ??= new View((Context)null);
         public WindowManagerLayoutParams Attributes { get; set; } = new WindowManagerLayoutParams();
         public void AddFlags(WindowManagerFlags flags) => Attributes.Flags |= flags;
     }

@@ -5,6 +5,7 @@ using Android.Media;
 using Wellavio.Shared.Interface;
 using Wellavio.Shared.Service;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Wellavio.Shared.Droid.DroidAudioSimplePlayer))]
 namespace Wellavio.Shared.Droid
 {
     /// <summary>

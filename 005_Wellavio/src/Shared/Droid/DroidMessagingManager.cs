@@ -18,8 +18,7 @@ using Java.Lang;
 using Wellavio.Shared.Interface;
 using Wellavio.Shared.Model;
 using Wellavio.Shared.Model.DB;
-using Wellavio.Shared.Shared;
-using Wellavio.Shared.ViewModels;
+using Wellavio.Shared;
 using Wellavio.Teacher.Core;
 using System;
 using System.Collections.Generic;
@@ -30,6 +29,7 @@ using Xamarin.Forms;
 using Message = Wellavio.Shared.Model.Message;
 using IRequestCallback = Wellavio.Shared.Interface.IRequestCallback;
 
+[assembly: Dependency(typeof(Wellavio.Shared.Droid.DroidMessagingManager))]
 namespace Wellavio.Shared.Droid
 {
     public class DroidMessagingManager : IMessagingManager
@@ -314,7 +314,7 @@ namespace Wellavio.Shared.Droid
                     {
                         Device.BeginInvokeOnMainThread(() =>
                         {
-                            DependencyService.Get<IMessagingManager>().StartP2PSession(c.SessionId);
+                            DependencyService.Get<IMessagingManager>().StartP2PSession(c.SessionId, null, null);
                         });
                         return true;
                     }
@@ -322,7 +322,7 @@ namespace Wellavio.Shared.Droid
                     {
                         Device.BeginInvokeOnMainThread(() =>
                         {
-                            DependencyService.Get<IMessagingManager>().StartTeamSession(c.SessionId);
+                            DependencyService.Get<IMessagingManager>().StartTeamSession(c.SessionId, null, null);
                         });
                         return true;
                     }

@@ -6,6 +6,7 @@ using Wellavio.Shared.Interface;
 using System;
 using Xamarin.Essentials;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Wellavio.Shared.Droid.DroidSharingManager))]
 namespace Wellavio.Shared.Droid
 {
     public class DroidSharingManager : IThirdPartySharing

@@ -7,6 +7,7 @@ using Android.Media;
 using Wellavio.Shared.Interface;
 using Xamarin.Essentials;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Wellavio.Shared.Droid.DroidSoundManager))]
 namespace Wellavio.Shared.Droid
 {
     /// <summary>

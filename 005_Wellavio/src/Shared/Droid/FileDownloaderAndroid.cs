@@ -15,6 +15,7 @@ using Java.IO;
 using Java.Lang;
 using Java.Net;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Wellavio.Shared.Droid.FileDownloaderAndroid))]
 namespace Wellavio.Shared.Droid
 {
     /// <summary>
@@ -42,7 +43,7 @@ namespace Wellavio.Shared.Droid
         public List<IDownloadItem> DownloadingItems =>
             _downloadingTask.Values.Select(x => x.Tag as IDownloadItem).ToList();
 
-        public bool IsDownloading => DownloadingItems.Any(x => x.Status == DownloadStatus.DOWNLOADING);
+        public bool IsDownloading => DownloadingItems.Any(x => x.Status == DownloadStatus.Started);
 
         /// <summary>
         /// New items start as pending; nothing downloads until Start.
@@ -51,7 +52,7 @@ namespace Wellavio.Shared.Droid
             new FileDownloadItem()
             {
                 Identifier = id,
-                Status = DownloadStatus.PENDDING,
+                Status = DownloadStatus.Pending,
                 DestPath = destPath,
                 Url = url
             };
@@ -83,7 +84,7 @@ namespace Wellavio.Shared.Droid
             if (_downloadingTask.TryGetValue(item.Identifier, out task))
             {
                 task.Cancel();
-                item.Status = DownloadStatus.PAUSED;
+                item.Status = DownloadStatus.Paused;
             }
         }
 
@@ -119,11 +120,11 @@ namespace Wellavio.Shared.Droid
                     OkDownload.With().BreakpointStore().Remove(task.Info.Id);
                 }
                 _downloadingTask.Remove(item.Identifier);
-                item.Status = DownloadStatus.CANCELLED;
+                item.Status = DownloadStatus.Cancelled;
             }
             else
             {
-                item.Status = DownloadStatus.CANCELLED;
+                item.Status = DownloadStatus.Cancelled;
             }
 
             item.Progress = 0;
@@ -148,7 +149,7 @@ namespace Wellavio.Shared.Droid
                     var item = kv.Value.Tag as IDownloadItem;
                     if (item != null)
                     {
-                        item.Status = DownloadStatus.PAUSED;
+                        item.Status = DownloadStatus.Paused;
                     }
                 }
             }
@@ -193,12 +194,13 @@ namespace Wellavio.Shared.Droid
                     var item = kv.Value.Tag as IDownloadItem;
                     try
                     {
-                        OkDownload.With().BreakpointStore().Remove(kv.Value.Info.Id);
+                        if (kv.Value.Info != null)
+                            OkDownload.With().BreakpointStore().Remove(kv.Value.Info.Id);
                     }
                     catch (Java.Lang.Exception) { }
                     if (item != null)
                     {
-                        item.Status = DownloadStatus.CANCELLED;
+                        item.Status = DownloadStatus.Cancelled;
                     }
                 }
                 _downloadingTask.Clear();
@@ -226,7 +228,7 @@ namespace Wellavio.Shared.Droid
             var item = p0.Tag as IDownloadItem;
             // Completed tasks leave the map, so a later Resume for the item starts over.
             _downloadingTask.Remove(item.Identifier);
-            item.Status = DownloadStatus.COMPLETED;
+            item.Status = DownloadStatus.Completed;
             item.Progress = 1;
         }
 
@@ -236,13 +238,13 @@ namespace Wellavio.Shared.Droid
             // A failed task loses its breakpoint and map entry, so a retry begins from zero.
             OkDownload.With().BreakpointStore().Remove(p0.Info.Id);
             _downloadingTask.Remove(item.Identifier);
-            item.Status = DownloadStatus.FAILED;
+            item.Status = DownloadStatus.Error;
             item.Progress = 0;
         }
 
         protected override void Started(DownloadTask p0)
         {
-            (p0.Tag as IDownloadItem).Status = DownloadStatus.DOWNLOADING;
+            (p0.Tag as IDownloadItem).Status = DownloadStatus.Started;
         }
 
         protected override void Warn(DownloadTask p0)

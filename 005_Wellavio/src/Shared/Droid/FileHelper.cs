@@ -9,6 +9,7 @@ using ZXing.Net.Mobile.Android;
 using System.Runtime.Versioning;
 using Xamarin.Essentials;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Wellavio.Shared.Droid.FileHelper))]
 namespace Wellavio.Shared.Droid
 {
     /// <summary>

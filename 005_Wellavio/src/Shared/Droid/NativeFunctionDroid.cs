@@ -1,8 +1,9 @@
 using System;
 using Xamarin.Essentials;
 using Wellavio.Shared.Interface;
-using Wellavio.Shared.Shared;
+using Wellavio.Shared;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Wellavio.Shared.Droid.NativeFunctionDroid))]
 namespace Wellavio.Shared.Droid
 {
     public class NativeFunctionDroid : INativeFunction

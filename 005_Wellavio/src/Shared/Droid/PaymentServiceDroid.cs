@@ -41,7 +41,7 @@ namespace Wellavio.Shared.Droid
 
             public override void OnResult(string p0)
             {
-                _callback?.OnResult(p0, ZhifuPlatform.Wechat);
+                _callback?.OnResult(p0, ZhifuPlatform.WechatPay);
             }
         }
 
@@ -63,7 +63,7 @@ namespace Wellavio.Shared.Droid
                 case ZhifuPlatform.Alipay:
                     Alipay(data, callback);
                     break;
-                case ZhifuPlatform.Wechat:
+                case ZhifuPlatform.WechatPay:
                     Wechatpay(data, callback);
                     break;
             }

@@ -10,7 +10,7 @@ using AndroidX.Core.App;
 using Com.Umeng.Socialize;
 using Wellavio.Shared.Interface;
 using Wellavio.Shared.Model;
-using Wellavio.Shared.ViewModel;
+using Wellavio.Shared;
 using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
@@ -32,7 +32,7 @@ namespace Wellavio.Shared.Droid
         private string _webUrl;
         private string _shareText;
 
-        private WebView _webView;
+        private Android.Webkit.WebView _webView;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -48,7 +48,7 @@ namespace Wellavio.Shared.Droid
             this.SetContentView(Resource.Layout.talkie_web_result);
 
             var toolbar = FindViewById<Toolbar>(Resource.Id.web_result_toolbar);
-            _webView = FindViewById<WebView>(Resource.Id.talkie_web);
+            _webView = FindViewById<Android.Webkit.WebView>(Resource.Id.talkie_web);
             _webView.Settings.SavePassword = false;
             SetSupportActionBar(toolbar);
             Init();
@@ -138,7 +138,7 @@ namespace Wellavio.Shared.Droid
             var dic = new Dictionary<string, string>();
             dic.Add("id", id);
             var result = await RestService.SendRequest(dic, "share", "get_talkie_share", false, null);
-            if (result.Code != System.Net.HttpStatusCode.OK)
+            if (result.Code != RequestResultCode.Success)
             {
                 Toast.MakeText(this, "获取地址失败：" + result.Data.ToString(), ToastLength.Long).Show();
                 return;

@@ -4,12 +4,13 @@ using Android.Util;
 using Android.Widget;
 using Wellavio.Shared;
 using Wellavio.Shared.Droid;
-using Wellavio.Shared.Forms;
+using Wellavio.Shared.Control;
 using Xamarin.Forms;
 using AColor = Android.Graphics.Color;
 using AView = Android.Views.View;
 
 
+[assembly: ExportRenderer(typeof(CustomLabel), typeof(Wellavio.Teacher.Droid.CustomLabelFastRenderer))]
 namespace Wellavio.Teacher.Droid
 {
     /// <summary>

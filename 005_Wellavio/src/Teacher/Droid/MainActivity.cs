@@ -27,7 +27,7 @@ namespace Wellavio.Teacher.Droid
     /// SingleTask keeps one instance, so a later launch from a notification, chat or other app
     /// arrives through OnNewIntent instead of a new OnCreate.
     /// </summary>
-    [Activity(Label = "口袋家教老师", Icon = "@drawable/icon", Theme = "@style/AppTheme", ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation, Exported = true, LaunchMode = LaunchMode.SingleTask)]
+    [Activity(Label = "口袋家教老师", Icon = "@drawable/icon", Theme = "@style/AppTheme", ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation, Exported = true, LaunchMode = LaunchMode.SingleTask, MainLauncher = true)]
     public class MainActivity : MvvmCross.Forms.Platforms.Android.Views.MvxFormsAppCompatActivity
     {
         /// <summary>

@@ -13,7 +13,7 @@ using Xamarin.Forms;
 namespace Wellavio.Teacher.Droid
 {
     [Application]
-    public class MainApplication : Application
+    public class MainApplication : Android.App.Application
     {
         public MainApplication(IntPtr handle, JniHandleOwnership transer) : base(handle, transer)
         {

@@ -43,7 +43,7 @@ namespace Wellavio.Shared.Control
         {
             if (!CloseWhenBackpressed)
             {
-                return false;
+                return true;
             }
 
             return base.OnBackButtonPressed();

@@ -112,8 +112,8 @@ namespace Wellavio.Shared.Core
 		/// </summary>
 		protected override bool OnBackButtonPressed()
 		{
-			// When CloseWhenBackpressed is false the base handler is never called.
-			return closeWhenBackpressed && base.OnBackButtonPressed();
+			// When CloseWhenBackpressed is false the press is kept (true) and the popup stays open.
+			return !closeWhenBackpressed || base.OnBackButtonPressed();
 		}
 
 		#region Main

@@ -11,7 +11,7 @@ namespace Wellavio.Teacher.Core
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     [MvvmCross.Forms.Presenters.Attributes.MvxContentPagePresentationAttribute(WrapInNavigationPage = true)]
-    public partial class BatchSubscribePage: ContentPageBase<SuperBatchSubscribeViewModel>
+    public partial class BatchSubscribePage: ContentPageBase<BatchSubscribeViewModel>
     {
         #region 属性
 

@@ -547,7 +547,7 @@ namespace Wellavio.Teacher.Core
                     StudentList.Where(x => !x.IsAdd),
                     ClassInfo.Id
                 };
-                    await NavigationService.Navigate<SuperBatchSubscribeViewModel, List<object>>(list);
+                    await NavigationService.Navigate<BatchSubscribeViewModel, List<object>>(list);
                 }
                 else
                 {

@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 namespace Wellavio.Teacher.Core
 {
     [MvxContentPagePresentation(WrapInNavigationPage = true)]
-    [XamlFilePath("Views\\Super\\SuperCheckHomeworkStatusPage.xaml")]
     public partial class SuperCheckHomeworkStatusPage : ContentPageBase<SuperCheckHomeworkStatusViewModel>
     {
         private View LoadModuleUnitItemTemplate()

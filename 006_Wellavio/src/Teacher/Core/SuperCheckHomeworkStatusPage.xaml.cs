@@ -1,8 +1,5 @@
-using Wellavio.Shared.Common;
-using Wellavio.Shared.Control.BindingObject;
 using Wellavio.Shared.Core;
 using Wellavio.Shared.Model;
-using Wellavio.Teacher.Core.ViewModels.Super;
 using Syncfusion.XForms.PopupLayout;
 using System;
 using System.CodeDom.Compiler;

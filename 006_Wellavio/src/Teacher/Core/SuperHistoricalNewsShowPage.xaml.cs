@@ -12,11 +12,6 @@ namespace Wellavio.Teacher.Core
     [MvxContentPagePresentation(WrapInNavigationPage = true)]
     public partial class SuperHistoricalNewsShowPage : ContentPageBase<SuperHistoricalNewsShowViewModel>
     {
-        public SuperHistoricalNewsShowPage()
-        {
-            InitializeComponent();
-        }
-
         protected override void OnViewModelSet()
         {
             base.OnViewModelSet();

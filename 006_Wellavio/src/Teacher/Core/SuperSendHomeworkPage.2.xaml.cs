@@ -1,6 +1,5 @@
 using Wellavio.Shared.Core;
 using Wellavio.Shared.Model;
-using Wellavio.Teacher.Core.Helpers;
 using Rg.Plugins.Popup.Services;
 using System;
 using System.Linq;
@@ -13,6 +12,7 @@ namespace Wellavio.Teacher.Core
 {
     public partial class SuperSendHomeworksPage : ContentPageBase<SuperSendHomeworksViewModel>
     {
+        SuperCourseType jrw;
         private SuperCourseType selectType
         {
             get { return jrw; }

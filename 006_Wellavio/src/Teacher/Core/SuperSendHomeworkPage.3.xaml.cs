@@ -3,7 +3,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Xamarin.CommunityToolkit.Extensions;
 using Wellavio.Shared.Core;
-using Wellavio.Shared.Data;
 using Wellavio.Shared.Control;
 using MvvmCross.Forms.Presenters.Attributes;
 

@@ -11,6 +11,7 @@ namespace Wellavio.Teacher.Core
     {
         private sealed partial class aqc
         {
+            object[] parentValues;
             /// <summary>
             /// Builds one list row: module and unit labels shown in super mode, a centred unit
             /// label otherwise.

@@ -179,7 +179,7 @@ namespace Wellavio.Teacher.Core {
                 Padding = new Thickness (0),
                 IsScrollBarVisible = false,
                 Orientation = Syncfusion.ListView.XForms.Orientation.Horizontal,
-                SelectionMode = Syncfusion.ListView.XForms.SelectionMode.None
+                SelectionMode = Syncfusion.ListView.XForms.SelectionMode.Single
             };
             _tabList.SetBinding (SfListView.ItemsSourceProperty, "CourseTypes");
             _tabList.SetBinding (SfListView.SelectionChangedCommandProperty, "CourseTypeTapCommand");

@@ -5,6 +5,8 @@ using System;
 using System.Linq;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ResolutionGroupName(EffectIds.EFFECT_RESOLUTION_GROUP_NAME)]
+[assembly: Xamarin.Forms.ExportEffect(typeof(Wellavio.Shared.Droid.Effects.AnimatableButtonEffect), "AnimatableButtonEffect")]
 namespace Wellavio.Shared.Droid.Effects
 {
     /// <summary>

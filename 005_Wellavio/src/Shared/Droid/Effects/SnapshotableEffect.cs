@@ -9,6 +9,7 @@ using System.IO;
 using System.Linq;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportEffect(typeof(Wellavio.Shared.Droid.Effects.SnapshotableEffect), "SnapshotableEffect")]
 namespace Wellavio.Shared.Droid.Effects
 {
     /// <summary>

@@ -4,6 +4,7 @@ using Android.Views;
 using Android.Widget;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.ViewCell), typeof(Wellavio.Shared.Droid.Renderers.ColorCellRenderer))]
 namespace Wellavio.Shared.Droid.Renderers
 {
     /// <summary>

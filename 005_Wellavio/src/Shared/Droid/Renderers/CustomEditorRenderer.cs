@@ -5,6 +5,7 @@ using Wellavio.Shared.Droid.Renderers;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(Editor), typeof(Wellavio.Shared.Droid.Renderers.CustomEditorRenderer))]
 namespace Wellavio.Shared.Droid.Renderers
 {
     /// <summary>

@@ -8,6 +8,7 @@ using Wellavio.Shared.Droid.Renderers;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(Entry), typeof(Wellavio.Shared.Droid.Renderers.CustomEntryRenderer))]
 namespace Wellavio.Shared.Droid.Renderers
 {
     /// <summary>

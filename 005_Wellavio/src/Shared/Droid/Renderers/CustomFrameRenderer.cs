@@ -4,6 +4,7 @@ using Wellavio.Shared.Control;
 using Wellavio.Shared.Droid.Renderers;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Frame), typeof(Wellavio.Shared.Droid.Renderers.CustomFrameRenderer))]
 namespace Wellavio.Shared.Droid.Renderers
 {
     /// <summary>

@@ -11,6 +11,7 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(Xamarin.Forms.ProgressBar), typeof(Wellavio.Shared.Droid.Renderers.CustomProgressBarRenderer))]
 namespace Wellavio.Shared.Droid.Renderers
 {
     /// <summary>

@@ -7,6 +7,7 @@ using Wellavio.Shared.Droid.Renderers;
 using System;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(CustomWebView), typeof(Wellavio.Shared.Droid.Renderers.CustomWebViewRenderer))]
 namespace Wellavio.Shared.Droid.Renderers
 {
     /// <summary>
@@ -52,7 +53,7 @@ namespace Wellavio.Shared.Droid.Renderers
             // Cookies come from RestService's container for the portal address. Each one is set
             // under its own Domain as a bare name=value pair, so path, expiry and secure flags are
             // not carried over.
-            var cookies = RestService.GetCookie().GetCookies(new System.Uri("https://new.portal.example/"));
+            var cookies = RestService.GetCookie().GetCookies(new System.Uri(RestService.ServerUrl));
 
             for (int i = 0; i < cookies.Count; i++)
             {

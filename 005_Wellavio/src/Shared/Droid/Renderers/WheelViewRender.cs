@@ -9,6 +9,7 @@ using System.ComponentModel;
 using System.Linq;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(WheelView), typeof(Wellavio.Shared.Droid.Renderers.WheelViewRender))]
 namespace Wellavio.Shared.Droid.Renderers
 {
     /// <summary>
