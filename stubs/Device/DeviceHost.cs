@@ -2,11 +2,14 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.Metrics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Reflection.Metadata;
 using System.Reflection.PortableExecutable;
+using System.Runtime.ExceptionServices;
+using System.Runtime.Loader;
 using System.Threading;
 using System.Threading.Tasks;
 using Android.App;
@@ -23,50 +26,128 @@ namespace Wellavio.Device
     /// assemblies and runs their start on the device's UI thread, whose main looper runs Forms' work, timers and the
     /// commands in order. Every command runs on that thread, then waits until the app is idle (see WaitIdle) and
     /// answers the screen as text. The launch intent carries "ext_param" when given; the activity gets no saved state.
+    /// Each launch is a new app process, as on Android: the app, Forms and the stand-ins load anew into a load context
+    /// of the launch's own (LaunchContext), so no static of an earlier launch in the same .NET process is seen. The
+    /// DeviceHost a caller holds passes its commands to the launch's own device there.
     /// </summary>
     public sealed class DeviceHost
     {
         const int QuietMilliseconds = 200;
         static long httpInFlight;
         static MeterListener httpMeter;
+        static int launches;
 
-        readonly ScreenView screen;
         readonly List<string> toasts = new List<string>();
         readonly List<string> crashes = new List<string>();
         readonly List<PendingDialog> nativeDialogs = new List<PendingDialog>();
+        ScreenView screen;
         Thread thread;
         Handler handler;
         Android.App.Application application;
         Activity activity;
+        // Set in the caller's context: the launch's own device and its load context.
+        object remote;
+        AssemblyLoadContext context;
+        TimeSpan busyLimit = TimeSpan.FromSeconds(30);
+        bool activityFinished, terminated;
+        ManualResetEventSlim blocking;
 
-        DeviceHost()
+        DeviceHost() { }
+
+        /// <summary>How long a command may keep the app busy before the screen is shown anyway.</summary>
+        public TimeSpan BusyLimit
+        {
+            get => busyLimit;
+            set
+            {
+                busyLimit = value;
+                if (remote != null)
+                    remote.GetType().GetProperty(nameof(BusyLimit)).SetValue(remote, value);
+            }
+        }
+
+        /// <summary>The launcher activity has finished (back on its root page): the home screen shows.</summary>
+        public bool ActivityFinished
+        {
+            get => remote != null ? (bool)remote.GetType().GetProperty(nameof(ActivityFinished)).GetValue(remote) : activityFinished;
+            private set => activityFinished = value;
+        }
+
+        /// <summary>The app was terminated (quit).</summary>
+        public bool Terminated
+        {
+            get => remote != null ? (bool)remote.GetType().GetProperty(nameof(Terminated)).GetValue(remote) : terminated;
+            private set => terminated = value;
+        }
+
+        /// <summary>Starts the app (a new process); with extParam the launch intent carries it as "ext_param" (a start from another app).</summary>
+        public static DeviceHost Launch(string extParam = null)
+        {
+            if (!(AssemblyLoadContext.GetLoadContext(typeof(DeviceHost).Assembly).Name ?? "").StartsWith(LaunchContext.Prefix))
+            {
+                var context = new LaunchContext(Interlocked.Increment(ref launches));
+                using (context.EnterContextualReflection())
+                {
+                    var own = context.LoadFromAssemblyName(typeof(DeviceHost).Assembly.GetName()).GetType(typeof(DeviceHost).FullName);
+                    var remote = Unwrap(() => own.GetMethod(nameof(Launch)).Invoke(null, new object[] { extParam }));
+                    return new DeviceHost { remote = remote, context = context };
+                }
+            }
+            var host = new DeviceHost();
+            host.Start(extParam);
+            return host;
+        }
+
+        /// <summary>
+        /// The launch's own copy of an assembly (the app's, Forms', a stand-in's), loaded if not yet, to reach a host
+        /// member by reflection (e.g. a stand-in's switch a test sets): the caller's copy of that type is another one.
+        /// </summary>
+        public Assembly LaunchAssembly(string name)
+        {
+            var own = context ?? AssemblyLoadContext.GetLoadContext(typeof(DeviceHost).Assembly);
+            return own.Assemblies.FirstOrDefault(a => a.GetName().Name == name) ?? own.LoadFromAssemblyName(new AssemblyName(name));
+        }
+
+        /// <summary>A member of the launch's own device; what it throws comes out as it is.</summary>
+        object Call(string name, params object[] args) => Unwrap(() => remote.GetType().GetMethod(name).Invoke(remote, args));
+
+        static object Unwrap(Func<object> call)
+        {
+            try
+            {
+                return call();
+            }
+            catch (TargetInvocationException e) when (e.InnerException != null)
+            {
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// A launch's assemblies: those of the app folder load anew here (the app, Forms, the stand-ins, the packages);
+        /// the framework's are shared with the caller.
+        /// </summary>
+        sealed class LaunchContext : AssemblyLoadContext
+        {
+            public const string Prefix = "device launch ";
+
+            public LaunchContext(int number) : base(Prefix + number) { }
+
+            protected override Assembly Load(AssemblyName name)
+            {
+                var file = Path.Combine(AppContext.BaseDirectory, name.Name + ".dll");
+                return File.Exists(file) ? LoadFromAssemblyPath(file) : null;
+            }
+        }
+
+        void Start(string extParam)
         {
             screen = new ScreenView(dialog =>
             {
                 lock (nativeDialogs)
                     nativeDialogs.Add(dialog);
             });
-        }
-
-        /// <summary>How long a command may keep the app busy before the screen is shown anyway.</summary>
-        public TimeSpan BusyLimit { get; set; } = TimeSpan.FromSeconds(30);
-
-        /// <summary>The launcher activity has finished (back on its root page): the home screen shows.</summary>
-        public bool ActivityFinished { get; private set; }
-
-        /// <summary>The app was terminated (quit).</summary>
-        public bool Terminated { get; private set; }
-
-        /// <summary>Starts the app; with extParam the launch intent carries it as "ext_param" (a start from another app).</summary>
-        public static DeviceHost Launch(string extParam = null)
-        {
-            var host = new DeviceHost();
-            host.Start(extParam);
-            return host;
-        }
-
-        void Start(string extParam)
-        {
             WatchHttp();
             var (applicationType, activityType) = FindApp();
             StartUiThread();
@@ -85,6 +166,7 @@ namespace Wellavio.Device
                 activity.Intent = intent;
                 Xamarin.Essentials.Platform.Init(activity, null);
                 activity.PerformCreate(null);
+                activity.PerformStart();
                 activity.PerformResume();
             });
             WaitIdle(before);
@@ -92,16 +174,20 @@ namespace Wellavio.Device
 
         public string Screen()
         {
+            if (remote != null)
+                return (string)Call(nameof(Screen));
             if (Terminated)
                 return "(the app has quit)" + System.Environment.NewLine;
             string text = null;
             Run(() => text = screen.Render(Roots(), Dialogs(), TakeNotes(), ActivityFinished || Terminated));
-            return text;
+            return text ?? string.Concat(TakeNotes().Prepend("(the app is not responding)").Select(l => l + System.Environment.NewLine));
         }
 
         /// <summary>The number of the first line of the screen that contains the text (the screen is drawn anew), or -1.</summary>
         public int Find(string text)
         {
+            if (remote != null)
+                return (int)Call(nameof(Find), text);
             if (Terminated)
                 return -1;
             int number = -1;
@@ -114,12 +200,12 @@ namespace Wellavio.Device
         }
 
         // A number that is not on the screen, or a line that does not take the command, throws ArgumentException.
-        public string Tap(int number) => Command(screen.TapAction(number));
-        public string Type(int number, string text) => Command(screen.TypeAction(number, text));
-        public string Enter(int number) => Command(screen.EnterAction(number));
+        public string Tap(int number) => remote != null ? (string)Call(nameof(Tap), number) : Command(screen.TapAction(number));
+        public string Type(int number, string text) => remote != null ? (string)Call(nameof(Type), number, text) : Command(screen.TypeAction(number, text));
+        public string Enter(int number) => remote != null ? (string)Call(nameof(Enter), number) : Command(screen.EnterAction(number));
 
         /// <summary>Back closes the newest open dialog; else it goes to the activity (OnBackPressed).</summary>
-        public string Back() => Command(() =>
+        public string Back() => remote != null ? (string)Call(nameof(Back)) : Command(() =>
         {
             if (ActivityFinished)
                 return;
@@ -131,49 +217,80 @@ namespace Wellavio.Device
             }
             activity.OnBackPressed();
             if (activity.IsFinishing)
-            {
-                ActivityFinished = true;
-                activity.PerformPause();
-                activity.PerformDestroy();
-            }
+                Finish();
         });
+
+        /// <summary>The activity finishes: pause, stop, destroy (each runs even when one before it crashed).</summary>
+        void Finish()
+        {
+            ActivityFinished = true;
+            foreach (var step in new Action[] { activity.PerformPause, activity.PerformStop, activity.PerformDestroy })
+            {
+                try
+                {
+                    step();
+                }
+                catch (Exception e)
+                {
+                    Crash(e);
+                }
+            }
+        }
 
         public string Wait(int milliseconds)
         {
+            if (remote != null)
+                return (string)Call(nameof(Wait), milliseconds);
             Thread.Sleep(Math.Max(0, milliseconds));
             WaitIdle();
             return Screen();
         }
 
-        /// <summary>Closes the activity (pause, destroy) and terminates the application, then stops the UI loop.</summary>
+        /// <summary>
+        /// Closes the activity (pause, stop, destroy) and terminates the application, then stops the UI loop. What
+        /// a step throws shows as a crash (TakeNotes); the app ends all the same.
+        /// </summary>
         public void Quit()
         {
+            if (remote != null)
+            {
+                Call(nameof(Quit));
+                return;
+            }
             if (Terminated)
                 return;
-            Run(() =>
+            try
             {
-                if (!ActivityFinished)
+                Run(() =>
                 {
-                    ActivityFinished = true;
-                    activity.PerformPause();
-                    activity.PerformDestroy();
-                }
-                Terminated = true;
-                application.OnTerminate();
+                    if (!ActivityFinished)
+                        Finish();
+                });
+                Run(() => application.OnTerminate());
                 // The process ends: nothing stays on the screen.
-                Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopAllAsync(false);
-            });
-            WaitIdle();
-            Android.Widget.Toast.Shown -= OnToast;
-            AlertDialog.Shown -= OnAlertDialog;
-            MessagingCenter.Unsubscribe<object, string>(this, "Toast");
-            handler.Looper.Quit();
-            thread.Join();
+                Run(() => Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopAllAsync(false));
+                WaitIdle();
+            }
+            finally
+            {
+                Terminated = true;
+                Android.Widget.Toast.Shown -= OnToast;
+                AlertDialog.Shown -= OnAlertDialog;
+                MessagingCenter.Unsubscribe<object, string>(this, "Toast");
+                httpMeter?.Dispose();
+                httpMeter = null;
+                handler.Looper.Quit();
+                if (!Blocked && !thread.Join(BusyLimit))
+                    lock (toasts)
+                        crashes.Add("the UI thread did not stop within " + BusyLimit.TotalSeconds + " s");
+            }
         }
 
         /// <summary>The crashes and toasts since the last screen (each shows once).</summary>
         public IReadOnlyList<string> TakeNotes()
         {
+            if (remote != null)
+                return (IReadOnlyList<string>)Call(nameof(TakeNotes));
             lock (toasts)
             {
                 var notes = crashes.Select(c => "!! crash: " + c).Concat(toasts.Select(t => "~ toast: " + t)).ToList();
@@ -183,8 +300,14 @@ namespace Wellavio.Device
             }
         }
 
-        string Command(Action action)
+        /// <summary>
+        /// Host: runs the action on the UI thread as a command (e.g. a stand-in's switch reached through
+        /// LaunchAssembly), waits until the app is idle and answers the screen.
+        /// </summary>
+        public string Command(Action action)
         {
+            if (remote != null)
+                return (string)Call(nameof(Command), action);
             if (Terminated)
                 throw new InvalidOperationException("The app has been quit.");
             var before = Background.Now;
@@ -260,6 +383,11 @@ namespace Wellavio.Device
             {
                 thread = new Thread(() =>
                 {
+                    // Names the app resolves at run time load from the launch's own assemblies.
+                    AssemblyLoadContext.GetLoadContext(typeof(DeviceHost).Assembly).EnterContextualReflection();
+                    // The phone's locale is Chinese (China), which Android makes the app's culture; the work the UI
+                    // thread starts takes it along.
+                    CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("zh-CN");
                     Looper.PrepareMainLooper();
                     handler = new Handler(Looper.MyLooper());
                     ready.Set();
@@ -281,29 +409,47 @@ namespace Wellavio.Device
             }
         }
 
-        /// <summary>Runs the action on the UI thread and waits for it; what it throws is a crash.</summary>
+        /// <summary>
+        /// Runs the action on the UI thread and waits for it; what it throws is a crash. A UI thread blocked for
+        /// BusyLimit is the app not responding (Android's ANR): noted, and the wait ends; while it stays blocked,
+        /// nothing more runs there. Once quit, nothing runs.
+        /// </summary>
         void Run(Action action)
         {
-            using (var done = new ManualResetEventSlim())
+            if (Terminated)
+                return;
+            if (Blocked)
             {
-                handler.Post(() =>
+                lock (toasts)
+                    crashes.Add("not responding: the UI thread is still blocked");
+                return;
+            }
+            var done = new ManualResetEventSlim();
+            handler.Post(() =>
+            {
+                try
                 {
-                    try
-                    {
-                        action();
-                    }
-                    catch (Exception e)
-                    {
-                        Crash(e);
-                    }
-                    finally
-                    {
-                        done.Set();
-                    }
-                });
-                done.Wait();
+                    action();
+                }
+                catch (Exception e)
+                {
+                    Crash(e);
+                }
+                finally
+                {
+                    done.Set();
+                }
+            });
+            if (!done.Wait(BusyLimit))
+            {
+                blocking = done;
+                lock (toasts)
+                    crashes.Add($"not responding: the UI thread has been blocked for {BusyLimit.TotalSeconds:0} s");
             }
         }
+
+        /// <summary>The UI thread has not finished a command that ran past BusyLimit.</summary>
+        bool Blocked => blocking != null && !blocking.IsSet;
 
         /// <summary>
         /// Waits until the app is quiet for 200 ms: nothing due in the UI queue, no HTTP request in flight and, for
@@ -315,7 +461,7 @@ namespace Wellavio.Device
             before = before ?? Background.Now;
             var start = DateTime.UtcNow;
             var deadline = start + BusyLimit;
-            for (int round = 0; round < 5; round++)
+            for (int round = 0; round < 5 && !Blocked; round++)
             {
                 int quiet = 0;
                 while (quiet < QuietMilliseconds / 5 && DateTime.UtcNow < deadline)
@@ -375,7 +521,7 @@ namespace Wellavio.Device
             var types = Directory.GetFiles(AppContext.BaseDirectory, "*.dll")
                 .Where(BuildsOnAndroid)
                 .Select(file => Assembly.Load(AssemblyName.GetAssemblyName(file)))
-                .Concat(AppDomain.CurrentDomain.GetAssemblies().Where(a => a.GetReferencedAssemblies().Any(r => r.Name == "Mono.Android")))
+                .Concat(AssemblyLoadContext.GetLoadContext(typeof(DeviceHost).Assembly).Assemblies.Where(a => a.GetReferencedAssemblies().Any(r => r.Name == "Mono.Android")))
                 .Distinct().SelectMany(Types).ToList();
             var application = types.FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null && typeof(Android.App.Application).IsAssignableFrom(t))
                 ?? throw new InvalidOperationException("No [Application] class found in the app's assemblies.");

@@ -51,6 +51,7 @@ namespace Wellavio.Device
             foreach (var root in roots)
             {
                 Enable(root);
+                ElementViews.Attach(root);
                 if (root.Bounds != screen)
                 {
                     root.Layout(screen);
@@ -275,8 +276,8 @@ namespace Wellavio.Device
                     Add("time: " + DateTime.Today.Add(time.Time).ToString(string.IsNullOrEmpty(time.Format) ? "t" : time.Format) + off);
                     return;
                 case Image image:
-                    if (image.Source != null || HasTap(image))
-                        Add((HasTap(image) ? "tap: " : "") + "image: " + SourceName(image.Source) + off, new Line { Tap = Tapper(image, enabled) });
+                    if (image.Source != null || Tappable(image))
+                        Add((Tappable(image) ? "tap: " : "") + "image: " + SourceName(image.Source) + off, new Line { Tap = Tapper(image, enabled) });
                     return;
                 case ActivityIndicator indicator:
                     if (indicator.IsRunning)
@@ -296,7 +297,7 @@ namespace Wellavio.Device
                     return;
             }
             var children = ((IElementController)element).LogicalChildren.ToList();
-            if (view != null && HasTap(view))
+            if (view != null && Tappable(view))
             {
                 Add("tap: " + Summary(view) + off, new Line { Tap = Tapper(view, enabled) });
                 Nested(() => children.ForEach(Walk));
@@ -309,7 +310,7 @@ namespace Wellavio.Device
         {
             var spans = label.FormattedText?.Spans.ToList() ?? new List<Span>();
             var text = label.FormattedText != null ? string.Concat(spans.Select(s => s.Text)) : label.Text;
-            if (HasTap(label))
+            if (Tappable(label))
                 Add("tap: " + OneLine(text) + (enabled ? "" : " (disabled)"), new Line { Tap = Tapper(label, enabled) });
             else if (!string.IsNullOrWhiteSpace(text))
                 Add("label: " + OneLine(text));
@@ -415,6 +416,7 @@ namespace Wellavio.Device
         static void LayOutItem(View view, double width)
         {
             Enable(view);
+            ElementViews.Attach(view);
             width = width > 0 ? width : ScreenSize.Width;
             view.Layout(new Rectangle(0, 0, width, view.Measure(width, double.PositiveInfinity).Request.Height));
         }
@@ -481,11 +483,37 @@ namespace Wellavio.Device
 
         static bool HasTap(View view) => view.GestureRecognizers.OfType<TapGestureRecognizer>().Any();
 
+        /// <summary>A view takes taps through its tap gesture recognizers or through a native view that listens for touches (an effect's).</summary>
+        static bool Tappable(View view) => HasTap(view) || ElementViews.TouchView(view) != null;
+
+        /// <summary>A tap: a finger down then up on the native view that listens (as Android dispatches it); unless that handles it, the tap gestures.</summary>
         static Action Tapper(View view, bool enabled)
         {
-            if (!enabled || !HasTap(view))
+            if (!enabled || !Tappable(view))
                 return null;
-            return () => view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList().ForEach(r => r.SendTapped(view));
+            return () =>
+            {
+                if (Touch(view))
+                    return;
+                view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList().ForEach(r => r.SendTapped(view));
+            };
+        }
+
+        static bool Touch(View view)
+        {
+            var native = ElementViews.TouchView(view);
+            if (native == null)
+                return false;
+            long down = Environment.TickCount64;
+            float x = native.Width / 2f, y = native.Height / 2f;
+            bool handled = true;
+            foreach (var action in new[] { Android.Views.MotionEventActions.Down, Android.Views.MotionEventActions.Up })
+            {
+                var e = Android.Views.MotionEvent.Obtain(down, Environment.TickCount64, action, x, y, 0);
+                handled &= native.DispatchTouchEvent(e);
+                e.Recycle();
+            }
+            return handled;
         }
 
         static string InputText(string text, string placeholder, bool password) =>

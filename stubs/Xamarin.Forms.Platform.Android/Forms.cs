@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Reflection;
+using System.Runtime.Loader;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
@@ -72,7 +73,8 @@ namespace Xamarin.Forms
 
         public Ticker CreateTicker() => new LooperTicker(handler);
 
-        public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
+        /// <summary>The assemblies of this launch (its own load context; another launch in the process has its own).</summary>
+        public Assembly[] GetAssemblies() => AssemblyLoadContext.GetLoadContext(typeof(PlatformServices).Assembly).Assemblies.ToArray();
 
         public string GetHash(string input) => GetMD5Hash(input);
 

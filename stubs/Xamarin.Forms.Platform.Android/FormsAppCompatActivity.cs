@@ -89,15 +89,18 @@ namespace Xamarin.Forms.Platform.Android
                 var buttons = new[] { args.Destruction }.Concat(args.Buttons ?? Enumerable.Empty<string>()).Append(args.Cancel).Where(b => b != null).ToArray();
                 Show(new PendingDialog(args.Title, null, buttons, i => args.SetResult(buttons[i]), () => args.SetResult(args.Cancel)));
             });
-            // Pages shown take part in the platform (their queued alerts go out then); the device lays out the rest.
+            // Pages shown take part in the platform (their queued alerts go out then) and elements added get their
+            // effects; the device lays out the rest.
             application.DescendantAdded += (sender, e) =>
             {
                 if (e.Element is Page page)
                     page.IsPlatformEnabled = true;
+                ElementViews.Attach(e.Element);
             };
             if (application.MainPage != null)
             {
                 application.MainPage.IsPlatformEnabled = true;
+                ElementViews.Attach(application.MainPage);
                 application.MainPage.SendAppearing();
             }
         }

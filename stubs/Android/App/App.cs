@@ -47,16 +47,21 @@ namespace Android.App
         public bool IsFinishing { get; private set; }
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }
+        protected virtual void OnStart() { }
         protected virtual void OnResume() { }
         protected virtual void OnPause() { }
+        protected virtual void OnStop() { }
         protected virtual void OnDestroy() { }
         protected virtual void OnNewIntent(Intent intent) { }
         protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data) { }
 
-        // Host: the system's side of the lifecycle (the device calls these as Android would).
+        // Host: the system's side of the lifecycle (the device calls these as Android would: create, start, resume;
+        // pause, stop, destroy).
         public void PerformCreate(Bundle savedInstanceState) => OnCreate(savedInstanceState);
+        public void PerformStart() => OnStart();
         public void PerformResume() => OnResume();
         public void PerformPause() => OnPause();
+        public void PerformStop() => OnStop();
         public void PerformDestroy() => OnDestroy();
         public void PerformNewIntent(Intent intent) => OnNewIntent(intent);
         public void DispatchActivityResult(int requestCode, Result resultCode, Intent data) => OnActivityResult(requestCode, resultCode, data);

@@ -36,11 +36,32 @@ namespace Android.Views
         Cancel = 3,
     }
 
+    [Flags]
+    public enum MetaState
+    {
+        ShiftOn = 1,
+        AltOn = 2,
+    }
+
+    /// <summary>A touch: the action and where it happened (view pixels).</summary>
     [Register("android/view/MotionEvent", DoNotGenerateAcw = true)]
     public sealed class MotionEvent : Java.Lang.Object
     {
         MotionEvent() { }
-        public MotionEventActions ActionMasked { get; }
+
+        public MotionEventActions Action { get; private set; }
+        public MotionEventActions ActionMasked => (MotionEventActions)((int)Action & 0xff);
+        public long DownTime { get; private set; }
+        public long EventTime { get; private set; }
+        public float RawX { get; private set; }
+        public float RawY { get; private set; }
+
+        public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, MetaState metaState) =>
+            new MotionEvent { DownTime = downTime, EventTime = eventTime, Action = action, RawX = x, RawY = y };
+
+        public float GetX() => RawX;
+        public float GetY() => RawY;
+        public void Recycle() { }
     }
 
     public enum KeyEventActions
@@ -89,11 +110,43 @@ namespace Android.Views
         public int MeasuredHeight { get; protected set; }
         internal Color BackgroundColor { get; private set; }
 
-        /// <summary>Touches of the view (there is no touch screen here: never raised).</summary>
+        /// <summary>Touches of the view: raised by DispatchTouchEvent (the device dispatches a tap's down and up).</summary>
         public event EventHandler<TouchEventArgs> Touch;
 
+        /// <summary>Host: true when something listens for the view's touches.</summary>
+        public bool HasTouchListeners => Touch != null;
+
+        /// <summary>The touch listener (Touch) takes the event first; unless it leaves it unhandled, OnTouchEvent does not see it.</summary>
+        public virtual bool DispatchTouchEvent(MotionEvent e)
+        {
+            var touch = Touch;
+            if (touch != null)
+            {
+                var args = new TouchEventArgs(true, e);
+                touch(this, args);
+                if (args.Handled)
+                    return true;
+            }
+            return OnTouchEvent(e);
+        }
+
+        public virtual bool OnTouchEvent(MotionEvent e) => false;
+
+        /// <summary>Places the view: its size is right - left by bottom - top.</summary>
+        public void Layout(int l, int t, int r, int b)
+        {
+            Width = Math.Max(0, r - l);
+            Height = Math.Max(0, b - t);
+        }
+
         public virtual void SetBackgroundColor(Color color) => BackgroundColor = color;
-        public virtual void Draw(Canvas canvas) => canvas.DrawColor(BackgroundColor);
+
+        /// <summary>Draws the background colour (a transparent one leaves the canvas as it is).</summary>
+        public virtual void Draw(Canvas canvas)
+        {
+            if (BackgroundColor.A != 0)
+                canvas.DrawColor(BackgroundColor);
+        }
         public bool RequestFocus() => true;
 
         /// <summary>Measures to the size the spec allows (an exact or at-most size, else 0).</summary>

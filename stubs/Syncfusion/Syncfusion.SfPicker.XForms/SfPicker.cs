@@ -1,4 +1,4 @@
-// Stand-in for Syncfusion.SfPicker.XForms.SfPicker (not served here): its items as a column of tappable labels.
+// Stand-in for Syncfusion.SfPicker.XForms.SfPicker (not served here): its items as a column of tappable labels (or views from ItemTemplate).
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -15,6 +15,10 @@ namespace Syncfusion.SfPicker.XForms
             propertyChanged: (b, o, n) => ((SfPicker)b).OnSelectedIndexChanged());
         public static readonly BindableProperty SelectedItemProperty = BindableProperty.Create(nameof(SelectedItem), typeof(object), typeof(SfPicker), null, BindingMode.TwoWay,
             propertyChanged: (b, o, n) => ((SfPicker)b).OnSelectedItemChanged());
+        public static readonly BindableProperty ItemTemplateProperty = BindableProperty.Create(nameof(ItemTemplate), typeof(DataTemplate), typeof(SfPicker), null,
+            propertyChanged: (b, o, n) => ((SfPicker)b).Rebuild());
+        public static readonly BindableProperty DisplayMemberPathProperty = BindableProperty.Create(nameof(DisplayMemberPath), typeof(string), typeof(SfPicker), null,
+            propertyChanged: (b, o, n) => ((SfPicker)b).Rebuild());
         public static readonly BindableProperty ItemHeightProperty = LookProperty(nameof(ItemHeight), typeof(double), 50d);
         public static readonly BindableProperty SelectedItemFontSizeProperty = LookProperty(nameof(SelectedItemFontSize), typeof(double), 16d);
         public static readonly BindableProperty UnSelectedItemFontSizeProperty = LookProperty(nameof(UnSelectedItemFontSize), typeof(double), 14d);
@@ -37,6 +41,8 @@ namespace Syncfusion.SfPicker.XForms
 
         public IEnumerable ItemsSource { get { return (IEnumerable)GetValue(ItemsSourceProperty); } set { SetValue(ItemsSourceProperty, value); } }
         public int SelectedIndex { get { return (int)GetValue(SelectedIndexProperty); } set { SetValue(SelectedIndexProperty, value); } }
+        public DataTemplate ItemTemplate { get { return (DataTemplate)GetValue(ItemTemplateProperty); } set { SetValue(ItemTemplateProperty, value); } }
+        public string DisplayMemberPath { get { return (string)GetValue(DisplayMemberPathProperty); } set { SetValue(DisplayMemberPathProperty, value); } }
         public object SelectedItem { get { return GetValue(SelectedItemProperty); } set { SetValue(SelectedItemProperty, value); } }
         public double ItemHeight { get { return (double)GetValue(ItemHeightProperty); } set { SetValue(ItemHeightProperty, value); } }
         public double SelectedItemFontSize { get { return (double)GetValue(SelectedItemFontSizeProperty); } set { SetValue(SelectedItemFontSizeProperty, value); } }
@@ -68,23 +74,42 @@ namespace Syncfusion.SfPicker.XForms
                 Rebuild();
         }
 
-        // One label per item; a tap on it selects that item.
+        // One view per item: ItemTemplate's (bound to the item), else a label of the item's DisplayMemberPath or
+        // ToString(); a tap on it selects that item.
         void Rebuild()
         {
             _items = ItemsSource?.Cast<object>().ToList() ?? new List<object>();
             _column.Children.Clear();
             foreach (var item in _items)
             {
-                var label = new Label { Text = item?.ToString(), HorizontalTextAlignment = TextAlignment.Center, VerticalTextAlignment = TextAlignment.Center };
+                var view = ItemView(item);
                 var tap = new TapGestureRecognizer();
                 tap.Tapped += (s, e) => SelectedItem = item;
-                label.GestureRecognizers.Add(tap);
-                _column.Children.Add(label);
+                view.GestureRecognizers.Add(tap);
+                _column.Children.Add(view);
             }
             if (SelectedItem != null && _items.Contains(SelectedItem))
                 OnSelectedItemChanged();
             else
                 OnSelectedIndexChanged();
+        }
+
+        View ItemView(object item)
+        {
+            var template = ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, this) : ItemTemplate;
+            var content = template?.CreateContent();
+            var view = content as View ?? (content as ViewCell)?.View;
+            if (view == null)
+            {
+                var label = new Label { HorizontalTextAlignment = TextAlignment.Center, VerticalTextAlignment = TextAlignment.Center };
+                if (string.IsNullOrEmpty(DisplayMemberPath))
+                    label.Text = item?.ToString();
+                else
+                    label.SetBinding(Label.TextProperty, DisplayMemberPath);
+                view = label;
+            }
+            view.BindingContext = item;
+            return view;
         }
 
         void OnSelectedIndexChanged()
@@ -107,12 +132,16 @@ namespace Syncfusion.SfPicker.XForms
         {
             for (var i = 0; i < _column.Children.Count; i++)
             {
-                var label = (Label)_column.Children[i];
+                var view = _column.Children[i];
                 var selected = i == SelectedIndex && Equals(_items[i], SelectedItem);
-                label.HeightRequest = ItemHeight;
-                label.FontSize = selected ? SelectedItemFontSize : UnSelectedItemFontSize;
-                label.TextColor = selected ? SelectedItemTextColor : UnSelectedItemTextColor;
-                label.BackgroundColor = selected ? SelectionBackgroundColor : Color.Transparent;
+                view.HeightRequest = ItemHeight;
+                view.BackgroundColor = selected ? SelectionBackgroundColor : Color.Transparent;
+                // A templated item keeps the look its template gives it.
+                if (view is Label label && ItemTemplate == null)
+                {
+                    label.FontSize = selected ? SelectedItemFontSize : UnSelectedItemFontSize;
+                    label.TextColor = selected ? SelectedItemTextColor : UnSelectedItemTextColor;
+                }
             }
         }
     }
