@@ -157,12 +157,12 @@ namespace Wellavio.Server
                 return Ok("");
             });
 
-            // A student's report page (id from class/student_info's report_id).
+            // A student's report page (id from class/student_info's report_id); message is "title||description".
             On("share/share_report", c =>
             {
                 if (!c.S.Students.Any(x => x.Reports.ContainsKey(c.Int("id"))))
                     return Fail("报告不存在", NotExists);
-                return Ok(new { url = $"{c.BaseUrl}share/report/{c.Int("id")}", message = $"{c.Str("name")}的学习报告" });
+                return Ok(new { url = $"{c.BaseUrl}share/report/{c.Int("id")}", message = $"{c.Str("name")}的学习报告||{c.Str("name")}最近的练习情况" });
             });
 
             // A talkie homework page (id: the homework part).

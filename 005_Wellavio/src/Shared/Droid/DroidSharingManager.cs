@@ -34,7 +34,7 @@ namespace Wellavio.Shared.Droid
             web.SetThumb(new UMImage(Platform.CurrentActivity,
                 "https://cdn.example/common/teacher_icon_72.png"));
             new ShareAction(Platform.CurrentActivity).WithMedia(web).SetDisplayList(SHARE_MEDIA.Weixin,
-                SHARE_MEDIA.WeixinCircle,SHARE_MEDIA.Qq,SHARE_MEDIA.Qzone).SetCallback(new ShareNativeCallback(null)).Open();
+                SHARE_MEDIA.WeixinCircle,SHARE_MEDIA.Qq,SHARE_MEDIA.Qzone).SetCallback(new ShareNativeCallback(callback)).Open();
         }
     }
 }
