@@ -175,7 +175,8 @@ namespace Com.Aimnext.Nim.Api
             {
                 if (listener == null)
                     return;
-                if (!System.IO.File.Exists(file))
+                // A URL streams (as Android's player takes it); a local file must be there.
+                if (!file.StartsWith("http://") && !file.StartsWith("https://") && !System.IO.File.Exists(file))
                 {
                     listener.OnError("File not found: " + file);
                     return;

@@ -198,7 +198,8 @@ namespace Wellavio.Server
                             TitleCount = (int?)h["title_count"] ?? 0,
                             Name = (string)h["homework_name"] ?? "",
                             Data = (h["data"] as JArray)?.ToList() ?? new List<JToken>(),
-                            SendTime = ServerState.Now,
+                            // A super week plan names the day of each work; other sends are for now.
+                            SendTime = (long?)h["send_time"] ?? ServerState.Now,
                         });
                 }
                 c.Changed = true;

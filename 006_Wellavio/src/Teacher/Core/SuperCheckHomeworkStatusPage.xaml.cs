@@ -30,6 +30,7 @@ namespace Wellavio.Teacher.Core
         public SuperCheckHomeworkStatusPage()
         {
             InitializeComponent();
+            _sfPicker.ItemTemplate = new DataTemplate(LoadModuleUnitItemTemplate);
         }
 
         protected override void OnViewModelSet()

@@ -296,7 +296,7 @@ namespace Wellavio.Teacher.Core
             IsSuper = HomeworkCourse.CourseList.FirstOrDefault(x => x.Id == ClassInfo.CourseId)?.TypeId == 8;
             // Blocks until the suite list is loaded, because OnShowIndexChanged indexes
             // AdditionalWorks by unit id, and LoadModuleData sets ShowIndex, which raises it.
-            LoadGroupBook().Wait();
+            Task.Run(LoadGroupBook).Wait();
             // LoadModuleData fills ModulesList and then sets ShowIndex. That triggers the first
             // class status request and the layout callback, so ClassInfo and IsSuper must already
             // be set.

@@ -12,6 +12,7 @@ namespace Wellavio.Teacher.Core
         private sealed partial class aqc
         {
             object[] parentValues;
+            internal aqc(params object[] parentValues) => this.parentValues = parentValues;
             /// <summary>
             /// Builds one list row: module and unit labels shown in super mode, a centred unit
             /// label otherwise.

@@ -437,13 +437,15 @@ namespace Wellavio.Teacher.Core
             foreach (var status in selected)
             {
                 var work = FindWork(status);
-                var homework = new Homework
+                var homework = new DayHomework
                 {
                     is_custom = isCustom,
                     type = (int)status.Type,
                     course_id = _classInfo.CourseId,
                     unit_id = ShowModule.UnitId,
-                    homework_name = work?.Name ?? string.Empty
+                    homework_name = work?.Name ?? string.Empty,
+                    // The cell's weekday within the week that starts on StartDay.
+                    send_time = new DateTimeOffset(StartDay.Date.AddDays((status.Day - (int)StartDay.DayOfWeek + 7) % 7)).ToUnixTimeSeconds()
                 };
                 if (work != null)
                 {
@@ -573,5 +575,13 @@ namespace Wellavio.Teacher.Core
             }
         }
         #endregion
+    }
+
+    /// <summary>
+    /// A work of the week plan with the day it is for (server time of that day's start).
+    /// </summary>
+    internal class DayHomework : Homework
+    {
+        public long send_time { get; set; }
     }
 }

@@ -1,0 +1,157 @@
+using System;
+using System.Linq;
+using Wellavio.Server;
+using Xunit;
+using Xunit.Abstractions;
+
+namespace Wellavio.Tests
+{
+    // Homework in super mode: the class's week (发收练习 → a class), sending it, today's homework, mistakes, talkie,
+    // dictation and preview. The sample dean 13800000001 teaches 一班 of SUPER 1 (units u1 1201, u2 1202) with 小明 and 小红.
+    public class SuperHomeworkTests
+    {
+        readonly ITestOutputHelper output;
+        public SuperHomeworkTests(ITestOutputHelper output) { this.output = output; }
+
+        sealed class Scene
+        {
+            public AppSession App;
+            public Account Dean;
+            public Student Ming, Hong;
+            public ClassRoom Class;
+        }
+
+        static Scene Arrange(AppSession app)
+        {
+            var s = new Scene { App = app, Dean = app.State.FindAccount("13800000001"), Ming = app.State.FindStudent("13900000001"), Hong = app.State.FindStudent("13900000002") };
+            s.Class = app.State.AddClass(s.Dean, "一班", 231, s.Ming, s.Hong);
+            return s;
+        }
+
+        /// <summary>Homework of the class for unit u1 sent on a day, done by some students (as the student app would report).</summary>
+        static HomeworkPart Sent(Scene s, int type, DateTime day, params Student[] doneBy)
+        {
+            lock (s.App.State)
+            {
+                var id = s.App.State.NextId += 2;
+                var part = new HomeworkPart
+                {
+                    Id = id, SendId = id, PartsId = id - 1, ClassId = s.Class.Id, TeacherId = s.Dean.Id, Type = type, CourseId = 231, UnitId = 1201,
+                    SendTime = new DateTimeOffset(day.Date.AddHours(8)).ToUnixTimeSeconds(),
+                };
+                part.Results.AddRange(doneBy.Select(x => new HomeworkResult { StudentId = x.Id, CompleteTime = part.SendTime + 600, CorrectNum = 4, TitleNum = 5 }));
+                s.App.State.Homework.Add(part);
+                return part;
+            }
+        }
+
+        static string OpenClass(Scene s)
+        {
+            s.App.LogIn("13800000001", "abc123");
+            s.App.Tap("发收练习");
+            return s.App.Tap("一班");
+        }
+
+        /// <summary>A cell of the send page's week grid: day 0 is the first column, rows 预习 练习 错题 晨读 听写 句群阅读.</summary>
+        static string TapCell(AppSession app, int day, int row) => app.Device.Tap(app.Device.Find("image: super_homework_") + day * 6 + row);
+
+        [Fact]
+        public void TheClassWeekShowsEachWorksCompletionAndOneStudentsWhenSimulatingAParent()
+        {
+            using var app = new AppSession();
+            var s = Arrange(app);
+            s.Dean.Remarks[s.Ming.Id] = "小明";
+            Sent(s, 0, DateTime.Today, s.Ming);
+            Sent(s, 7, DateTime.Today);
+
+            var screen = OpenClass(s);
+            Assert.Contains("label: 一班", screen);
+            Assert.Contains("tap: 50%", screen);
+            Assert.Contains("tap: 0%", screen);
+
+            app.Tap("选择学生");
+            app.Device.Tap(app.Device.Find("13900000001") + 1);
+            screen = app.Tap("确 定");
+            Assert.Contains("label: 小明", screen);
+            Assert.Contains("tap: 100%", screen);
+            Assert.DoesNotContain("50%", screen);
+
+            screen = app.Back();
+            Assert.Contains("label: 一班", screen);
+            Assert.Contains("tap: 50%", screen);
+        }
+
+        [Fact]
+        public void SendingTheWeekStoresEachChosenWorkForItsDay()
+        {
+            using var app = new AppSession();
+            var s = Arrange(app);
+            OpenClass(s);
+            app.Tap("u1");
+            app.Tap("布置练习");
+
+            TapCell(app, 0, 1);
+            TapCell(app, 2, 3);
+            app.Tap("发送");
+            var screen = app.Tap("确认");
+            output.WriteLine(screen);
+
+            Assert.Contains("练习发送成功", screen);
+            Assert.Contains("nav: SuperMainPage > SuperCheckHomeworkStatusPage", screen);
+            lock (app.State)
+            {
+                var parts = app.State.Homework.OrderBy(x => x.SendTime).ToList();
+                Assert.Equal(new[] { 0, 7 }, parts.Select(x => x.Type));
+                Assert.All(parts, x => Assert.Equal((s.Class.Id, 1201, 0), (x.ClassId, x.UnitId, x.IsCustom)));
+                Assert.Equal(new[] { "练习册", "国元晨读" }, parts.Select(x => x.Name));
+                Assert.Equal(new[] { "50001", "50002" }, parts.Select(x => x.Data.Single().ToString()));
+                Assert.Equal(new[] { DateTime.Today, DateTime.Today.AddDays(2) }, parts.Select(x => DateTimeOffset.FromUnixTimeSeconds(x.SendTime).LocalDateTime.Date));
+            }
+        }
+
+        [Fact]
+        public void TodaysHomeworkListsTheStudentsAndTheBellRemindsOneWhoHasNotDoneIt()
+        {
+            using var app = new AppSession();
+            var s = Arrange(app);
+            Sent(s, 0, DateTime.Today, s.Ming);
+            OpenClass(s);
+
+            var screen = app.Tap("当日学生练习情况");
+            output.WriteLine(screen);
+            Assert.Contains("nav: SuperMainPage > SuperCheckHomeworkStatusPage > SuperTodayHomeworkPage", screen);
+            Assert.Contains("小明", screen);
+            Assert.Contains("小红", screen);
+
+            screen = app.Tap("tap: image: super_ding.png");
+            output.WriteLine(screen);
+            Assert.Contains("super_ding.png (disabled)", screen);
+            lock (app.State)
+                Assert.Equal(new[] { s.Hong.Id }, s.Class.Hints.Keys);
+        }
+
+        [Fact]
+        public void TheTalkieOfTheUnitShowsItsTitlesOneAfterAnother()
+        {
+            using var app = new AppSession();
+            var s = Arrange(app);
+            lock (app.State)
+            {
+                app.State.Catalog.Talkie.Add(new TalkieItem { Id = 11, ModelId = 9101, UnitId = 1201, TitleId = 1, DisplayType = 0, Form = 2, Content = "Good morning!", Description = "talkie/1201_1.mp3" });
+                app.State.Catalog.Talkie.Add(new TalkieItem { Id = 12, ModelId = 9101, UnitId = 1201, TitleId = 2, DisplayType = 1, Form = 2, Content = "How are you?", Description = "talkie/1201_2.mp3" });
+            }
+            OpenClass(s);
+            app.Tap("u1");
+
+            var screen = app.Tap("晨读");
+            output.WriteLine(screen);
+            Assert.Contains("nav: SuperMainPage > SuperCheckHomeworkStatusPage > SuperTalkiePage", screen);
+            Assert.Contains("Good morning!", screen);
+            Assert.DoesNotContain("播放出错了", screen);
+
+            screen = app.Tap("super_backward_btn.png");
+            output.WriteLine(screen);
+            Assert.Contains("How are you?", screen);
+        }
+    }
+}
