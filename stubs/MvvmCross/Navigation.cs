@@ -122,8 +122,11 @@ namespace MvvmCross.Navigation
             (viewModel as MvxViewModel)?.CallInitFromBundle(bundle ?? new MvxBundle());
             viewModel.Prepare();
             prepare?.Invoke(viewModel);
-            await viewModel.Initialize();
+            // Initialize starts before the page shows and is awaited after it, so what it posts to the main thread
+            // once it has loaded finds the page there.
+            var initialize = viewModel.Initialize();
             await OnMainThread(() => _presenter.Show(new MvxViewModelRequest(viewModelType, viewModel)));
+            await initialize;
         }
 
         private static TaskCompletionSource<object> NewResultSource()

@@ -1,6 +1,10 @@
 using System;
+using System.IO;
 using System.Linq;
+using SQLite;
 using Wellavio.Server;
+using Wellavio.Shared.Model;
+using Wellavio.Shared.Model.DB;
 using Xunit;
 using Xunit.Abstractions;
 
@@ -42,6 +46,31 @@ namespace Wellavio.Tests
                 part.Results.AddRange(doneBy.Select(x => new HomeworkResult { StudentId = x.Id, CompleteTime = part.SendTime + 600, CorrectNum = 4, TitleNum = 5 }));
                 s.App.State.Homework.Add(part);
                 return part;
+            }
+        }
+
+        /// <summary>
+        /// The class's book on the device, as a finished download leaves it (the course granted to the teacher, its
+        /// workbook and e-book openable), with the workbook data the app reads from its database: a title of u1 and
+        /// its subtitle, and the given rows.
+        /// </summary>
+        static void BookOnDevice(Scene s, params object[] rows)
+        {
+            lock (s.App.State)
+                s.Dean.Grants[231] = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            var dir = Path.Combine(Environment.GetEnvironmentVariable("WELLAVIO_DEVICE_DIR"), "files");
+            Directory.CreateDirectory(dir);
+            using var db = new SQLiteConnection(Path.Combine(dir, DbHelper.DbFile));
+            foreach (var row in new object[]
+            {
+                new DownloadBookResource { CourseId = 231, ResourceType = ResourceType.Workbook, CurrentState = BookState.CanOpen },
+                new DownloadBookResource { CourseId = 231, ResourceType = ResourceType.Ebook, CurrentState = BookState.CanOpen },
+                new HomeworkWorkbookTitle { Id = 501, CourseId = 231, UnitId = 1201, Template = "L1-1-1", Description = "听录音选图片", Title = "Listen and choose", ClassHour = -1, Order = 1 },
+                new HomeworkWorkbookSubTitle { Id = 601, CourseId = 231, TitleId = 501, Title = "apple", Answer = "1", Image = "apple||pear", Order = 1 },
+            }.Concat(rows))
+            {
+                db.CreateTable(row.GetType());
+                db.Insert(row);
             }
         }
 
@@ -152,6 +181,66 @@ namespace Wellavio.Tests
             screen = app.Tap("super_backward_btn.png");
             output.WriteLine(screen);
             Assert.Contains("How are you?", screen);
+        }
+    
+        [Fact]
+        public void ClassMistakesListTheTitlesWrongAndWhoGotThemWrong()
+        {
+            using var app = new AppSession();
+            var s = Arrange(app);
+            BookOnDevice(s);
+            lock (app.State)
+                app.State.Mistakes.Add(new Mistake { Id = 801, CourseId = 231, UnitId = 1201, ModuleId = 1, StudentId = s.Ming.Id, ClassId = s.Class.Id, TitleId = 501, SubtitleId = 601 });
+            OpenClass(s);
+
+            var screen = app.Tap("班级错题");
+            Assert.Contains("nav: SuperMainPage > SuperCheckHomeworkStatusPage > SuperMistakeRecorderPage", screen);
+            Assert.Contains("听录音选图片 | 1/2", screen);
+
+            screen = app.Device.Tap(app.Device.Find("听录音选图片") + 1);
+            Assert.Contains("> SuperMistakeDetailPage", screen);
+            Assert.Contains("label: apple", screen);
+            Assert.Contains("label: 小明", screen);
+            Assert.DoesNotContain("小红", screen);
+        }
+
+        [Fact]
+        public void TheTeachersCheckStepsThroughTheUnitsTitles()
+        {
+            using var app = new AppSession();
+            var s = Arrange(app);
+            BookOnDevice(s, new HomeworkWorkbookSubTitle { Id = 602, CourseId = 231, TitleId = 501, Title = "banana", Answer = "2", Image = "banana||pear", Order = 2 });
+            OpenClass(s);
+            app.Tap("u1");
+
+            var screen = app.Tap("tap: 练习");
+            Assert.Contains("nav: SuperMainPage > SuperCheckHomeworkStatusPage > SuperCheckMistakePage", screen);
+            Assert.Contains("tap: 2", screen);
+            Assert.Contains("label: apple", screen);
+
+            screen = app.Tap("super_backward_btn.png");
+            Assert.Contains("label: banana", screen);
+            Assert.DoesNotContain("label: apple", screen);
+        }
+
+        [Fact]
+        public void DictationGoesThroughTheUnitsWords()
+        {
+            using var app = new AppSession();
+            var s = Arrange(app);
+            BookOnDevice(s, new HomeworkWord { Id = 701, CourseId = 231, UnitId = 1201, Word = "apple", Translation = "苹果", Order = 1 },
+                new HomeworkWord { Id = 702, CourseId = 231, UnitId = 1201, Word = "banana", Translation = "香蕉", Order = 2 });
+            OpenClass(s);
+            app.Tap("u1");
+
+            // Each word is asked at random by its word or by its meaning.
+            var screen = app.Tap("听写");
+            Assert.Contains("nav: SuperMainPage > SuperCheckHomeworkStatusPage > SuperDictationPage", screen);
+            Assert.Contains("tap: 2", screen);
+            Assert.Matches("label: (apple|苹果)\n", screen.Replace("\r", ""));
+
+            screen = app.Tap("blueRight.png");
+            Assert.Matches("label: (banana|香蕉)\n", screen.Replace("\r", ""));
         }
     }
 }
