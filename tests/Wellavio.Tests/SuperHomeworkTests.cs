@@ -1,12 +1,12 @@
 using System;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using SQLite;
 using Wellavio.Server;
 using Wellavio.Shared.Model;
 using Wellavio.Shared.Model.DB;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace Wellavio.Tests
 {
@@ -14,9 +14,6 @@ namespace Wellavio.Tests
     // dictation and preview. The sample dean 13800000001 teaches 一班 of SUPER 1 (units u1 1201, u2 1202) with 小明 and 小红.
     public class SuperHomeworkTests
     {
-        readonly ITestOutputHelper output;
-        public SuperHomeworkTests(ITestOutputHelper output) { this.output = output; }
-
         sealed class Scene
         {
             public AppSession App;
@@ -81,6 +78,9 @@ namespace Wellavio.Tests
             return s.App.Tap("一班");
         }
 
+        /// <summary>Taps the view of a list item (the line below the item's own line), as a finger on the item does.</summary>
+        static string TapInItem(AppSession app, string text) => app.Device.Tap(app.Device.Find(text) + 1);
+
         /// <summary>A cell of the send page's week grid: day 0 is the first column, rows 预习 练习 错题 晨读 听写 句群阅读.</summary>
         static string TapCell(AppSession app, int day, int row) => app.Device.Tap(app.Device.Find("image: super_homework_") + day * 6 + row);
 
@@ -89,7 +89,8 @@ namespace Wellavio.Tests
         {
             using var app = new AppSession();
             var s = Arrange(app);
-            s.Dean.Remarks[s.Ming.Id] = "小明";
+            lock (app.State)
+                s.Dean.Remarks[s.Ming.Id] = "小明";
             Sent(s, 0, DateTime.Today, s.Ming);
             Sent(s, 7, DateTime.Today);
 
@@ -99,7 +100,7 @@ namespace Wellavio.Tests
             Assert.Contains("tap: 0%", screen);
 
             app.Tap("选择学生");
-            app.Device.Tap(app.Device.Find("13900000001") + 1);
+            TapInItem(app, "13900000001");
             screen = app.Tap("确 定");
             Assert.Contains("label: 小明", screen);
             Assert.Contains("tap: 100%", screen);
@@ -123,10 +124,10 @@ namespace Wellavio.Tests
             TapCell(app, 2, 3);
             app.Tap("发送");
             var screen = app.Tap("确认");
-            output.WriteLine(screen);
 
             Assert.Contains("练习发送成功", screen);
             Assert.Contains("nav: SuperMainPage > SuperCheckHomeworkStatusPage", screen);
+            Assert.Contains("tap: 0%", screen);
             lock (app.State)
             {
                 var parts = app.State.Homework.OrderBy(x => x.SendTime).ToList();
@@ -147,13 +148,11 @@ namespace Wellavio.Tests
             OpenClass(s);
 
             var screen = app.Tap("当日学生练习情况");
-            output.WriteLine(screen);
             Assert.Contains("nav: SuperMainPage > SuperCheckHomeworkStatusPage > SuperTodayHomeworkPage", screen);
             Assert.Contains("小明", screen);
             Assert.Contains("小红", screen);
 
             screen = app.Tap("tap: image: super_ding.png");
-            output.WriteLine(screen);
             Assert.Contains("super_ding.png (disabled)", screen);
             lock (app.State)
                 Assert.Equal(new[] { s.Hong.Id }, s.Class.Hints.Keys);
@@ -173,16 +172,14 @@ namespace Wellavio.Tests
             app.Tap("u1");
 
             var screen = app.Tap("晨读");
-            output.WriteLine(screen);
             Assert.Contains("nav: SuperMainPage > SuperCheckHomeworkStatusPage > SuperTalkiePage", screen);
             Assert.Contains("Good morning!", screen);
             Assert.DoesNotContain("播放出错了", screen);
 
             screen = app.Tap("super_backward_btn.png");
-            output.WriteLine(screen);
             Assert.Contains("How are you?", screen);
         }
-    
+
         [Fact]
         public void ClassMistakesListTheTitlesWrongAndWhoGotThemWrong()
         {
@@ -197,7 +194,7 @@ namespace Wellavio.Tests
             Assert.Contains("nav: SuperMainPage > SuperCheckHomeworkStatusPage > SuperMistakeRecorderPage", screen);
             Assert.Contains("听录音选图片 | 1/2", screen);
 
-            screen = app.Device.Tap(app.Device.Find("听录音选图片") + 1);
+            screen = TapInItem(app, "听录音选图片");
             Assert.Contains("> SuperMistakeDetailPage", screen);
             Assert.Contains("label: apple", screen);
             Assert.Contains("label: 小明", screen);
@@ -241,6 +238,69 @@ namespace Wellavio.Tests
 
             screen = app.Tap("blueRight.png");
             Assert.Matches("label: (banana|香蕉)\n", screen.Replace("\r", ""));
+        }
+
+        [Fact]
+        public void AStudentsMistakesAreGoneThroughFromTheirReport()
+        {
+            using var app = new AppSession();
+            var s = Arrange(app);
+            BookOnDevice(s);
+            Sent(s, 8, DateTime.Today, s.Ming);
+            lock (app.State)
+                app.State.Mistakes.Add(new Mistake { Id = 801, CourseId = 231, UnitId = 1201, ModuleId = 1, StudentId = s.Ming.Id, ClassId = s.Class.Id, TitleId = 501, SubtitleId = 601, History = 1 });
+            OpenClass(s);
+            app.Tap("tap: 50%");
+
+            var screen = TapInItem(app, "小明");
+            Assert.Contains("> SuperStudentInformationPage", screen);
+            screen = app.Tap("查看错题");
+            Assert.Contains("> SuperStudentMistakePage", screen);
+            Assert.Contains("M1 u1 | 听力 | x 1", screen);
+
+            screen = app.Tap("tap: (BoxView)");
+            Assert.Contains("查看错题 | x 1", screen);
+            screen = app.Tap("查看错题");
+            Assert.Contains("> SuperCheckMistakePage", screen);
+            Assert.Contains("label: apple", screen);
+            lock (app.State)
+                Assert.Equal(1, s.Class.MistakeViews);
+        }
+
+        [Fact]
+        public void ThePreviewOfTheNextUnitIsDownloadedAndItsTaskPlaysItsVideo()
+        {
+            using var app = new AppSession();
+            var s = Arrange(app);
+            BookOnDevice(s,
+                new Wellavio.Teacher.Core.PreviewMission { Id = 901, Name = "任务1", Title = "Say hello", CourseId = 231, UnitId = 1202, OrderNum = 1, Template = "PS1" },
+                new Wellavio.Teacher.Core.PreviewMissionResource { Id = 951, CourseId = 231, UnitId = 1202, MissionId = 901, Content = "Hello!", Translation = "你好！", Audio = "hello.mp3", Video = "hello.mp4", Order = 1 });
+            lock (app.State)
+                app.State.Catalog.Previews.Single(x => x.CourseId == 231).ResFile = "231.zip";
+            using (var zip = ZipFile.Open(Path.Combine(app.State.FilesDir, "231.zip"), ZipArchiveMode.Create))
+            {
+                zip.CreateEntry("1202/");
+                using var w = new StreamWriter(zip.CreateEntry("1202/hello.mp4").Open());
+                w.Write("video");
+            }
+            OpenClass(s);
+            app.Tap("u1");
+
+            var screen = app.Tap("预习");
+            Assert.Contains("当前册别预习内容还未下载", screen);
+            screen = app.Tap("下载");
+            Assert.Contains("nav: SuperMainPage > SuperCheckHomeworkStatusPage > SuperPreviewListPage", screen);
+            Assert.Contains("label: M1-U2", screen);
+            Assert.Contains("任务1 | Say hello", screen);
+
+            screen = TapInItem(app, "任务1");
+            Assert.Contains("> SuperPreviewTaskPage", screen);
+            Assert.Contains("label: Hello!", screen);
+            Assert.Contains("label: 你好！", screen);
+            screen = app.Tap("superPlay.png");
+            Assert.Contains("popup VideoPlayerPage", screen);
+            Assert.Single(Directory.GetFiles(Environment.GetEnvironmentVariable("WELLAVIO_DEVICE_DIR"), "hello.mp4", SearchOption.AllDirectories),
+                f => f.EndsWith(Path.Combine("resources", "preview", "1202", "hello.mp4")));
         }
     }
 }
