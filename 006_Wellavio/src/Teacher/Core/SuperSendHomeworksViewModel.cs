@@ -279,6 +279,9 @@ namespace Wellavio.Teacher.Core
             IsLoading = true;
             _currentLibraryItem = await SuperBookDownloadViewModel.GetLibraryItem(_classInfo.CourseId);
             await LoadWeekPlan();
+            // The page may already be shown: its grid follows the week just read.
+            if (ShowIndex >= 0)
+                RearrangeLayout?.Invoke(true);
             IsLoading = false;
             await base.Initialize();
         }
