@@ -279,6 +279,9 @@ namespace Wellavio.Teacher.Core
             IsLoading = true;
             _currentLibraryItem = await SuperBookDownloadViewModel.GetLibraryItem(_classInfo.CourseId);
             await LoadWeekPlan();
+            // The page may already be shown: its grid follows the week just read.
+            if (ShowIndex >= 0)
+                RearrangeLayout?.Invoke(true);
             IsLoading = false;
             await base.Initialize();
         }
@@ -437,13 +440,15 @@ namespace Wellavio.Teacher.Core
             foreach (var status in selected)
             {
                 var work = FindWork(status);
-                var homework = new Homework
+                var homework = new DayHomework
                 {
                     is_custom = isCustom,
                     type = (int)status.Type,
                     course_id = _classInfo.CourseId,
                     unit_id = ShowModule.UnitId,
-                    homework_name = work?.Name ?? string.Empty
+                    homework_name = work?.Name ?? string.Empty,
+                    // The cell's weekday within the week that starts on StartDay.
+                    send_time = new DateTimeOffset(StartDay.Date.AddDays((status.Day - (int)StartDay.DayOfWeek + 7) % 7)).ToUnixTimeSeconds()
                 };
                 if (work != null)
                 {
@@ -573,5 +578,13 @@ namespace Wellavio.Teacher.Core
             }
         }
         #endregion
+    }
+
+    /// <summary>
+    /// A work of the week plan with the day it is for (server time of that day's start).
+    /// </summary>
+    internal class DayHomework : Homework
+    {
+        public long send_time { get; set; }
     }
 }
