@@ -12,8 +12,10 @@ namespace AndroidX.Core.App
 
         public static NotificationManagerCompat From(Context context) => new NotificationManagerCompat();
 
-        /// <summary>The device has notifications switched on.</summary>
-        public bool AreNotificationsEnabled() => true;
+        /// <summary>Host: the device's notification switch for the app; on unless the host turns it off.</summary>
+        public static bool Enabled { get; set; } = true;
+
+        public bool AreNotificationsEnabled() => Enabled;
     }
 }
 

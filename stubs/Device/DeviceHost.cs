@@ -49,7 +49,7 @@ namespace Wellavio.Device
         object remote;
         AssemblyLoadContext context;
         TimeSpan busyLimit = TimeSpan.FromSeconds(30);
-        bool activityFinished, terminated;
+        bool activityFinished, terminated, inBackground;
         ManualResetEventSlim blocking;
 
         DeviceHost() { }
@@ -71,6 +71,13 @@ namespace Wellavio.Device
         {
             get => remote != null ? (bool)remote.GetType().GetProperty(nameof(ActivityFinished)).GetValue(remote) : activityFinished;
             private set => activityFinished = value;
+        }
+
+        /// <summary>The app's task went to the back (the activity moved it there): the home screen shows.</summary>
+        public bool InBackground
+        {
+            get => remote != null ? (bool)remote.GetType().GetProperty(nameof(InBackground)).GetValue(remote) : inBackground;
+            private set => inBackground = value;
         }
 
         /// <summary>The app was terminated (quit).</summary>
@@ -179,7 +186,7 @@ namespace Wellavio.Device
             if (Terminated)
                 return "(the app has quit)" + System.Environment.NewLine;
             string text = null;
-            Run(() => text = screen.Render(Roots(), Dialogs(), TakeNotes(), ActivityFinished || Terminated));
+            Run(() => text = screen.Render(Roots(), Dialogs(), TakeNotes(), ActivityFinished || Terminated || InBackground, InBackground));
             return text ?? string.Concat(TakeNotes().Prepend("(the app is not responding)").Select(l => l + System.Environment.NewLine));
         }
 
@@ -193,7 +200,7 @@ namespace Wellavio.Device
             int number = -1;
             Run(() =>
             {
-                screen.Render(Roots(), Dialogs(), Array.Empty<string>(), ActivityFinished || Terminated);
+                screen.Render(Roots(), Dialogs(), Array.Empty<string>(), ActivityFinished || Terminated || InBackground, InBackground);
                 number = screen.Find(text);
             });
             return number;
@@ -204,10 +211,10 @@ namespace Wellavio.Device
         public string Type(int number, string text) => remote != null ? (string)Call(nameof(Type), number, text) : Command(screen.TypeAction(number, text));
         public string Enter(int number) => remote != null ? (string)Call(nameof(Enter), number) : Command(screen.EnterAction(number));
 
-        /// <summary>Back closes the newest open dialog; else it goes to the activity (OnBackPressed).</summary>
+        /// <summary>Back closes the newest open dialog; else it goes to the activity (OnBackPressed), which may finish or move its task to the back.</summary>
         public string Back() => remote != null ? (string)Call(nameof(Back)) : Command(() =>
         {
-            if (ActivityFinished)
+            if (ActivityFinished || InBackground)
                 return;
             var dialog = Dialogs().LastOrDefault();
             if (dialog != null)
@@ -218,6 +225,12 @@ namespace Wellavio.Device
             activity.OnBackPressed();
             if (activity.IsFinishing)
                 Finish();
+            else if (activity.IsTaskMovedToBack)
+            {
+                InBackground = true;
+                activity.PerformPause();
+                activity.PerformStop();
+            }
         });
 
         /// <summary>The activity finishes: pause, stop, destroy (each runs even when one before it crashed).</summary>
@@ -319,7 +332,7 @@ namespace Wellavio.Device
         /// <summary>The pages shown, bottom first: MainPage, the modal pages, the popups.</summary>
         IReadOnlyList<Page> Roots()
         {
-            if (ActivityFinished || Terminated)
+            if (ActivityFinished || Terminated || InBackground)
                 return Array.Empty<Page>();
             var main = (activity as FormsAppCompatActivity)?.FormsApplication?.MainPage ?? Xamarin.Forms.Application.Current?.MainPage;
             if (main == null)

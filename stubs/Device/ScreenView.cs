@@ -81,7 +81,7 @@ namespace Wellavio.Device
                 yield return page;
         }
 
-        public string Render(IReadOnlyList<Page> roots, IReadOnlyList<PendingDialog> dialogs, IReadOnlyList<string> notes, bool homeScreen)
+        public string Render(IReadOnlyList<Page> roots, IReadOnlyList<PendingDialog> dialogs, IReadOnlyList<string> notes, bool homeScreen, bool background = false)
         {
             lines.Clear();
             texts.Clear();
@@ -89,7 +89,7 @@ namespace Wellavio.Device
             depth = 0;
             dialogsOpen = dialogs.Count > 0 && !homeScreen;
             if (homeScreen)
-                output.AppendLine("(home screen: the app's activity has finished)");
+                output.AppendLine(background ? "(home screen: the app is in the background)" : "(home screen: the app's activity has finished)");
             else if (roots.Count == 0)
                 output.AppendLine("(blank: no page shown yet)");
             else

@@ -150,7 +150,8 @@ namespace Com.Aimnext.Nim.Api
             return user;
         }
 
-        public static void UpdateAvatar(string avatarPath, IRequestCallback callback) => UpdateSelf(u => u.Avatar = avatarPath, callback);
+        /// <summary>Nothing is uploaded: the answer is the avatar's reference, its path.</summary>
+        public static void UpdateAvatar(string avatarPath, IRequestCallback callback) => UpdateSelf(u => u.Avatar = avatarPath, callback, avatarPath);
 
         public static void UpdateName(string name, IRequestCallback callback) => UpdateSelf(u => u.Name = name, callback);
 
@@ -241,7 +242,7 @@ namespace Com.Aimnext.Nim.Api
             }
         }
 
-        static void UpdateSelf(Action<NimUserInfo> update, IRequestCallback callback)
+        static void UpdateSelf(Action<NimUserInfo> update, IRequestCallback callback, string answer = null)
         {
             if (Account == null)
             {
@@ -249,7 +250,7 @@ namespace Com.Aimnext.Nim.Api
                 return;
             }
             update(UserOf(Account));
-            Post(() => callback?.OnSuccess(null));
+            Post(() => callback?.OnSuccess(answer == null ? null : new Java.Lang.String(answer)));
         }
 
         /// <summary>Answers arrive on the UI thread, after the call returns, as the SDK delivers them.</summary>

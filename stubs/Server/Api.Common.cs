@@ -175,6 +175,18 @@ namespace Wellavio.Server
             });
         }
 
+        /// <summary>The text of the agreement, the privacy policy or a help page ("help/name"), or null when there is none.</summary>
+        internal static string InfoPageText(string name)
+        {
+            if (name == "user_agreement")
+                return "用户服务协议\n使用本应用即表示您同意按本协议使用老师账号、班级与练习服务。";
+            if (name == "privacy_policy")
+                return "隐私政策\n本应用只为提供服务收集您的手机号、姓名与头像，不向第三方出售。";
+            if (name.StartsWith("help/") && name.Length > 5)
+                return "帮助：" + name.Substring(5) + "\n如有问题，请在“设置 - 联系我们”中反馈。";
+            return null;
+        }
+
         /// <summary>The text of a shared page, or null when there is none.</summary>
         internal static string SharePageText(ServerState s, string kind, string id)
         {

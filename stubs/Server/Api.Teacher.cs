@@ -12,7 +12,7 @@ namespace Wellavio.Server
             Id = a.Id,
             username = a.Phone,
             head_url = Head(a.HeadUrl),
-            Role = s.IsDean(a) ? "3" : "4",
+            Role = s.IsDean(a) ? "教务长" : "老师",
             Name = a.Name,
             school_name = s.TeamOf(a)?.Name ?? "",
             id_number = a.IdNumber,

@@ -56,6 +56,8 @@ namespace Wellavio.Server
             });
             app.Map("/index.php", (HttpContext ctx) => Handle(ctx, state));
             app.MapGet("/share/{kind}/{id}", (HttpContext ctx, string kind, string id) => SharePage(ctx, state, kind, id));
+            app.MapGet("/{name}.html", (string name) => InfoPage(name));
+            app.MapGet("/help/{name}.html", (string name) => InfoPage("help/" + name));
             Console.WriteLine($"Wellavio server stand-in: data folder {state.DataDir}");
             return app;
         }
@@ -110,6 +112,15 @@ namespace Wellavio.Server
             call.Sid = sid;
             call.Me = a;
             call.Http.Response.Cookies.Append("PHPSESSID", sid, new CookieOptions { Path = "/", HttpOnly = true });
+        }
+
+        /// <summary>A page the app opens in its web view (agreement, privacy policy, help), as plain HTML.</summary>
+        static IResult InfoPage(string name)
+        {
+            var body = Api.InfoPageText(name);
+            if (body == null)
+                return Results.NotFound();
+            return Results.Content("<html><head><meta charset=\"utf-8\"></head><body><pre>" + System.Net.WebUtility.HtmlEncode(body) + "</pre></body></html>", "text/html; charset=utf-8");
         }
 
         /// <summary>The page a shared link opens: the student's report or a talkie share, as plain HTML.</summary>

@@ -74,7 +74,14 @@ namespace Android.App
         public virtual void OnBackPressed() => Finish();
 
         public virtual void Finish() => IsFinishing = true;
-        public virtual bool MoveTaskToBack(bool nonRoot) => true;
+        /// <summary>Host: the task was moved to the back (the home screen shows; the activity lives on).</summary>
+        public bool IsTaskMovedToBack { get; private set; }
+
+        public virtual bool MoveTaskToBack(bool nonRoot)
+        {
+            IsTaskMovedToBack = true;
+            return true;
+        }
 
         /// <summary>There is no layout inflation here; views are made on request by FindViewById.</summary>
         public virtual void SetContentView(int layoutResID) { }

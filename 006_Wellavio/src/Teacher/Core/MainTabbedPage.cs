@@ -1,6 +1,7 @@
 namespace Wellavio.Teacher.Core
 {
     using System;
+    using System.Collections.Specialized;
     using MvvmCross.Forms.Presenters.Attributes;
     using MvvmCross.Forms.Views;
     using Wellavio.Shared.Interface;
@@ -33,6 +34,17 @@ namespace Wellavio.Teacher.Core
         }
 
 
+
+        protected override void OnPagesChanged(NotifyCollectionChangedEventArgs e)
+        {
+            base.OnPagesChanged(e);
+            // The tab bar shows ItemsData's titles and icons.
+            for (int i = 0; i < Children.Count && i < ItemsData.Length; i++)
+            {
+                Children[i].Title = ItemsData[i].Title;
+                Children[i].IconImageSource = ItemsData[i].Icon;
+            }
+        }
 
         protected override void OnCurrentPageChanged()
         {

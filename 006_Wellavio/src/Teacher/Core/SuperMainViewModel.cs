@@ -243,9 +243,13 @@ namespace Wellavio.Teacher.Core
         {
             var list = await Task.Run(() =>
             {
+                // Signed out meanwhile (log out pops back here first): nothing to read.
+                var login = LoginInfo.Current;
+                if (login == null)
+                    return null;
                 var result = RestService.SendRequest(new Dictionary<string, string>
                 {
-                    {"teacher_id", LoginInfo.Current.Id }
+                    {"teacher_id", login.Id }
                 }, "super_homework", "get_class_day_complete2").Result;
                 if (result.Code == RequestResultCode.Success)
                 {
@@ -257,7 +261,9 @@ namespace Wellavio.Teacher.Core
                     // Sorted by Ranking, with Id as the tie-break, as the class lists beside it.
                     return (data ?? new List<SuperClassDetail>()).OrderBy(x => x.Ranking).ThenBy(x => x.Id).ToList();
                 }
-                ToastManager.ShowError(result.Data.ToString());
+                // A 401 is the forced re-login's to show.
+                if (result.Code != RequestResultCode.Unauthorized)
+                    ToastManager.ShowError(result.Data.ToString());
                 return null;
             });
             // A failed reload keeps the classes already shown.
