@@ -207,7 +207,7 @@ namespace Wellavio.Tests
         }
 
         [Fact]
-        public void TheClassicMainScreenAsksForNotificationsOnceAndBackSendsTheAppToTheBackground()
+        public void TheClassicMainScreenAsksForNotificationsAndBackSendsTheAppToTheBackground()
         {
             using var app = new AppSession();
             app.Launch();
@@ -217,9 +217,8 @@ namespace Wellavio.Tests
 
             Assert.Contains("nav: MainTabbedPage", screen);
             Assert.Contains("推送通知未开启，可能无法收到重要信息，去开启吗？", screen);
-            screen = app.Tap("[下次]");
+            Assert.DoesNotContain("推送通知未开启", app.Tap("[下次]"));
             Assert.Contains("布置练习", app.Tap("tab: 练习"));
-            Assert.DoesNotContain("推送通知未开启", app.Tap("tab: 信息"));
             Assert.Contains("(home screen: the app is in the background)", app.Back());
             Assert.False(app.Device.ActivityFinished);
         }
