@@ -26,7 +26,7 @@ namespace MvvmCross.Navigation
 
     /// <summary>
     /// Navigate builds the view model through the IoC container, calls InitFromBundle, Prepare(),
-    /// Prepare(parameter), awaits Initialize, then has the presenter show its page (on the UI thread).
+    /// Prepare(parameter), starts Initialize, has the presenter show its page (on the UI thread), then awaits Initialize.
     /// A navigation with a result ends when the view model closes with one, or with the default
     /// result when it closes otherwise.
     /// </summary>
@@ -122,8 +122,8 @@ namespace MvvmCross.Navigation
             (viewModel as MvxViewModel)?.CallInitFromBundle(bundle ?? new MvxBundle());
             viewModel.Prepare();
             prepare?.Invoke(viewModel);
-            // Initialize starts before the page shows and is awaited after it, so what it posts to the main thread
-            // once it has loaded finds the page there.
+            // Initialize starts before the page shows and is awaited after it, as MvvmCross does: what it posts to the
+            // main thread once it has loaded finds the page there, and pages opened one after another (tabs) show in order.
             var initialize = viewModel.Initialize();
             await OnMainThread(() => _presenter.Show(new MvxViewModelRequest(viewModelType, viewModel)));
             await initialize;
