@@ -8,7 +8,7 @@ namespace Wellavio.Server
 {
     public static partial class Api
     {
-        /// <summary>StudentInfo as the app reads it; the remark is the asking teacher's, hintable until reminded today.</summary>
+        /// <summary>StudentInfo as the app reads it; the remark is the asking teacher's (the name while there is none: lists show only the remark), hintable until reminded today.</summary>
         internal static object StudentJson(Call c, Student st, ClassRoom cls) => new
         {
             Id = st.Id,
@@ -16,7 +16,7 @@ namespace Wellavio.Server
             head_url = Head(st.HeadUrl),
             Post = st.Post,
             Name = st.Name,
-            student_remark = c.Me.Remarks.TryGetValue(st.Id, out var r) ? r : "",
+            student_remark = c.Me.Remarks.TryGetValue(st.Id, out var r) ? r : st.Name,
             Points = st.Points,
             Score = st.Score,
             school_id = st.SchoolId,

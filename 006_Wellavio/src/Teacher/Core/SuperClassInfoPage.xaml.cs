@@ -17,6 +17,9 @@ namespace Wellavio.Teacher.Core
         public SuperClassInfoPage()
         {
             this.InitializeComponent();
+            this._listview.ItemTemplate = new DataTemplate(() => new MemberItemTemplate { root = this }.LoadDataTemplate());
+            this._listview.RightSwipeTemplate = new DataTemplate(() => new TransferButtonTemplate { root = this }.LoadDataTemplate());
+            this.popupLayout.PopupView.ContentTemplate = this.CreateMoreOperationsTemplate();
         }
 
         private void SelectStudent(object sender, EventArgs e)

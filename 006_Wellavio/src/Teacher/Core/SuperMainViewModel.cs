@@ -471,6 +471,16 @@ namespace Wellavio.Teacher.Core
         });
 
         /// <summary>
+        /// 班级情况: the class opened by its id, so it can be edited.
+        /// </summary>
+        public ICommand ClassInfoCommand => new FreshAwaitCommand(async (obj, tcs) =>
+        {
+            if (obj is SuperClassDetail detail)
+                await NavigationService.Navigate<SuperClassInfoViewModel, object, ClassEditInfo?>(detail.Id);
+            tcs.SetResult(true);
+        });
+
+        /// <summary>
         /// 查看班级练习情况
         /// </summary>
         public ICommand TapClassCommand => new FreshAwaitCommand(async (obj, tcs) =>
