@@ -25,6 +25,21 @@ namespace Wellavio.Tests
             return app.Device.Tap(int.Parse(m.Groups[1].Value));
         }
 
+        /// <summary>Taps the line after the first one showing the text (e.g. the check box of a student's row).</summary>
+        static string TapBelow(AppSession app, string text)
+        {
+            var line = app.Device.Find(text);
+            Assert.True(line > 0, $"no line shows \"{text}\":\n{app.Device.Screen()}");
+            return app.Device.Tap(line + 1);
+        }
+
+        /// <summary>Opens 班级管理 from the class screen's menu.</summary>
+        static string OpenOperations(AppSession app)
+        {
+            app.Tap("whiteAdd");
+            return TapExact(app, "tap: 班级管理");
+        }
+
         /// <summary>The dean logs in with a class 一班 of 新进阶1 and opens it from 行政管理 → 班级情况.</summary>
         static ClassRoom OpenClass(AppSession app, params Student[] students)
         {
@@ -34,6 +49,37 @@ namespace Wellavio.Tests
             app.Tap("班级情况");
             Assert.Contains("nav: SuperMainPage > SuperClassInfoPage", app.Tap("一班"));
             return cls;
+        }
+
+        [Fact]
+        public void MainScreenListsSearchesAndRefreshesTheClasses()
+        {
+            using var app = new AppSession();
+            app.State.AddClass(DeanAccount(app), "一班", 11);
+            app.State.AddClass(DeanAccount(app), "二班", 11);
+            var screen = app.LogIn(Dean, "abc123");
+            Assert.Contains("item: 一班", screen);
+            Assert.Contains("item: 二班", screen);
+
+            app.Type("(class)", "二");
+            screen = app.Device.Enter(app.Device.Find("entry: 二"));
+            Assert.DoesNotContain("一班", screen);
+            Assert.Contains("item: 二班", screen);
+            Assert.Contains("item: 一班", app.Type("entry: 二", ""));
+
+            app.State.AddClass(DeanAccount(app), "三班", 11);
+            screen = app.Device.Command(() =>
+            {
+                var xf = app.Device.LaunchAssembly("Xamarin.Forms.Core");
+                dynamic page = ((dynamic)xf.GetType("Xamarin.Forms.Application").GetProperty("Current").GetValue(null)).MainPage.CurrentPage;
+                page.FindByName("_listview").BeginRefresh();
+            });
+            Assert.Contains("item: 三班", screen);
+
+            screen = app.Tap("行政管理");
+            Assert.Contains("创建班级", screen);
+            Assert.DoesNotContain("item: 一班", screen);
+            Assert.Contains("item: 一班", app.Tap("发收练习"));
         }
 
         [Fact]
@@ -88,6 +134,112 @@ namespace Wellavio.Tests
             Assert.Contains(Xiaohong(app).Id, cls.StudentIds);
             Assert.Contains("学生添加成功", screen);
             Assert.Contains("小红", screen);
+        }
+
+        [Fact]
+        public void CheckedStudentsAreRemovedFromTheClass()
+        {
+            using var app = new AppSession();
+            var cls = OpenClass(app, Xiaoming(app), Xiaohong(app));
+            OpenOperations(app);
+
+            TapBelow(app, "小明");
+            Assert.Contains("删除后再次加入班级需要重新开卡", app.Tap("删除"));
+            var screen = app.Tap("确定");
+
+            Assert.Equal(new[] { Xiaohong(app).Id }, cls.StudentIds);
+            Assert.DoesNotContain("小明", screen);
+            Assert.DoesNotContain("小明", app.Back());
+        }
+
+        [Fact]
+        public void RenamingTheClassSavesTheNewName()
+        {
+            using var app = new AppSession();
+            var cls = OpenClass(app);
+            OpenOperations(app);
+
+            app.Type("entry: 一班", "火箭班");
+            var screen = app.Tap("保存");
+
+            Assert.Equal("火箭班", cls.Name);
+            Assert.Contains("修改班级名成功", screen);
+        }
+
+        [Fact]
+        public void CreatingAClassAddsItToTheList()
+        {
+            using var app = new AppSession();
+            app.LogIn(Dean, "abc123");
+            app.Tap("行政管理");
+            app.Tap("创建班级");
+
+            app.Type("班级名称", "三班");
+            Assert.Contains("新进阶2", TapExact(app, "tap: 2"));
+            TapBelow(app, "下载书籍");
+            Assert.Contains("确定创建班级吗？", app.Tap("保存"));
+            var screen = app.Tap("button: 确认");
+
+            var cls = Assert.Single(app.State.Classes);
+            Assert.Equal(("三班", 12, DeanAccount(app).Id), (cls.Name, cls.CourseId, cls.TeacherId));
+            Assert.Contains("nav: SuperMainPage\n", screen);
+            Assert.Contains("三班", app.Tap("班级情况"));
+        }
+
+        [Fact]
+        public void UpgradingAClassMovesItToTheNextBook()
+        {
+            using var app = new AppSession();
+            var cls = app.State.AddClass(DeanAccount(app), "一班", 11);
+            app.LogIn(Dean, "abc123");
+            app.Tap("行政管理");
+            app.Tap("升班");
+
+            TapBelow(app, "一班");
+            Assert.Contains("老师真的确认升班吗", app.Tap("确认升班"));
+            var screen = app.Tap("button: 确认");
+
+            Assert.Equal(12, cls.CourseId);
+            Assert.Contains("操作成功", screen);
+        }
+
+        [Fact]
+        public void HandingAClassOverGivesItToTheOtherTeacher()
+        {
+            using var app = new AppSession();
+            var cls = app.State.AddClass(DeanAccount(app), "一班", 11);
+            var li = app.State.AddTeacher("13700000001", "abc123", "李老师");
+            app.State.JoinTeam(li, DeanAccount(app));
+            app.LogIn(Dean, "abc123");
+            app.Tap("行政管理");
+            app.Tap("转让班级");
+
+            TapBelow(app, "一班");
+            var screen = app.Tap("确认转让至");
+            Assert.Contains("nav: SuperMainPage > SuperTransferClassPage > SuperTransferClassToTeacherPage", screen);
+            TapBelow(app, "李老师");
+            Assert.Contains("确认要将本班级转让给李老师老师吗？", app.Tap("确认转让"));
+            screen = app.Tap("button: 确认");
+
+            Assert.Equal(li.Id, cls.TeacherId);
+            Assert.Contains("操作成功", screen);
+        }
+
+        [Fact]
+        public void DeletingAClassRemovesIt()
+        {
+            using var app = new AppSession();
+            var cls = app.State.AddClass(DeanAccount(app), "一班", 11);
+            app.LogIn(Dean, "abc123");
+            app.Tap("行政管理");
+            app.Tap("删除班级");
+
+            TapBelow(app, "一班");
+            Assert.Contains("老师真的确认删除班级吗", app.Tap("tap: 删除"));
+            var screen = app.Tap("button: 确认");
+
+            Assert.Empty(app.State.Classes);
+            Assert.Contains("操作成功", screen);
         }
     }
 }
