@@ -241,5 +241,52 @@ namespace Wellavio.Tests
             Assert.Empty(app.State.Classes);
             Assert.Contains("操作成功", screen);
         }
+
+        [Fact]
+        public void StudentReportAndRenamingTheStudent()
+        {
+            using var app = new AppSession();
+            var cls = app.State.AddClass(DeanAccount(app), "一班", 11, Xiaoming(app));
+            lock (app.State)
+            {
+                var part = new HomeworkPart { Id = 1, ClassId = cls.Id, CourseId = 11, UnitId = 300, SendTime = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() };
+                part.Results.Add(new HomeworkResult { StudentId = Xiaoming(app).Id, CorrectNum = 7, TitleNum = 10 });
+                app.State.Homework.Add(part);
+                app.State.Mistakes.Add(new Mistake { Id = 1, StudentId = Xiaoming(app).Id, ClassId = cls.Id, TitleId = 5 });
+            }
+            app.LogIn(Dean, "abc123");
+            app.Tap("行政管理");
+            app.Tap("班级情况");
+            app.Tap("一班");
+
+            var screen = app.Tap("小明");
+            Assert.Contains("nav: SuperMainPage > SuperClassInfoPage > SuperStudentInformationPage", screen);
+            Assert.Contains("label: 70", screen);
+            Assert.Contains("label: 100", screen);
+
+            app.Tap("备注");
+            app.Type("entry: 小明", "明明");
+            screen = app.Tap("button: 确认");
+
+            Assert.Equal("明明", DeanAccount(app).Remarks[Xiaoming(app).Id]);
+            Assert.Contains("修改学生名成功", screen);
+            Assert.Contains("明明", screen);
+        }
+
+        [Fact]
+        public void ReportsAreSentToTheChosenStudents()
+        {
+            using var app = new AppSession();
+            OpenClass(app, Xiaoming(app), Xiaohong(app));
+            app.Tap("whiteAdd");
+
+            Assert.Contains("选择学生", TapExact(app, "tap: 发送报告"));
+            TapBelow(app, "小明");
+            var screen = app.Tap("确 定");
+
+            Assert.Single(Xiaoming(app).Reports);
+            Assert.Empty(Xiaohong(app).Reports);
+            Assert.Contains("报告发送成功", screen);
+        }
     }
 }
