@@ -25,6 +25,10 @@ namespace Wellavio.Tests
             return app.Device.Tap(int.Parse(m.Groups[1].Value));
         }
 
+        /// <summary>The number of the last line showing the text.</summary>
+        static int LastLine(AppSession app, string text) =>
+            int.Parse(Regex.Match(app.Device.Screen().Split('\n').Last(l => l.Contains(text)), @"^\s*(\d+)").Groups[1].Value);
+
         /// <summary>Taps the line after the first one showing the text (e.g. the check box of a student's row).</summary>
         static string TapBelow(AppSession app, string text)
         {
@@ -287,6 +291,70 @@ namespace Wellavio.Tests
             Assert.Single(Xiaoming(app).Reports);
             Assert.Empty(Xiaohong(app).Reports);
             Assert.Contains("报告发送成功", screen);
+        }
+
+        [Fact]
+        public void SubscribingShowsTheGoodsAndTheirPrice()
+        {
+            using var app = new AppSession();
+            OpenClass(app, Xiaoming(app), Xiaohong(app));
+            app.Tap("whiteAdd");
+
+            var screen = TapExact(app, "tap: 一键订阅");
+            Assert.Contains("nav: SuperMainPage > SuperClassInfoPage > SuperBatchSubscribePage", screen);
+            Assert.Contains("tap: [grxx_tx.png] | 小明 | 新进阶1 全年 | SUPER 1 一个月", screen);
+
+            app.Device.Tap(app.Device.Find("全选：") + 4);
+            screen = app.Tap("教师订阅");
+
+            Assert.Contains("【新进阶1 全年】 | 199元/年 | 2 人 | 398.00元", screen);
+            Assert.DoesNotContain("SUPER 1", screen);
+            Assert.Contains("合计：", screen);
+        }
+
+        [Fact]
+        public void PayingLeavesTheOrderUnpaid()
+        {
+            using var app = new AppSession();
+            OpenClass(app, Xiaohong(app));
+            app.Tap("whiteAdd");
+            TapExact(app, "tap: 一键订阅");
+            app.Tap("教师订阅");
+
+            app.Tap("支付宝");
+            Assert.Contains("是否继续支付", app.Tap("支 付"));
+            var screen = app.Tap("继续支付");
+
+            var order = Assert.Single(app.State.Orders);
+            Assert.Equal(("A", 19900 + 1990, "failed"), (order.Platform, order.Amount, order.State));
+            Assert.False(Xiaohong(app).HasCourse(11));
+            Assert.Contains("~ toast: 订阅支付未成功(01)", screen);
+            Assert.Contains("nav: SuperMainPage > SuperClassInfoPage > SuperBatchSubscribePage > ZFPage", screen);
+        }
+
+        [Fact]
+        public void ATeacherAsksTheDeanToOpenTheCourseWithSchoolCards()
+        {
+            using var app = new AppSession();
+            var li = app.State.AddTeacher("13700000001", "abc123", "李老师");
+            app.State.JoinTeam(li, DeanAccount(app));
+            var cls = app.State.AddClass(li, "一班", 11, Xiaoming(app), Xiaohong(app));
+            app.LogIn("13700000001", "abc123");
+            app.Tap("行政管理");
+            app.Tap("班级情况");
+            app.Tap("一班");
+            app.Tap("whiteAdd");
+            TapExact(app, "tap: 一键订阅");
+
+            app.Tap("教务长订阅");
+            app.Device.Tap(LastLine(app, "tap: [grxx_tx.png] | 小红"));
+            Assert.Contains("新进阶1 全年 | 剩余数：10", app.Device.Tap(LastLine(app, "教务长订阅")));
+            var screen = app.Tap("提  交");
+
+            var order = Assert.Single(app.State.BatchOrders);
+            Assert.Equal((cls.Id, "VIP_N1_YEAR", li.Id), (order.ClassId, order.GoodsCode, order.TeacherId));
+            Assert.Equal(new[] { Xiaohong(app).Id }, order.StudentIds);
+            Assert.Contains("已将消息发给教务长。", screen);
         }
     }
 }
