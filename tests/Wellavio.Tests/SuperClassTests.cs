@@ -44,15 +44,32 @@ namespace Wellavio.Tests
             return TapExact(app, "tap: 班级管理");
         }
 
-        /// <summary>The dean logs in with a class 一班 of 新进阶1 and opens it from 行政管理 → 班级情况.</summary>
-        static ClassRoom OpenClass(AppSession app, params Student[] students)
+        /// <summary>The shown page, for what a user does by a gesture the device has no command for (call it in Command).</summary>
+        static dynamic CurrentPage(AppSession app)
         {
-            var cls = app.State.AddClass(DeanAccount(app), "一班", 11, students);
-            app.LogIn(Dean, "abc123");
+            var application = app.Device.LaunchAssembly("Xamarin.Forms.Core").GetType("Xamarin.Forms.Application");
+            return ((dynamic)application.GetProperty("Current").GetValue(null)).MainPage.CurrentPage;
+        }
+
+        /// <summary>The teacher (the dean unless given) logs in with a class 一班 of 新进阶1 and opens it from 行政管理 → 班级情况.</summary>
+        static ClassRoom OpenClass(AppSession app, Account teacher, params Student[] students)
+        {
+            var cls = app.State.AddClass(teacher, "一班", 11, students);
+            app.LogIn(teacher.Phone, teacher.Password);
             app.Tap("行政管理");
             app.Tap("班级情况");
             Assert.Contains("nav: SuperMainPage > SuperClassInfoPage", app.Tap("一班"));
             return cls;
+        }
+
+        static ClassRoom OpenClass(AppSession app, params Student[] students) => OpenClass(app, DeanAccount(app), students);
+
+        /// <summary>李老师, a teacher of the dean's school.</summary>
+        static Account Li(AppSession app)
+        {
+            var li = app.State.AddTeacher("13700000001", "abc123", "李老师");
+            app.State.JoinTeam(li, DeanAccount(app));
+            return li;
         }
 
         [Fact]
@@ -72,12 +89,8 @@ namespace Wellavio.Tests
             Assert.Contains("item: 一班", app.Type("entry: 二", ""));
 
             app.State.AddClass(DeanAccount(app), "三班", 11);
-            screen = app.Device.Command(() =>
-            {
-                var xf = app.Device.LaunchAssembly("Xamarin.Forms.Core");
-                dynamic page = ((dynamic)xf.GetType("Xamarin.Forms.Application").GetProperty("Current").GetValue(null)).MainPage.CurrentPage;
-                page.FindByName("_listview").BeginRefresh();
-            });
+            // A pull on the list.
+            screen = app.Device.Command(() => CurrentPage(app).FindByName("_listview").BeginRefresh());
             Assert.Contains("item: 三班", screen);
 
             screen = app.Tap("行政管理");
@@ -106,8 +119,7 @@ namespace Wellavio.Tests
         {
             using var app = new AppSession();
             var cls = OpenClass(app);
-            app.Tap("whiteAdd");
-            TapExact(app, "tap: 班级管理");
+            OpenOperations(app);
 
             app.Type("请输入学生手机号", "13900000001");
             Assert.Contains("确认添加学生", app.Tap("查找"));
@@ -123,8 +135,7 @@ namespace Wellavio.Tests
         {
             using var app = new AppSession();
             var cls = OpenClass(app);
-            app.Tap("whiteAdd");
-            TapExact(app, "tap: 班级管理");
+            OpenOperations(app);
             app.Type("请输入学生手机号", "13900000002");
             app.Tap("查找");
             app.Tap("button: 确认");
@@ -212,8 +223,7 @@ namespace Wellavio.Tests
         {
             using var app = new AppSession();
             var cls = app.State.AddClass(DeanAccount(app), "一班", 11);
-            var li = app.State.AddTeacher("13700000001", "abc123", "李老师");
-            app.State.JoinTeam(li, DeanAccount(app));
+            var li = Li(app);
             app.LogIn(Dean, "abc123");
             app.Tap("行政管理");
             app.Tap("转让班级");
@@ -250,7 +260,7 @@ namespace Wellavio.Tests
         public void StudentReportAndRenamingTheStudent()
         {
             using var app = new AppSession();
-            var cls = app.State.AddClass(DeanAccount(app), "一班", 11, Xiaoming(app));
+            var cls = OpenClass(app, Xiaoming(app));
             lock (app.State)
             {
                 var part = new HomeworkPart { Id = 1, ClassId = cls.Id, CourseId = 11, UnitId = 300, SendTime = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() };
@@ -258,10 +268,6 @@ namespace Wellavio.Tests
                 app.State.Homework.Add(part);
                 app.State.Mistakes.Add(new Mistake { Id = 1, StudentId = Xiaoming(app).Id, ClassId = cls.Id, TitleId = 5 });
             }
-            app.LogIn(Dean, "abc123");
-            app.Tap("行政管理");
-            app.Tap("班级情况");
-            app.Tap("一班");
 
             var screen = app.Tap("小明");
             Assert.Contains("nav: SuperMainPage > SuperClassInfoPage > SuperStudentInformationPage", screen);
@@ -304,7 +310,8 @@ namespace Wellavio.Tests
             Assert.Contains("nav: SuperMainPage > SuperClassInfoPage > SuperBatchSubscribePage", screen);
             Assert.Contains("tap: [grxx_tx.png] | 小明 | 新进阶1 全年 | SUPER 1 一个月", screen);
 
-            app.Device.Tap(app.Device.Find("全选：") + 4);
+            // 全选 SUPER 1 (the box under the last SUPER 1 label) turns it off for every student.
+            app.Device.Tap(LastLine(app, "label: SUPER 1 一个月") + 1);
             screen = app.Tap("教师订阅");
 
             Assert.Contains("【新进阶1 全年】 | 199元/年 | 2 人 | 398.00元", screen);
@@ -336,13 +343,8 @@ namespace Wellavio.Tests
         public void ATeacherAsksTheDeanToOpenTheCourseWithSchoolCards()
         {
             using var app = new AppSession();
-            var li = app.State.AddTeacher("13700000001", "abc123", "李老师");
-            app.State.JoinTeam(li, DeanAccount(app));
-            var cls = app.State.AddClass(li, "一班", 11, Xiaoming(app), Xiaohong(app));
-            app.LogIn("13700000001", "abc123");
-            app.Tap("行政管理");
-            app.Tap("班级情况");
-            app.Tap("一班");
+            var li = Li(app);
+            var cls = OpenClass(app, li, Xiaoming(app), Xiaohong(app));
             app.Tap("whiteAdd");
             TapExact(app, "tap: 一键订阅");
 
@@ -355,6 +357,56 @@ namespace Wellavio.Tests
             Assert.Equal((cls.Id, "VIP_N1_YEAR", li.Id), (order.ClassId, order.GoodsCode, order.TeacherId));
             Assert.Equal(new[] { Xiaohong(app).Id }, order.StudentIds);
             Assert.Contains("已将消息发给教务长。", screen);
+        }
+
+        [Fact]
+        public void TheDeanMovesAStudentToAnotherClass()
+        {
+            using var app = new AppSession();
+            var li = Li(app);
+            var from = app.State.AddClass(li, "一班", 11, Xiaoming(app), Xiaohong(app));
+            var to = app.State.AddClass(DeanAccount(app), "二班", 11);
+            app.LogIn(Dean, "abc123");
+
+            // Nothing opens the teacher's classes (SuperViewTeacher) in this version: the stray SuperClassesListPage,
+            // left out of the build, did. It is opened here through the app's navigation service.
+            var screen = app.Device.Command(() =>
+            {
+                var core = app.Device.LaunchAssembly("Wellavio.Teacher.Core");
+                var mvx = app.Device.LaunchAssembly("MvvmCross");
+                var teacher = System.Activator.CreateInstance(core.GetType("Wellavio.Teacher.Core.SimpleTeacherInfo"));
+                teacher.GetType().GetProperty("Id").SetValue(teacher, li.Id);
+                teacher.GetType().GetProperty("Name").SetValue(teacher, li.Name);
+                var navType = mvx.GetType("MvvmCross.Navigation.IMvxNavigationService");
+                var ioc = mvx.GetType("MvvmCross.Mvx").GetProperty("IoCProvider").GetValue(null);
+                var nav = ioc.GetType().GetMethod("Resolve", new[] { typeof(System.Type) }).Invoke(ioc, new object[] { navType });
+                navType.GetMethods().Single(m => m.Name == "Navigate" && m.GetGenericArguments().Length == 2 && m.GetParameters().Length == 1)
+                    .MakeGenericMethod(core.GetType("Wellavio.Teacher.Core.SuperViewTeacherViewModel"), teacher.GetType()).Invoke(nav, new[] { teacher });
+            });
+            Assert.Contains("nav: SuperMainPage > SuperViewTeacherPage", screen);
+            Assert.Contains("李老师", screen);
+            screen = TapBelow(app, "一班");
+            Assert.Contains("SuperViewTeacherPage > SuperClassInfoPage", screen);
+            Assert.DoesNotContain("whiteAdd", screen);
+
+            // A swipe on 小明's row shows the transfer button.
+            app.Device.Command(() =>
+            {
+                var page = CurrentPage(app);
+                page.FindByName("_listview").SwipeItem(page.ViewModel.StudentList[0], -100.0);
+            });
+            screen = app.Tap("\uE748");
+            Assert.Contains("SuperClassInfoPage > SuperTransferStudentPage", screen);
+            Assert.Contains("王教务", screen);
+            app.Tap("(RadioButton)");
+            Assert.Contains("您确定要将该同学转班吗", app.Tap("确认转让"));
+            Assert.Contains("转入班级成功", app.Tap("button: 确认"));
+            screen = app.Tap("button: 确认");
+
+            Assert.Equal(new[] { Xiaohong(app).Id }, from.StudentIds);
+            Assert.Equal(new[] { Xiaoming(app).Id }, to.StudentIds);
+            Assert.Contains("SuperViewTeacherPage > SuperClassInfoPage\n", screen);
+            Assert.DoesNotContain("小明", screen);
         }
     }
 }

@@ -57,7 +57,7 @@ namespace Syncfusion.ListView.XForms
         Dictionary<object, ListViewItem> _itemViews = new Dictionary<object, ListViewItem>(ReferenceEqualityComparer.Instance);
         List<ListViewItem> _shownItems = new List<ListViewItem>();
         Dictionary<GroupResult, ListViewItem> _groupViews = new Dictionary<GroupResult, ListViewItem>();
-        View _header, _footer, _view;
+        View _header, _footer, _view, _swipeView;
         bool _syncingSelection, _loadedPosted;
 
         public SfListView()
@@ -104,7 +104,7 @@ namespace Syncfusion.ListView.XForms
         public bool IsRefreshing { get { return (bool)GetValue(IsRefreshingProperty); } set { SetValue(IsRefreshingProperty, value); } }
         public ICommand RefreshCommand { get { return (ICommand)GetValue(RefreshCommandProperty); } set { SetValue(RefreshCommandProperty, value); } }
 
-        // Swiping and pulling need a touch screen; these settings are kept but nothing acts on them here.
+        // Swiping and pulling need a touch screen; these settings are kept, and only SwipeItem acts on them.
         public DataTemplate RightSwipeTemplate { get; set; }
         public bool AllowSwiping { get; set; }
         public double SwipeOffset { get; set; }
@@ -156,8 +156,31 @@ namespace Syncfusion.ListView.XForms
                 _scroll.ScrollToAsync(_panel.Children[rowIndex], (Xamarin.Forms.ScrollToPosition)position, !disableAnimation);
         }
 
+        /// <summary>
+        /// Host (a swipe needs a touch screen): swipes the item's row open. Unless SwipeStarted cancels, the
+        /// RightSwipeTemplate's view shows under the row until ResetSwipe.
+        /// </summary>
+        public void SwipeItem(object itemData, double swipeOffset)
+        {
+            ResetSwipe(false);
+            var view = _shownItems.FirstOrDefault(x => Equals(x.Item, itemData));
+            if (!AllowSwiping || RightSwipeTemplate == null || view == null)
+                return;
+            var started = new SwipeStartedEventArgs(_shownItems.IndexOf(view));
+            SwipeStarted?.Invoke(this, started);
+            if (started.Cancel)
+                return;
+            var row = view.Parent as ItemRow ?? (View)view;
+            _swipeView = CreateView(RightSwipeTemplate, itemData);
+            _swipeView.BindingContext = itemData;
+            _panel.Children.Insert(_panel.Children.IndexOf(row) + 1, _swipeView);
+        }
+
         public void ResetSwipe(bool animate)
         {
+            if (_swipeView != null)
+                _panel.Children.Remove(_swipeView);
+            _swipeView = null;
         }
 
         public void CollapseAll()
