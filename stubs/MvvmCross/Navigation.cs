@@ -26,7 +26,7 @@ namespace MvvmCross.Navigation
 
     /// <summary>
     /// Navigate builds the view model through the IoC container, calls InitFromBundle, Prepare(),
-    /// Prepare(parameter), awaits Initialize, then has the presenter show its page (on the UI thread).
+    /// Prepare(parameter), starts Initialize, has the presenter show its page (on the UI thread), then awaits Initialize.
     /// A navigation with a result ends when the view model closes with one, or with the default
     /// result when it closes otherwise.
     /// </summary>
@@ -122,8 +122,10 @@ namespace MvvmCross.Navigation
             (viewModel as MvxViewModel)?.CallInitFromBundle(bundle ?? new MvxBundle());
             viewModel.Prepare();
             prepare?.Invoke(viewModel);
-            await viewModel.Initialize();
+            // As MvvmCross does: Initialize starts, the page shows, then its end is awaited.
+            var initialize = viewModel.Initialize();
             await OnMainThread(() => _presenter.Show(new MvxViewModelRequest(viewModelType, viewModel)));
+            await initialize;
         }
 
         private static TaskCompletionSource<object> NewResultSource()

@@ -96,6 +96,7 @@ namespace Wellavio.Teacher.Core
         }
 
         private TemplateBase _currentTitle;
+        [PropertyChanged.DoNotNotify]
         public TemplateBase CurrentTitleView
         {
             get => _currentTitle;

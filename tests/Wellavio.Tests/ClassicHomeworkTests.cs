@@ -1,0 +1,122 @@
+using System.Linq;
+using Wellavio.Server;
+using Wellavio.Shared.Model.DB;
+using Xunit;
+
+namespace Wellavio.Tests
+{
+    // Homework in the classic mode (course tab 体验课和老进阶): the 练习 tab, previews, the teacher's own run through a unit,
+    // sending, history, completion and mistakes. The class learns the trial course 45 (units 670 and 671 in the catalogue).
+    public class ClassicHomeworkTests
+    {
+        const string Phone = "13700000001";
+
+        /// <summary>
+        /// A teacher (granted course 45) with a class of one student, and unit 670's workbook on the device as the library
+        /// download leaves it: the unit's resource row, its title and two sub-titles in the app's database.
+        /// </summary>
+        static (Account teacher, ClassRoom cls, Student student) Arrange(AppSession app, bool workbook = true)
+        {
+            var teacher = app.State.AddTeacher(Phone, "abc123", "李老师");
+            var student = app.State.AddStudent("13911110001", "小刚", 45);
+            var cls = app.State.AddClass(teacher, "一班", 45, student);
+            lock (app.State)
+            {
+                teacher.Grants[45] = 1;
+                app.State.Catalog.Workbooks.Add(new WorkbookRes { UnitId = 670, CourseId = 45, FileVer = 1, TitleVer = 1, ResFile = "workbook/670.zip" });
+            }
+            if (workbook)
+                DbHelper.DB.InsertAllData(new object[]
+                {
+                    new HomeworkWorkbookResource { UnitId = 670, CourseId = 45, FileVersion = 1, TitleVersion = 1, ResFile = "workbook/670.zip" },
+                    new HomeworkWorkbookTitle { Id = 67001, CourseId = 45, UnitId = 670, Template = "L1-1-1", Description = "看图选择", Order = 1 },
+                    new HomeworkWorkbookSubTitle { Id = 6700101, CourseId = 45, TitleId = 67001, Title = "Which is the cat?", Image = "cat||dog", Answer = "1", Value = 2, Order = 1 },
+                    new HomeworkWorkbookSubTitle { Id = 6700102, CourseId = 45, TitleId = 67001, Title = "Which is the dog?", Image = "cat||dog", Answer = "2", Value = 3, Order = 2 },
+                });
+            return (teacher, cls, student);
+        }
+
+        static void AddMistake(AppSession app, ClassRoom cls, Student student, int subtitleId)
+        {
+            lock (app.State)
+                app.State.Mistakes.Add(new Mistake { Id = subtitleId, CourseId = 45, UnitId = 670, ClassId = cls.Id, StudentId = student.Id, TitleId = 67001, SubtitleId = subtitleId, ErrorRate = 1 });
+        }
+
+        /// <summary>Logs in to the classic main screen and opens its first tab, 练习 (HomeworkPage).</summary>
+        static string OpenHomework(AppSession app)
+        {
+            app.LogIn(Phone, "abc123", "体验课和老进阶");
+            return app.Device.Tap(app.Device.Find("tab: "));
+        }
+
+        [Fact]
+        public void ChoosingHomeworkOffersTheUnitsAndClassMistakesOnlyWhenThereAreSome()
+        {
+            using var app = new AppSession();
+            var (_, cls, student) = Arrange(app);
+
+            var screen = OpenHomework(app);
+            Assert.Contains("Unit 1", screen);
+            Assert.Contains("单词习题", screen);
+            Assert.Contains("当前班级暂时没有错题可供发送", app.Tap("hw_mis.png"));
+
+            AddMistake(app, cls, student, 6700101);
+            app.Device.Tap(app.Device.Find("tab: ") + 1);
+            app.Device.Tap(app.Device.Find("tab: "));
+            screen = app.Tap("hw_mis.png");
+            Assert.Contains("班级错题自选", screen);
+            Assert.DoesNotContain("当前班级暂时没有错题可供发送", screen);
+        }
+
+        [Fact]
+        public void WithoutTheWorkbookOnTheDeviceEveryTypeAsksForTheDownload()
+        {
+            using var app = new AppSession();
+            Arrange(app, workbook: false);
+
+            var screen = OpenHomework(app);
+
+            Assert.Contains("该班级所学课程【体验课低段】资源还未下载", screen);
+            Assert.DoesNotContain("Unit 1", screen);
+        }
+
+        [Fact]
+        public void TheTrialCourseCatalogueComesFromTheServer()
+        {
+            using var app = new AppSession();
+            Arrange(app);
+            lock (app.State)
+            {
+                app.State.Catalog.TrialCourseVer = 2;
+                app.State.Catalog.Units.Add(new Unit { Id = 672, CourseId = 45, UnitName = "Unit 3 Animals", OrderNum = 3 });
+            }
+
+            var screen = OpenHomework(app);
+
+            Assert.Contains("Unit 3 Animals", screen);
+            Assert.DoesNotContain("Unit 4", screen);
+        }
+
+        [Fact]
+        public void AWholeUnitIsSentToTheClass()
+        {
+            using var app = new AppSession();
+            var (_, cls, _) = Arrange(app);
+            OpenHomework(app);
+
+            app.Tap("全部");
+            app.Type("给练习起个名字", "第一课练习");
+            app.Tap("check:");
+            app.Tap("发送给班级");
+            var screen = app.Tap("| 发送");
+
+            Assert.Contains("练习发送成功", screen);
+            lock (app.State)
+            {
+                var part = Assert.Single(app.State.Homework);
+                Assert.Equal((cls.Id, 0, 670, -1, 0, 1, 5.0, "第一课练习"),
+                    (part.ClassId, part.Type, part.UnitId, part.ClassHour, part.IsCustom, part.TitleCount, part.TotalScore, part.Name));
+            }
+        }
+    }
+}
