@@ -118,5 +118,55 @@ namespace Wellavio.Tests
                     (part.ClassId, part.Type, part.UnitId, part.ClassHour, part.IsCustom, part.TitleCount, part.TotalScore, part.Name));
             }
         }
+
+        [Fact]
+        public void TheTeacherDoesTheUnitBeforeAssigningItsExercises()
+        {
+            using var app = new AppSession();
+            var (teacher, _, _) = Arrange(app);
+            OpenHomework(app);
+            app.Tap("自定义");
+
+            Assert.Contains("做完本单元习题才能布置练习", app.Tap("习题预览"));
+            var screen = app.Tap("做题");
+            Assert.Contains("ExercisePage", screen);
+            Assert.Contains("Which is the cat?", screen);
+            app.Tap("cat.png");
+            Assert.Contains("Which is the dog?", app.Tap("blueRight.png"));
+            app.Tap("dog.png");
+            Assert.Contains("所有题目都已完成，确定提交吗？", app.Tap("提交并选为习题"));
+            screen = app.Tap("[提交]");
+
+            Assert.EndsWith("ExercisePreviewPage", screen.Split('\n')[0]);
+            lock (app.State)
+                Assert.Contains(670, teacher.DoneUnits);
+        }
+
+        [Fact]
+        public void PreviewingADoneUnitPicksExercisesToSend()
+        {
+            using var app = new AppSession();
+            var (teacher, cls, _) = Arrange(app);
+            lock (app.State)
+                teacher.DoneUnits.Add(670);
+            OpenHomework(app);
+            app.Tap("自定义");
+
+            var screen = app.Tap("习题预览");
+            Assert.Contains("ExercisePreviewPage", screen);
+            Assert.Equal(2, screen.Split("可布置").Length - 1);
+            Assert.Contains("Which is the cat?", app.Tap("查看"));
+            app.Tap("选为今日习题");
+            Assert.Contains("已布置", app.Tap("whiteLeft.png"));
+            app.Tap("| 发送");
+            Assert.Contains("练习发送成功", app.Tap("| 发送"));
+
+            lock (app.State)
+            {
+                var part = Assert.Single(app.State.Homework);
+                Assert.Equal((cls.Id, 1, 1, 2.0, "体验课低段 Unit 1 自选1题"), (part.ClassId, part.IsCustom, part.TitleCount, part.TotalScore, part.Name));
+                Assert.Equal(6700101, (int)Assert.Single(part.Data)["subtitle_id"]);
+            }
+        }
     }
 }
