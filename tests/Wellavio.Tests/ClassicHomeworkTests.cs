@@ -168,5 +168,32 @@ namespace Wellavio.Tests
                 Assert.Equal(6700101, (int)Assert.Single(part.Data)["subtitle_id"]);
             }
         }
+
+        [Fact]
+        public void ClassMistakesArePickedAndSentToTheClass()
+        {
+            using var app = new AppSession();
+            var (_, cls, student) = Arrange(app);
+            AddMistake(app, cls, student, 6700101);
+            AddMistake(app, cls, student, 6700102);
+            OpenHomework(app);
+            app.Tap("hw_mis.png");
+
+            var screen = app.Tap("错题预览");
+            Assert.Contains("MistakePreviewPage", screen);
+            Assert.Equal(2, screen.Split("看图选择").Length - 1);
+            app.Tap("选题");
+            Assert.Contains("1 选中", app.Tap("Android/data"));
+            app.Device.Tap(app.Device.Find("布置错题") + 1); // the list header's arrow leaves the picking
+            app.Tap("| 发送");
+            Assert.Contains("练习发送成功", app.Tap("| 发送"));
+
+            lock (app.State)
+            {
+                var part = Assert.Single(app.State.Homework);
+                Assert.Equal((cls.Id, 2, 1, 1), (part.ClassId, part.Type, part.IsCustom, part.TitleCount));
+                Assert.Equal(6700101, (int)Assert.Single(part.Data)["subtitle_id"]);
+            }
+        }
     }
 }

@@ -208,9 +208,9 @@ namespace Wellavio.Teacher.Core
             get =>
                 new FreshAwaitCommand(async (item, tcs) =>
                 {
-                    // True when the list is loaded and no question is marked as assigned. It stays
+                    // True when the list is loaded and a question is marked as assigned. It stays
                     // false while the list is still null.
-                    var mistakeState = MistakeList != null && !MistakeList.Any(x => x.ExerciseState == ExerciseStateType.assigned);
+                    var mistakeState = MistakeList != null && MistakeList.Any(x => x.ExerciseState == ExerciseStateType.assigned);
 
                     if (SendData.SendHomeworkData.Mistake.AttachData.IsSelected)
                     {
