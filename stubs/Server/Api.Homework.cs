@@ -228,7 +228,7 @@ namespace Wellavio.Server
                 return Ok(cls.StudentIds.Select(c.S.StudentById).Where(x => x != null).Select(st =>
                 {
                     var r = p.Results.FirstOrDefault(x => x.StudentId == st.Id);
-                    return new { head_url = st.HeadUrl, Name = st.Name, is_complete = r != null ? 1 : 0, complete_time = r?.CompleteTime ?? 0 };
+                    return new { head_url = Head(st.HeadUrl), Name = st.Name, is_complete = r != null ? 1 : 0, complete_time = r?.CompleteTime ?? 0 };
                 }).ToList());
             });
 

@@ -195,5 +195,49 @@ namespace Wellavio.Tests
                 Assert.Equal(6700101, (int)Assert.Single(part.Data)["subtitle_id"]);
             }
         }
+
+        /// <summary>Unit 670 sent to the class as it stands in the server; the student has done it (the student app reports that).</summary>
+        static HomeworkPart AddSentUnit(AppSession app, Account teacher, ClassRoom cls, Student doneBy)
+        {
+            var part = new HomeworkPart
+            {
+                Id = 5001, SendId = 5002, PartsId = 5003, ClassId = cls.Id, TeacherId = teacher.Id, CourseId = 45, UnitId = 670,
+                ClassHour = -1, TitleCount = 1, TotalScore = 5, Name = "第一课练习", SendTime = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds(),
+            };
+            part.Results.Add(new HomeworkResult { StudentId = doneBy.Id, CompleteTime = part.SendTime, CorrectNum = 1, TitleNum = 2, UsedTime = 90 });
+            lock (app.State)
+                app.State.Homework.Add(part);
+            return part;
+        }
+
+        /// <summary>Logs in (the main screen opens on 班级), opens the class and its menu entry.</summary>
+        static string OpenClassMenu(AppSession app, string entry)
+        {
+            app.LogIn(Phone, "abc123", "体验课和老进阶");
+            app.Tap("一班");
+            app.Tap("button: ");
+            return app.Tap(entry);
+        }
+
+        [Fact]
+        public void TheHistoryShowsASentUnitAndWhoHasDoneIt()
+        {
+            using var app = new AppSession();
+            var (teacher, cls, student) = Arrange(app);
+            var other = app.State.AddStudent("13911110002", "小丽", 45);
+            lock (app.State)
+                cls.StudentIds.Add(other.Id);
+            AddSentUnit(app, teacher, cls, student);
+
+            var screen = OpenClassMenu(app, "历史");
+            Assert.Contains("HistoryRecordPage", screen);
+            screen = app.Tap("第一课练习");
+            Assert.Equal(2, screen.Split("看图选择").Length - 1);
+            screen = app.Tap("学生完成情况");
+
+            Assert.Contains("popup HomeworkCompleteDetailsPage", screen);
+            Assert.Contains("[grxx_tx.png] | 小刚 | 完成时间：", screen);
+            Assert.Contains("[grxx_tx.png] | 小丽 | 未完成", screen);
+        }
     }
 }

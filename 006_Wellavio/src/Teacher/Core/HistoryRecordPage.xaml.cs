@@ -14,6 +14,13 @@ namespace Wellavio.Teacher.Core
         public HistoryRecordPage()
         {
             InitializeComponent();
+            // The details rows are the templates built in code (HistoryRecordPage.3 and .4).
+            var selector = (HomeworkDetailsItemTemplateSelector)Resources["_templateSelector"];
+            selector.WorkbookTitleTemplate = CreateTitleTemplate();
+            selector.WordTemplate = CreateDescriptionTemplate();
+            selector.TalkieTextTemplate = CreateTagTemplate();
+            selector.TalkieAudioTemplate = CreateAudioMessageTemplate();
+            selector.TalkieImageTemplate = CreateImageMessageTemplate();
         }
 
         protected override void OnViewModelSet()
@@ -35,6 +42,11 @@ namespace Wellavio.Teacher.Core
                 // filter again.
                 workList.DataSource.RefreshFilter();
             }
+        }
+
+        void workList_ItemTapped(object sender, Syncfusion.ListView.XForms.ItemTappedEventArgs e)
+        {
+            ViewModel?.SelectHomeworkCommand.Execute(e.ItemData);
         }
 
         bool FilterContacts(object obj)
