@@ -239,5 +239,42 @@ namespace Wellavio.Tests
             Assert.Contains("[grxx_tx.png] | 小刚 | 完成时间：", screen);
             Assert.Contains("[grxx_tx.png] | 小丽 | 未完成", screen);
         }
+
+        /// <summary>Taps the row (the nearest tappable line above) that holds the label.</summary>
+        static string TapRow(AppSession app, string label)
+        {
+            var lines = app.Device.Screen().Split('\n');
+            var n = System.Array.FindIndex(lines, l => l.Contains("label: " + label));
+            while (!lines[n].Contains("tap: "))
+                n--;
+            return app.Device.Tap(int.Parse(lines[n].Trim().Split(' ')[0]));
+        }
+
+        [Fact]
+        public void AQuestionIsExplainedToTheClassGroup()
+        {
+            using var app = new AppSession();
+            var (teacher, cls, student) = Arrange(app);
+            app.State.JoinTeam(teacher, app.State.FindAccount("13800000001"));
+            AddSentUnit(app, teacher, cls, student);
+            OpenClassMenu(app, "历史");
+            app.Tap("第一课练习");
+
+            var screen = TapRow(app, "看图选择");
+            Assert.Contains("Which is the cat?", screen);
+            app.Tap("群解答");
+
+            lock (app.State)
+            {
+                var answer = Assert.Single(app.State.Answers);
+                Assert.Equal((cls.Id, "6700101"), (answer.ClassId, answer.SubtitleId));
+            }
+            var nim = app.Device.LaunchAssembly("Netease.Nim").GetType("Com.Aimnext.Nim.Api.NimApi");
+            Assert.Equal(cls.ImId, nim.GetProperty("OpenSessionId").GetValue(null));
+            var message = Assert.Single((System.Collections.IEnumerable)nim.GetMethod("GetSessionMessages").Invoke(null, new object[] { cls.ImId }));
+            var picture = (string)message.GetType().GetProperty("Content").GetValue(message);
+            Assert.Contains("screenshot/6700101_", picture);
+            Assert.True(System.IO.File.Exists(picture));
+        }
     }
 }
