@@ -276,5 +276,53 @@ namespace Wellavio.Tests
             Assert.Contains("screenshot/6700101_", picture);
             Assert.True(System.IO.File.Exists(picture));
         }
+
+        [Fact]
+        public void AStudentsCompletionListsEachHomeworkAndRemindsOfAnUnfinishedOne()
+        {
+            using var app = new AppSession();
+            var (teacher, cls, student) = Arrange(app);
+            AddSentUnit(app, teacher, cls, student);
+            lock (app.State)
+                app.State.Homework.Add(new HomeworkPart { Id = 5011, SendId = 5012, PartsId = 5013, ClassId = cls.Id, TeacherId = teacher.Id, CourseId = 45, UnitId = 670, Name = "第二课练习", SendTime = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() });
+            app.LogIn(Phone, "abc123", "体验课和老进阶");
+            app.Tap("一班");
+            app.Tap("studentBack.png");
+
+            var screen = app.Tap("练习完成详情");
+            Assert.Contains("popup StudentHomeworkCompletePage", screen);
+            Assert.Contains("| 第一课练习 | " + System.DateTime.Now.ToString("MM-dd") + "完成", screen);
+            Assert.Contains("| 第二课练习 | 未完成", screen);
+            Assert.Contains("提醒成功", app.Tap("提醒TA"));
+
+            lock (app.State)
+                Assert.True(cls.Hints.ContainsKey(student.Id));
+        }
+
+        [Fact]
+        public void MistakesOfTheClassAndOfOneStudentOpenTheirQuestion()
+        {
+            using var app = new AppSession();
+            var (_, cls, student) = Arrange(app);
+            var other = app.State.AddStudent("13911110002", "小丽", 45);
+            lock (app.State)
+                cls.StudentIds.Add(other.Id);
+            AddMistake(app, cls, student, 6700101);
+
+            var screen = OpenClassMenu(app, "错题");
+            Assert.Contains("班级错题", screen);
+            Assert.Contains("Unit 1", screen);
+            Assert.Contains("50%", screen);
+            lock (app.State)
+                Assert.True(Assert.Single(app.State.Mistakes).Marked);
+            Assert.Contains("Which is the cat?", TapRow(app, "看图选择"));
+
+            app.Back();
+            app.Back();
+            app.Tap("studentBack.png");
+            screen = app.Tap("查看错题");
+            Assert.Contains("个人错题集", screen);
+            Assert.Contains("100%", screen);
+        }
     }
 }
