@@ -143,6 +143,22 @@ namespace Wellavio.Tests
         }
 
         [Fact]
+        public void AUnitUpdatedOnTheServerIsNotPreviewedFromTheOldCopy()
+        {
+            using var app = new AppSession();
+            Arrange(app);
+            lock (app.State)
+                app.State.Catalog.Workbooks.Single(x => x.UnitId == 670).TitleVer = 2;
+            OpenHomework(app);
+            app.Tap("自定义");
+
+            var screen = app.Tap("习题预览");
+
+            Assert.Contains("本单元内容有更新，请至【书库】更新后再预览题目。", screen);
+            Assert.DoesNotContain("ExercisePreviewPage", screen);
+        }
+
+        [Fact]
         public void PreviewingADoneUnitPicksExercisesToSend()
         {
             using var app = new AppSession();

@@ -14,7 +14,7 @@ namespace Wellavio.Teacher.Core
         public int TitleID { get; set; }
 
         /// <summary>
-        /// Position of the exercise in its list, from 0.
+        /// Position of the exercise in its list, from 1.
         /// </summary>
         public int Index { get; set; }
 
