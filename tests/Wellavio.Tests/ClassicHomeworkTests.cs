@@ -13,7 +13,9 @@ namespace Wellavio.Tests
 
         /// <summary>
         /// A teacher (granted course 45) with a class of one student, and unit 670's workbook on the device as the library
-        /// download leaves it: the unit's resource row, its title and two sub-titles in the app's database.
+        /// download leaves it: the unit's resource row, its title and two sub-titles in the app's database (written through
+        /// the test's own copy of DbHelper into the device folder). The templates only name the unit's pictures
+        /// (resources/workbook/670/cat.png) as image sources, so no files are needed.
         /// </summary>
         static (Account teacher, ClassRoom cls, Student student) Arrange(AppSession app, bool workbook = true)
         {
@@ -61,7 +63,7 @@ namespace Wellavio.Tests
             Assert.Contains("当前班级暂时没有错题可供发送", app.Tap("hw_mis.png"));
 
             AddMistake(app, cls, student, 6700101);
-            app.Device.Tap(app.Device.Find("tab: ") + 1);
+            app.Device.Tap(app.Device.Find("tab: ") + 1); // 班级, then back to 练习: the tab loads again
             app.Device.Tap(app.Device.Find("tab: "));
             screen = app.Tap("hw_mis.png");
             Assert.Contains("班级错题自选", screen);
