@@ -78,7 +78,8 @@ namespace Wellavio.Server
                     id = st.Id,
                     username = st.Phone,
                     head_url = st.HeadUrl,
-                    student_remark = c.Me.Remarks.TryGetValue(st.Id, out var r) ? r : "",
+                    // The roster shows only this: the student's name until the teacher gives a remark.
+                    student_remark = c.Me.Remarks.TryGetValue(st.Id, out var r) ? r : st.Name,
                 }).ToList(),
             }).ToList()));
 

@@ -46,6 +46,7 @@ namespace Wellavio.Teacher.Core
                 case ImMessageSubType.AddStudent:
                 case ImMessageSubType.RemoveStudent:
                 case ImMessageSubType.ClassAdmin:
+                case ImMessageSubType.RequestVip:
                     GlobalData.Current.RaiseNotifyMessageComming(attach);
                     break;
                 // These change class status or membership, so listeners also get a class list

@@ -337,17 +337,19 @@ namespace Wellavio.Teacher.Core
                         }
                         else
                         {
+                            // One ClassDetail per class: the roster is grouped by it.
+                            var classInfo = new ClassDetail()
+                            {
+                                ClassName = item.class_name,
+                                Id = Convert.ToInt32(item.class_id),
+                                ImId = item.im_id,
+                                CourseId = Convert.ToInt32(item.course_id),
+                            };
                             foreach (var item2 in item.student_list)
                             {
                                 ClassList.Add(new ClassDetailAll()
                                 {
-                                    ClassInfo = new ClassDetail()
-                                    {
-                                        ClassName = item.class_name,
-                                        Id = Convert.ToInt32(item.class_id),
-                                        ImId = item.im_id,
-                                        CourseId = Convert.ToInt32(item.course_id),
-                                    },
+                                    ClassInfo = classInfo,
                                     Id = item2.id,
                                     Username = item2.username,
                                     HeadImage = string.IsNullOrEmpty(item2.head_url) ? "grxx_tx.png" : item2.head_url,

@@ -1,0 +1,183 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using Newtonsoft.Json.Linq;
+using Wellavio.Server;
+using Xunit;
+
+namespace Wellavio.Tests
+{
+    // Messages, server notices and the dean's administration of the school.
+    public class MessageTests
+    {
+        const string Dean = "13800000001", DeanPassword = "abc123", Classic = "体验课和老进阶";
+
+        /// <summary>A teacher of the sample school (李老师, 13700000002 / pw) with 一班 (course 11: 小明, 小红).</summary>
+        static (Account teacher, ClassRoom cls) Teacher(AppSession app)
+        {
+            var teacher = app.State.AddTeacher("13700000002", "pw", "李老师");
+            app.State.JoinTeam(teacher, app.State.FindAccount(Dean));
+            var cls = app.State.AddClass(teacher, "一班", 11, app.State.FindStudent("13900000001"), app.State.FindStudent("13900000002"));
+            return (teacher, cls);
+        }
+
+        /// <summary>What another user does on the server meanwhile (logged in on their own device).</summary>
+        static JToken Post(AppSession app, string phone, string password, string controllerAction, params (string, string)[] fields)
+        {
+            using var http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
+            JToken Call(string ca, IEnumerable<(string k, string v)> f)
+            {
+                var parts = ca.Split('/');
+                var url = $"{Environment.GetEnvironmentVariable("WELLAVIO_SERVER")}index.php?m=rest&c={parts[0]}&a={parts[1]}";
+                var answer = JObject.Parse(http.PostAsync(url, new FormUrlEncodedContent(f.Select(x => new KeyValuePair<string, string>(x.k, x.v))))
+                    .Result.Content.ReadAsStringAsync().Result);
+                Assert.True((int)answer["code"] == 200, answer.ToString());
+                return answer["data"];
+            }
+            Call("account/login", new[] { ("account", phone), ("password", password), ("role", "4") });
+            return Call(controllerAction, fields);
+        }
+
+        /// <summary>The IM delivers a notice of the app's server (a MessageAttach: type Server, the sub type and its data).</summary>
+        static string Push(AppSession app, int subType, string data) => app.Device.Command(() =>
+            app.Device.LaunchAssembly("Netease.Nim").GetType("Com.Aimnext.Nim.Api.NimApi").GetMethod("ReceiveCustomNotification")
+                .Invoke(null, new object[] { new JObject { ["Type"] = 10, ["SubType"] = subType, ["Data"] = data }.ToString() }));
+
+        /// <summary>The chat the IM shows (NimApi.OpenSessionId and its type), "" when none.</summary>
+        static string OpenChat(AppSession app)
+        {
+            var nim = app.Device.LaunchAssembly("Netease.Nim").GetType("Com.Aimnext.Nim.Api.NimApi");
+            var id = nim.GetProperty("OpenSessionId").GetValue(null);
+            return id == null ? "" : id + " " + nim.GetProperty("OpenSessionType").GetValue(null).GetType().GetProperty("Value").GetValue(nim.GetProperty("OpenSessionType").GetValue(null));
+        }
+
+        /// <summary>Taps a list row's own tap (the line under the row that shows the text), else the first line showing it.</summary>
+        static string TapRow(AppSession app, string text)
+        {
+            var n = app.Device.Find(text);
+            Assert.True(n > 0, $"no line shows \"{text}\":\n{app.Device.Screen()}");
+            var next = app.Device.Screen().Split('\n').FirstOrDefault(l => l.TrimStart().StartsWith((n + 1) + " "));
+            return app.Device.Tap(next != null && next.Contains("tap:") && next.Contains(text) ? n + 1 : n);
+        }
+
+        /// <summary>The classic main screen's message tab (its tab has no title here: the one showing the type filter).</summary>
+        static string MessageTab(AppSession app)
+        {
+            var tabs = app.Device.Screen().Split('\n').Where(l => l.Contains(" tab:")).Select(l => int.Parse(l.Trim().Split(' ')[0])).ToList();
+            foreach (var tab in tabs)
+            {
+                var screen = app.Device.Tap(tab);
+                if (screen.Contains("个人信息"))
+                    return screen;
+            }
+            throw new Xunit.Sdk.XunitException("no tab shows the message list");
+        }
+
+        [Fact]
+        public void MessageTabListsPushedNoticesAndFiltersThem()
+        {
+            using var app = new AppSession();
+            app.LogIn(Dean, DeanPassword, Classic);
+
+            Push(app, 110, "1");
+            Push(app, 106, "2");
+            var screen = MessageTab(app);
+
+            Assert.Contains("系统消息 | 收到新的系统消息", screen);
+            Assert.Contains("教务信息 | 收到新的班级管理申请", screen);
+            screen = app.Tap("个人信息");
+            Assert.DoesNotContain("系统消息", screen);
+            screen = app.Tap("系统信息");
+            Assert.Contains("系统消息", screen);
+            Assert.Contains("教务信息", screen);
+        }
+
+        [Fact]
+        public void ClassTabOpensTheClassGroupChatAndAStudentsChat()
+        {
+            using var app = new AppSession();
+            var (_, cls) = Teacher(app);
+            app.LogIn("13700000002", "pw");
+            app.Tap("super_message_m.png");
+
+            var screen = app.Tap("班级");
+            Assert.Single(screen.Split('\n'), l => l.Contains("label: 一班"));
+            TapRow(app, "一班");
+            Assert.Equal(cls.ImId + " 1", OpenChat(app));
+            TapRow(app, "小明");
+            Assert.Equal(app.State.FindStudent("13900000001").Id + " 0", OpenChat(app));
+        }
+
+        [Fact]
+        public void DeanReadsANoticeAndApprovesAClassRequestFromTheMessageList()
+        {
+            using var app = new AppSession();
+            var (teacher, cls) = Teacher(app);
+            Post(app, "13700000002", "pw", "class/delete", ("cid", cls.Id.ToString()));
+            var request = app.State.Requests.Single();
+            lock (app.State)
+                app.State.Notices.Add(new Notice { Id = 7001, Title = "通知", Content = "明天放假", ToUser = app.State.FindAccount(Dean).Id, SendTime = 1700000000 });
+            app.LogIn(Dean, DeanPassword);
+            Push(app, 110, "7001");
+            Push(app, 106, request.Id.ToString());
+            app.Tap("super_message_m.png");
+
+            var screen = TapRow(app, "系统消息");
+            Assert.Contains("明天放假", screen);
+            screen = app.Tap("删除信息");
+            Assert.DoesNotContain("系统消息", screen);
+            screen = TapRow(app, "教务信息");
+            Assert.Contains("李老师申请将班级「一班」删除", screen);
+            screen = app.Tap("yes1.png");
+            Assert.Contains("班级删除后将无法恢复，确定批准吗？", screen);
+            screen = app.Tap("确定");
+
+            Assert.Contains("SuperMessageListPage", screen);
+            Assert.DoesNotContain("教务信息", screen);
+            Assert.Equal(1, request.Flag);
+            Assert.Null(app.State.ClassById(cls.Id));
+        }
+
+        [Fact]
+        public void DeanConfirmsABulkVipOrderFromTheMessageList()
+        {
+            using var app = new AppSession();
+            var (_, cls) = Teacher(app);
+            var students = app.State.Classes.Single().StudentIds;
+            Post(app, "13700000002", "pw", "batch_vip/create_one_key_batch_order", ("class_id", cls.Id.ToString()), ("code", "VIP_N1_YEAR"), ("student_ids", string.Join(",", students)));
+            var order = app.State.BatchOrders.Single();
+            app.LogIn(Dean, DeanPassword, Classic);
+            Push(app, 115, order.Id);
+            MessageTab(app);
+
+            var screen = TapRow(app, "VIP申请");
+            Assert.Contains("李老师", screen);
+            Assert.Contains("新进阶1 全年", screen);
+            Assert.Contains("剩余卡数：10", screen);
+            Assert.Contains("小红", screen);
+            Assert.Contains("订单不可撤销，确定开通吗？", app.Tap("yes1.png"));
+            Assert.Contains("开通成功", app.Tap("确定"));
+            screen = app.Tap("确定");
+
+            Assert.DoesNotContain("VIP申请", screen);
+            Assert.Equal(1, order.State);
+            Assert.True(app.State.FindStudent("13900000002").HasCourse(11));
+        }
+
+        [Fact]
+        public void AClassAdminResultNoticeReloadsTheTeachersClasses()
+        {
+            using var app = new AppSession();
+            var (_, cls) = Teacher(app);
+            Assert.Contains("一班", app.LogIn("13700000002", "pw"));
+            Post(app, "13700000002", "pw", "class/delete", ("cid", cls.Id.ToString()));
+            Post(app, Dean, DeanPassword, "class/man_request", ("op", "1"), ("id", app.State.Requests.Single().Id.ToString()), ("flag", "1"));
+
+            var screen = Push(app, 108, app.State.Requests.Single().Id.ToString());
+
+            Assert.DoesNotContain("一班", screen);
+        }
+    }
+}
