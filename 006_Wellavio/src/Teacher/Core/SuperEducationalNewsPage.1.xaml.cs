@@ -14,6 +14,38 @@ namespace Wellavio.Teacher.Core
         private ListView _cardList;
         private ListView _newsList;
 
+        public SuperEducationalNewsPage()
+        {
+            InitializeComponent();
+        }
+
+        protected override void OnViewModelSet()
+        {
+            base.OnViewModelSet();
+            if (ViewModel != null)
+                ViewModel.FilterList += FilterList;
+        }
+
+        /// <summary>
+        /// Shows the history entries of the record tab chosen (as the classic history page does);
+        /// the card orders have a list of their own.
+        /// </summary>
+        private void FilterList()
+        {
+            switch (ViewModel.ShowSatuts)
+            {
+                case ShowSatuts.ClassInfo:
+                    _newsList.ItemsSource = ViewModel.ShowNewsList.FindAll(x => x.PageSatuts == ShowSatuts.ClassInfo);
+                    break;
+                case ShowSatuts.SchoolInfo:
+                    _newsList.ItemsSource = ViewModel.ShowNewsList.FindAll(x => x.PageSatuts == ShowSatuts.SchoolInfo || x.PageSatuts == ShowSatuts.PersonInfo);
+                    break;
+                case ShowSatuts.PersonInfo:
+                    _newsList.ItemsSource = ViewModel.ShowNewsList.FindAll(x => x.PageSatuts == ShowSatuts.PersonInfo);
+                    break;
+            }
+        }
+
         /// <summary>
         /// Shows only the teachers whose name holds the search text; an empty box shows all.
         /// </summary>
