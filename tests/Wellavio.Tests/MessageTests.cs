@@ -75,6 +75,40 @@ namespace Wellavio.Tests
             throw new Xunit.Sdk.XunitException("no tab shows the message list");
         }
 
+        /// <summary>Taps the first line showing the text below the first line showing the anchor.</summary>
+        static string TapAfter(AppSession app, string anchor, string text)
+        {
+            var lines = app.Device.Screen().Split('\n').Select(l => l.Trim()).ToList();
+            var from = lines.FindIndex(l => l.Contains(anchor));
+            var line = lines.Skip(from + 1).First(l => l.Contains(text));
+            return app.Device.Tap(int.Parse(line.Split(' ')[0]));
+        }
+
+        /// <summary>
+        /// Runs a command of the view model of a page shown (found in the launch's own copy of the app), for a command
+        /// the page's markup does not bind (the classic class page's dean button).
+        /// </summary>
+        static string RunCommand(AppSession app, string viewModel, string command) => app.Device.Command(() =>
+        {
+            var type = app.Device.LaunchAssembly("Wellavio.Teacher.Core").GetType("Wellavio.Teacher.Core." + viewModel);
+            var application = app.Device.LaunchAssembly("Xamarin.Forms.Core").GetType("Xamarin.Forms.Application");
+            var pages = new List<object> { application.GetProperty("MainPage").GetValue(application.GetProperty("Current").GetValue(null)) };
+            for (var i = 0; i < pages.Count; i++)
+            {
+                var page = pages[i];
+                if (type.IsInstanceOfType(page.GetType().GetProperty("BindingContext").GetValue(page)))
+                {
+                    ((System.Windows.Input.ICommand)type.GetProperty(command).GetValue(page.GetType().GetProperty("BindingContext").GetValue(page))).Execute(null);
+                    return;
+                }
+                var navigation = page.GetType().GetProperty("Navigation").GetValue(page);
+                foreach (var list in new[] { page.GetType().GetProperty("Children")?.GetValue(page), navigation.GetType().GetProperty("NavigationStack").GetValue(navigation) })
+                    if (list is System.Collections.IEnumerable children)
+                        pages.AddRange(children.Cast<object>().Where(x => !pages.Contains(x)));
+            }
+            throw new Xunit.Sdk.XunitException(viewModel + " is not shown");
+        });
+
         [Fact]
         public void MessageTabListsPushedNoticesAndFiltersThem()
         {
@@ -178,6 +212,187 @@ namespace Wellavio.Tests
             var screen = Push(app, 108, app.State.Requests.Single().Id.ToString());
 
             Assert.DoesNotContain("一班", screen);
+        }
+
+        [Fact]
+        public void DeanReadsTheHistoryOfCardOrdersAndClassRequests()
+        {
+            using var app = new AppSession();
+            var (_, cls) = Teacher(app);
+            Post(app, "13700000002", "pw", "class/delete", ("cid", cls.Id.ToString()));
+            Post(app, "13700000002", "pw", "batch_vip/create_one_key_batch_order", ("class_id", cls.Id.ToString()), ("code", "VIP_N1_YEAR"), ("student_ids", string.Join(",", cls.StudentIds)));
+            app.LogIn(Dean, DeanPassword);
+            app.Tap("教务管理");
+            app.Tap("教务信息");
+
+            var screen = app.Tap("历史记录");
+            Assert.Contains("订单记录", screen);
+            screen = app.Tap("item: 订单号");
+            Assert.Contains("SuperHistoricalNewsShowPage", screen);
+            Assert.Contains("新进阶1 全年", screen);
+            app.Back();
+            app.Tap("(ColorChangableButton)");
+            app.Tap("(ColorChangableButton)");
+            screen = app.Tap("(ColorChangableButton)");
+            Assert.Contains("班级处理记录", screen);
+            Assert.DoesNotContain("[订阅信息]", screen);
+            screen = app.Tap("item: [班级处理]");
+            Assert.Contains("班级申请", screen);
+            Assert.Contains("李老师申请将班级「一班」删除", screen);
+        }
+
+        [Fact]
+        public void DeanSeesTheSchoolsTeachersAndClassesAndChatsWithATeacher()
+        {
+            using var app = new AppSession();
+            var (teacher, _) = Teacher(app);
+            app.LogIn(Dean, DeanPassword, Classic);
+
+            var screen = RunCommand(app, "ToClassViewModel", "DeanCommand");
+            Assert.Contains("ClassesListPage", screen);
+            Assert.Contains("示例学校", screen);
+            Assert.Contains("王教务 | (本人)", screen);
+            Assert.Contains("一班", screen);
+            TapAfter(app, "| 李老师 |", "(Frame)");
+            Assert.Equal(teacher.Id + " 0", OpenChat(app));
+            Assert.Contains("DetailedClassPage", TapAfter(app, "一班", "greenRigthArrow.png"));
+        }
+
+        [Fact]
+        public void DeanRenamesTheSchool()
+        {
+            using var app = new AppSession();
+            app.LogIn(Dean, DeanPassword, Classic);
+            RunCommand(app, "ToClassViewModel", "DeanCommand");
+
+            app.Tap("settingBtnY.png");
+            app.Type("示例学校", "新学校");
+            var screen = app.Tap("保存修改");
+
+            Assert.Contains("ClassesListPage", screen);
+            Assert.Contains("新学校", screen);
+            Assert.Equal("新学校", app.State.TeamOf(app.State.FindAccount(Dean)).Name);
+        }
+
+        [Fact]
+        public void DeanRejectsAClassRequestAndCancelsAVipOrderInTheInbox()
+        {
+            using var app = new AppSession();
+            var (_, cls) = Teacher(app);
+            Post(app, "13700000002", "pw", "class/delete", ("cid", cls.Id.ToString()));
+            Post(app, "13700000002", "pw", "batch_vip/create_one_key_batch_order", ("class_id", cls.Id.ToString()), ("code", "VIP_N1_YEAR"), ("student_ids", string.Join(",", cls.StudentIds)));
+            app.LogIn(Dean, DeanPassword, Classic);
+            RunCommand(app, "ToClassViewModel", "DeanCommand");
+            app.Tap("educationalNews.png");
+
+            TapRow(app, "李老师申请将班级「一班」删除");
+            var screen = app.Tap("no1.png");
+            Assert.DoesNotContain("李老师申请", screen);
+            Assert.Equal(2, app.State.Requests.Single().Flag);
+            Assert.NotNull(app.State.ClassById(cls.Id));
+            app.Tap("订阅");
+            TapRow(app, "李老师");
+            Assert.Contains("确定要取消订单吗？", app.Tap("no1.png"));
+            app.Tap("确定");
+            Assert.Equal(2, app.State.BatchOrders.Single().State);
+            Assert.False(app.State.FindStudent("13900000002").HasCourse(11));
+        }
+
+        [Fact]
+        public void DeanApprovesAClassRequestAndAVipOrderInTheSuperInbox()
+        {
+            using var app = new AppSession();
+            var (_, cls) = Teacher(app);
+            Post(app, "13700000002", "pw", "class/upgrade", ("cid", cls.Id.ToString()));
+            Post(app, "13700000002", "pw", "batch_vip/create_one_key_batch_order", ("class_id", cls.Id.ToString()), ("code", "VIP_N1_YEAR"), ("student_ids", string.Join(",", cls.StudentIds)));
+            app.LogIn(Dean, DeanPassword);
+            app.Tap("教务管理");
+            app.Tap("教务信息");
+
+            var screen = TapRow(app, "李老师申请将班级「一班」升班");
+            Assert.Contains("SuperEducationOperatePage", screen);
+            app.Tap("批准");
+            screen = app.Tap("确定");
+            Assert.DoesNotContain("李老师申请", screen);
+            Assert.Equal(12, app.State.ClassById(cls.Id).CourseId);
+            app.Tap("订阅");
+            screen = TapRow(app, "李老师老师的VIP开通申请");
+            Assert.Contains("剩余卡数：10", screen);
+            app.Tap("批准");
+            app.Tap("确定");
+            screen = app.Tap("确定");
+            Assert.DoesNotContain("VIP开通申请", screen);
+            Assert.Equal(1, app.State.BatchOrders.Single().State);
+            Assert.True(app.State.FindStudent("13900000002").HasCourse(11));
+        }
+
+        [Fact]
+        public void DeanAddsATeacherByPhone()
+        {
+            using var app = new AppSession();
+            var teacher = app.State.AddTeacher("13700000003", "pw", "赵老师");
+            app.LogIn(Dean, DeanPassword, Classic);
+            RunCommand(app, "ToClassViewModel", "DeanCommand");
+            app.Tap("addTeacher.png");
+
+            app.Tap("addStudent.png");
+            app.Type("请输入老师手机号", "13700000003");
+            var screen = app.Tap("search.png");
+            Assert.Contains("姓名：赵老师", screen);
+            Assert.Contains("老师添加成功！", app.Tap("| 添加"));
+            screen = app.Tap("winClose.png");
+
+            Assert.Contains("赵老师", screen);
+            Assert.Equal(app.State.FindAccount(Dean).TeamId, teacher.TeamId);
+        }
+
+        [Fact]
+        public void DeanManagesTheTeachingGroup()
+        {
+            using var app = new AppSession();
+            var (teacher, _) = Teacher(app);
+            var other = app.State.AddTeacher("13700000003", "pw", "赵老师");
+            app.LogIn(Dean, DeanPassword);
+            app.Tap("教务管理");
+            app.Tap("我的教务组");
+
+            app.Type("示例学校", "新学校");
+            app.Type("输入老师电话添加老师", "13700000003");
+            Assert.Equal("新学校", app.State.TeamOf(app.State.FindAccount(Dean)).Name);
+            Assert.Contains("确认添加老师", app.Tap("查找"));
+            Assert.Contains("添加成功", app.Tap("button: 确认"));
+            var screen = app.Tap("button: 确认");
+            Assert.Contains("赵老师", screen);
+            Assert.Equal(teacher.TeamId, other.TeamId);
+            TapRow(app, "李老师");
+            Assert.Contains("是否删除所选老师", app.Tap("tap: 删除"));
+            app.Tap("button: 确认");
+            screen = app.Tap("button: 确认");
+
+            Assert.DoesNotContain("李老师", screen);
+            Assert.Equal(0, teacher.TeamId);
+        }
+
+        [Fact]
+        public void ADeanWithoutTeachersSetsUpTheGroupOnFirstLanding()
+        {
+            using var app = new AppSession();
+            var teacher = app.State.AddTeacher("13700000003", "pw", "赵老师");
+            app.LogIn(Dean, DeanPassword);
+
+            Assert.Contains("SuperDeanFirstLandingPage", app.Tap("教务管理"));
+            app.Type("输入老师手机号码", "13700000003");
+            var screen = app.Device.Enter(app.Device.Find("13700000003"));
+            Assert.Contains("赵老师", screen);
+            screen = app.Tap("确认添加");
+            Assert.Contains("我的教务组", screen);
+            Assert.Contains("13700000003", screen);
+            Assert.Equal(app.State.FindAccount(Dean).TeamId, teacher.TeamId);
+            app.Tap("下一步");
+            screen = app.Tap("进入首页");
+
+            Assert.DoesNotContain("SuperDeanFirstLandingPage", screen);
+            Assert.Contains("nav: SuperMainPage", screen);
         }
     }
 }
