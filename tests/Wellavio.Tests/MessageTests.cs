@@ -75,6 +75,20 @@ namespace Wellavio.Tests
             throw new Xunit.Sdk.XunitException("no tab shows the message list");
         }
 
+        /// <summary>The launcher activity gets a new intent (a tapped notification) carrying these extras (OnNewIntent).</summary>
+        static string NewIntent(AppSession app, params (string name, Func<object> value)[] extras) => app.Device.Command(() =>
+        {
+            var intentType = app.Device.LaunchAssembly("Mono.Android").GetType("Android.Content.Intent");
+            var intent = Activator.CreateInstance(intentType);
+            foreach (var (name, value) in extras)
+            {
+                var extra = value();
+                intentType.GetMethods().Single(m => m.Name == "PutExtra" && m.GetParameters()[1].ParameterType.IsInstanceOfType(extra)).Invoke(intent, new[] { name, extra });
+            }
+            var activity = app.Device.LaunchAssembly("Xamarin.Essentials").GetType("Xamarin.Essentials.Platform").GetProperty("CurrentActivity").GetValue(null);
+            activity.GetType().GetMethod("PerformNewIntent").Invoke(activity, new[] { intent });
+        });
+
         /// <summary>Taps the first line showing the text below the first line showing the anchor.</summary>
         static string TapAfter(AppSession app, string anchor, string text)
         {
@@ -393,6 +407,26 @@ namespace Wellavio.Tests
 
             Assert.DoesNotContain("SuperDeanFirstLandingPage", screen);
             Assert.Contains("nav: SuperMainPage", screen);
+        }
+
+        [Fact]
+        public void TappedNotificationsOpenTheClassesHomeworkAndTheChat()
+        {
+            using var app = new AppSession();
+            var (_, cls) = Teacher(app);
+            var student = app.State.FindStudent("13900000001");
+            app.LogIn("13700000002", "pw");
+
+            var screen = NewIntent(app, ("notify_type", () => 121), ("notify_data", () => cls.Id.ToString()));
+            Assert.Contains("SuperCheckHomeworkStatusPage", screen);
+            Assert.Contains("一班", screen);
+            NewIntent(app, ("com.netease.nim.EXTRA.NOTIFY_CONTENT", () =>
+            {
+                var nim = app.Device.LaunchAssembly("Netease.Nim");
+                var p2p = nim.GetType("Com.Netease.Nimlib.Sdk.Msg.Constant.SessionTypeEnum").GetField("P2p").GetValue(null);
+                return nim.GetType("Com.Netease.Nimlib.Sdk.Msg.MessageBuilder").GetMethod("CreateTextMessage").Invoke(null, new[] { student.Id, p2p, "老师好" });
+            }));
+            Assert.Equal(student.Id + " 0", OpenChat(app));
         }
     }
 }

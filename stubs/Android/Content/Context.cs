@@ -180,6 +180,7 @@ namespace Android.Content
 
         public Intent PutExtra(string name, string value) => Put(name, value);
         public Intent PutExtra(string name, int value) => Put(name, value);
+        public Intent PutExtra(string name, Java.IO.ISerializable value) => Put(name, value);
 
         object Get(string name) => extras != null && extras.Values.TryGetValue(name, out var v) ? v : null;
 
