@@ -143,7 +143,7 @@ namespace Wellavio.Tests
         }
 
         [Fact]
-        public void ClassTabOpensTheClassGroupChatAndAStudentsChat()
+        public void TeacherOpensTheClassGroupChatAStudentsChatAndTheDeansChat()
         {
             using var app = new AppSession();
             var (_, cls) = Teacher(app);
@@ -156,6 +156,9 @@ namespace Wellavio.Tests
             Assert.Equal(cls.ImId + " 1", OpenChat(app));
             TapRow(app, "小明");
             Assert.Equal(app.State.FindStudent("13900000001").Id + " 0", OpenChat(app));
+            app.Back();
+            app.Tap("联系教务长");
+            Assert.Equal(app.State.FindAccount(Dean).Id + " 0", OpenChat(app));
         }
 
         [Fact]
@@ -407,6 +410,22 @@ namespace Wellavio.Tests
 
             Assert.DoesNotContain("SuperDeanFirstLandingPage", screen);
             Assert.Contains("nav: SuperMainPage", screen);
+        }
+
+        [Fact]
+        public void AnAccountActiveNoticeLogsTheTeacherInAgainAsActivated()
+        {
+            using var app = new AppSession();
+            var teacher = app.State.AddTeacher("13700000002", "pw", "李老师");
+            app.LogIn("13700000002", "pw");
+            app.Tap("联系教务长");
+            Assert.Equal("", OpenChat(app));
+
+            app.State.JoinTeam(teacher, app.State.FindAccount(Dean));
+            Push(app, 104, teacher.Id);
+            app.Tap("联系教务长");
+
+            Assert.Equal(app.State.FindAccount(Dean).Id + " 0", OpenChat(app));
         }
 
         [Fact]
