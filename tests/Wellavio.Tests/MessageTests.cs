@@ -50,7 +50,8 @@ namespace Wellavio.Tests
         {
             var nim = app.Device.LaunchAssembly("Netease.Nim").GetType("Com.Aimnext.Nim.Api.NimApi");
             var id = nim.GetProperty("OpenSessionId").GetValue(null);
-            return id == null ? "" : id + " " + nim.GetProperty("OpenSessionType").GetValue(null).GetType().GetProperty("Value").GetValue(nim.GetProperty("OpenSessionType").GetValue(null));
+            var type = nim.GetProperty("OpenSessionType").GetValue(null);
+            return id == null ? "" : $"{id} {type.GetType().GetProperty("Value").GetValue(type)}";
         }
 
         /// <summary>Taps a list row's own tap (the line under the row that shows the text), else the first line showing it.</summary>
@@ -165,7 +166,7 @@ namespace Wellavio.Tests
         public void DeanReadsANoticeAndApprovesAClassRequestFromTheMessageList()
         {
             using var app = new AppSession();
-            var (teacher, cls) = Teacher(app);
+            var (_, cls) = Teacher(app);
             Post(app, "13700000002", "pw", "class/delete", ("cid", cls.Id.ToString()));
             var request = app.State.Requests.Single();
             lock (app.State)
@@ -196,8 +197,7 @@ namespace Wellavio.Tests
         {
             using var app = new AppSession();
             var (_, cls) = Teacher(app);
-            var students = app.State.Classes.Single().StudentIds;
-            Post(app, "13700000002", "pw", "batch_vip/create_one_key_batch_order", ("class_id", cls.Id.ToString()), ("code", "VIP_N1_YEAR"), ("student_ids", string.Join(",", students)));
+            Post(app, "13700000002", "pw", "batch_vip/create_one_key_batch_order", ("class_id", cls.Id.ToString()), ("code", "VIP_N1_YEAR"), ("student_ids", string.Join(",", cls.StudentIds)));
             var order = app.State.BatchOrders.Single();
             app.LogIn(Dean, DeanPassword, Classic);
             Push(app, 115, order.Id);
