@@ -344,9 +344,9 @@ namespace Wellavio.Teacher.Core
             {
                 // Nothing happens until the library item has loaded.
                 if (CurrentLibraryItem == null) return;
-                // A book that is not yet downloaded first goes to content selection, picked by the
+                // A book that needs no download goes to content selection, picked by the
                 // super flag. Any other state is handed to the shared download command.
-                if (CurrentLibraryItem.State == BookState.NeedDownload)
+                if (CurrentLibraryItem.State == BookState.CanOpen)
                 {
                     if (_isSuper)
                     {

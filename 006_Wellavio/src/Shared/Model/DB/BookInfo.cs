@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
+using Newtonsoft.Json;
 using Wellavio.Shared.Interface;
 using Wellavio.Shared.Service;
 using Xamarin.Forms;
@@ -93,7 +96,11 @@ namespace Wellavio.Shared.Model.DB
             var failed = _unitFailed;
             _unitFailed = false;
             if (!failed && (UnitList == null || UnitList.All(x => x.UpdateType == UpdateType.NoUpdate)))
-                SetReady();
+                Task.Run(() => StoreData()).ContinueWith(t =>
+                {
+                    if (t.Result)
+                        SetReady();
+                });
         }
 
         void DownloadItem_PropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -106,20 +113,25 @@ namespace Wellavio.Shared.Model.DB
             }
             if (e.PropertyName != nameof(IDownloadItem.Status))
                 return;
-            bool ok;
             switch (item.Status)
             {
                 case DownloadStatus.Completed:
-                    ok = Unpack(item.DestPath);
-                    break;
+                    item.PropertyChanged -= DownloadItem_PropertyChanged;
+                    // Unpacking and storing the units' data wait on the disk and the server, so they
+                    // run off the main thread.
+                    Task.Run(() => Unpack(item.DestPath) && StoreData())
+                        .ContinueWith(t => Device.BeginInvokeOnMainThread(() => DownloadEnded(t.Result)));
+                    return;
                 case DownloadStatus.Error:
                 case DownloadStatus.Cancelled:
-                    ok = false;
-                    break;
-                default:
+                    item.PropertyChanged -= DownloadItem_PropertyChanged;
+                    DownloadEnded(false);
                     return;
             }
-            item.PropertyChanged -= DownloadItem_PropertyChanged;
+        }
+
+        void DownloadEnded(bool ok)
+        {
             if (ok)
             {
                 // Units are read again from the new package the next time they are needed.
@@ -140,6 +152,66 @@ namespace Wellavio.Shared.Model.DB
                 new DownloadBookResource { CourseId = CourseId, ResourceType = ResourceType, CurrentState = BookState.CanOpen }
             });
             Device.BeginInvokeOnMainThread(() => DownloadCompleted?.Invoke(CourseId, ResourceType));
+        }
+
+        /// <summary>
+        /// Stores the data of the course's units for this resource once their files are on the device: the rows
+        /// the server lists for the course (homework/*_res_ver: file names, versions), and for the workbook the
+        /// titles, subtitles and words that each unit's folder holds in data.json (a WorkbookTitleItem).
+        /// </summary>
+        bool StoreData()
+        {
+            string action;
+            switch (ResourceType)
+            {
+                case ResourceType.Workbook:
+                    action = "workbook_res_ver";
+                    break;
+                case ResourceType.Ebook:
+                    action = "ebook_res_ver";
+                    break;
+                case ResourceType.CD:
+                    action = "cd_res_ver";
+                    break;
+                default:
+                    return true;
+            }
+            try
+            {
+                var result = RestService.SendRequest(new Dictionary<string, string> { { "cid", CourseId.ToString() } }, "homework", action, false, null).Result;
+                if (result.Code != RequestResultCode.Success)
+                    return false;
+                var data = result.Data.ToString();
+                switch (ResourceType)
+                {
+                    case ResourceType.Workbook:
+                        var units = JsonConvert.DeserializeObject<List<HomeworkWorkbookResource>>(data);
+                        foreach (var unit in units)
+                        {
+                            var file = DependencyService.Get<IFileHelper>().GetWorkbookResourcePath(unit.UnitId + "/data.json");
+                            if (!File.Exists(file))
+                                continue;
+                            var titles = JsonConvert.DeserializeObject<WorkbookTitleItem>(File.ReadAllText(file));
+                            titles.subtitle?.ForEach(x => x.CourseId = CourseId);
+                            DbHelper.DB.InsertAllData(titles.title ?? new List<HomeworkWorkbookTitle>());
+                            DbHelper.DB.InsertAllData(titles.subtitle ?? new List<HomeworkWorkbookSubTitle>());
+                            DbHelper.DB.InsertAllData(titles.word ?? new List<HomeworkWord>());
+                        }
+                        DbHelper.DB.InsertAllData(units);
+                        break;
+                    case ResourceType.Ebook:
+                        DbHelper.DB.InsertAllData(JsonConvert.DeserializeObject<List<HomeworkEBook>>(data));
+                        break;
+                    case ResourceType.CD:
+                        DbHelper.DB.InsertAllData(JsonConvert.DeserializeObject<List<HomeworkCD>>(data));
+                        break;
+                }
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         /// <summary>
