@@ -152,7 +152,200 @@ namespace Wellavio.Tests
             Assert.Contains("Unit 671 song", screen);
         }
 
-        /// <summary>Logs in on the classic main screen and opens the library (体验课 tab).</summary>
+        [Fact]
+        public void SuperClassDownloadsItsBookAndOpensAUnit()
+        {
+            using var app = new AppSession();
+            var dean = app.State.FindAccount(Dean);
+            // SUPER 1 (units 1201, 1202) and a SUPER trial course (type 8) with units 1101, 1102.
+            lock (app.State)
+            {
+                app.State.Catalog.Courses.Add(new Course { Id = 201, CourseName = "SUPER 1(试)", TypeId = 8, OrderNum = 1 });
+                app.State.Catalog.Units.Add(new Unit { Id = 1101, CourseId = 201, UnitName = "t1", OrderNum = 1 });
+                app.State.Catalog.Units.Add(new Unit { Id = 1102, CourseId = 201, UnitName = "t2", OrderNum = 2 });
+            }
+            Publish(app.State, 231, 1201, 1202);
+            Publish(app.State, 201, 1101, 1102);
+            var super = app.State.AddClass(dean, "一班", 231);
+            var trial = app.State.AddClass(dean, "二班", 201);
+            app.LogIn(Dean, Password);
+            // The other books (学前测评) open once downloaded, and nothing here downloads them.
+            app.Tap("行政管理");
+            app.Tap("学前测评");
+            Assert.Contains("~ toast: 资源未下载", app.Tap("新进阶学前测评"));
+
+            // The teacher's own class's page (the class id alone opens it for editing); its menu offers the book.
+            Navigate(app, "Wellavio.Teacher.Core.SuperClassInfoViewModel", super.Id);
+            app.Tap("whiteAdd.png");
+            var screen = app.Tap("tap: 下载书籍");
+
+            // The menu stays open while the book downloads, then offers to open it.
+            Assert.Contains("tap: 查看电子书", screen);
+            Assert.True(File.Exists(DeviceResource("ebook/1202/p1.xml")));
+            app.Tap("tap: 查看电子书");
+            app.Tap("课本");
+            app.Tap("Unit 2");
+            screen = app.Tap("确定");
+
+            Assert.Contains("SuperClassInfoPage > EBookPhonePage", screen);
+            Assert.Contains("tap: 2 | 1 | / | 1", screen);
+            Assert.DoesNotContain("btn_content.png", screen);
+
+            // A SUPER trial course's class picks between the unit's exercises and its textbook.
+            app.Tap("grxx_fh.png");
+            app.Back();
+            Navigate(app, "Wellavio.Teacher.Core.SuperClassInfoViewModel", trial.Id);
+            app.Tap("whiteAdd.png");
+            app.Tap("tap: 下载书籍");
+            Assert.Contains("popup SuperSelectBookContentPage", app.Tap("tap: 查看电子书"));
+            app.Tap("课本");
+            app.Tap("t2");
+            screen = app.Tap("确定");
+
+            Assert.Contains("SuperClassInfoPage > EBookPhonePage", screen);
+            Assert.Contains("tap: 2 | 1 | / | 1", screen);
+        }
+
+        [Fact]
+        public void HelpOpensInAWebPopup()
+        {
+            using var app = new AppSession();
+            app.LogIn(Dean, Password, "体验课和老进阶");
+            app.Tap("tab: ");
+
+            var screen = app.Tap("\uE897");
+
+            Assert.Contains("popup PopupWebPage", screen);
+            Assert.Contains("web: " + Environment.GetEnvironmentVariable("WELLAVIO_SERVER") + "help/t_homework.html", screen);
+            Assert.DoesNotContain("PopupWebPage", app.Tap("确 定"));
+        }
+
+        [Fact]
+        public void ScanningSignsInOnTheDesktopOrShowsTheCourseware()
+        {
+            using var app = new AppSession();
+            lock (app.State)
+                app.State.Catalog.Qrcodes.Add(new QrCode { Text = "ONLY://courseware/video", Id = 2, Name = "动画", CourseId = 11, UnitId = 300, Videos = { new QrVideo { VideoId = "v9", Name = "动画" } } });
+            app.LogIn(Dean, Password);
+
+            Assert.Contains("正在用当前用户登录", Scan(app, "ONLY://login/desk1"));
+            Assert.Contains("nav: SuperMainPage\n", app.Tap("登 录"));
+            lock (app.State)
+                Assert.Equal(app.State.FindAccount(Dean).Id, app.State.DesktopLogins["desk1"]);
+
+            // A courseware code shows its content, or else plays its first video in a web page.
+            Assert.Contains("Unit 1 的课堂内容", Scan(app, "ONLY://courseware/300"));
+            app.Tap("whiteLeft.png");
+            var screen = Scan(app, "ONLY://courseware/video");
+            Assert.Contains("WebPage", screen);
+            Assert.Contains("web: https://learning-portal.example/index.php?m=rest&c=share&a=play_video&vid=v9", screen);
+            Assert.Contains("nav: SuperMainPage\n", app.Back());
+
+            // Codes the server does not know, and codes that are not the app's.
+            Assert.Contains("无法识别该二维码", Scan(app, "ONLY://nothing"));
+            app.Tap("[确定]");
+            Assert.Contains("口袋家教无法识别该二维码", Scan(app, "https://example.com/"));
+        }
+
+        [Fact]
+        public void ScanningATeachersCodeFindsTheTeacher()
+        {
+            using var app = new AppSession();
+            app.State.AddTeacher("13700000001", "pw1234", "李老师");
+            app.LogIn(Dean, Password);
+            // A dean without teachers first builds the school's group.
+            app.Tap("教务管理");
+
+            Assert.Contains("请将用户二维码置于扫描框内", app.Tap("super_QRcode.png"));
+            Assert.Contains("entry: (输入老师手机号码)", app.Tap("返 回"));
+            app.Tap("super_QRcode.png");
+            app.Type("scan: type the code", "13700000001");
+            var screen = app.Device.Enter(app.Device.Find("13700000001"));
+
+            Assert.Contains("nav: SuperMainPage > SuperDeanFirstLandingPage", screen);
+            Assert.Contains("label: 李老师", screen);
+            Assert.Contains("确认添加", screen);
+        }
+
+        [Fact]
+        public void LosingWifiDuringADownloadPausesItAndAsks()
+        {
+            using var app = new AppSession();
+            Publish(app.State, Trial, 670, 671);
+            OpenLibrary(app);
+
+            StartDownloadAndLeaveWifi(app);
+
+            Assert.Contains("失去WIFI连接，继续下载资源会耗费数据流量，继续吗？", app.Wait(0));
+            Assert.Contains("[open.png] | 体验课低段", app.Tap("[继续]"));
+        }
+
+        [Fact]
+        public void QuittingTheAppCancelsItsDownloads()
+        {
+            using var app = new AppSession();
+            Publish(app.State, Trial, 670, 671);
+            OpenLibrary(app);
+            var items = StartDownloadAndLeaveWifi(app);
+
+            app.Device.Quit();
+
+            var ebook = items.Single(x => ((string)x.DestPath).EndsWith("_ebook.zip"));
+            Assert.Equal("Cancelled", ebook.Status.ToString());
+            Assert.False(Directory.Exists(DeviceResource("ebook/670")));
+        }
+
+        [Fact]
+        public void LeavingTheAppStopsASentenceButNotTheCd()
+        {
+            using var app = new AppSession();
+            Publish(app.State, Trial, 670, 671);
+            OpenLibrary(app);
+            app.Tap("体验课低段");
+            app.Tap("体验课低段");
+            app.Tap("U1");
+            app.Tap("确定");
+            Run(app, "EBookPhoneViewModel", vm => vm.TouchedRegion(0));
+            Assert.True(Playing(app));
+
+            Lifecycle(app, "PerformPause", "PerformStop");
+            Assert.False(Playing(app));
+            Lifecycle(app, "PerformStart", "PerformResume");
+
+            app.Tap("btn_content.png");
+            TapInner(app, "课本CD音频");
+            app.Tap("U1");
+            app.Tap("确定");
+            app.Tap("play.png");
+            Lifecycle(app, "PerformPause", "PerformStop");
+            Assert.True(Playing(app));
+        }
+
+        [Fact]
+        public void UpdateCheckerComparesTheServersVersionsWithTheDevices()
+        {
+            using var app = new AppSession();
+            Publish(app.State, Trial, 670, 671);
+            OpenLibrary(app);
+            app.Tap("体验课低段");
+
+            Assert.False(CheckUpdate(app, "NeedUpdateEbook", null, Trial));
+            Assert.False(CheckUpdate(app, "NeedkUpdateWorkbook", new List<int> { 670 }));
+            lock (app.State)
+            {
+                app.State.Catalog.Ebooks.First(x => x.UnitId == 671).Version = 2;
+                app.State.Catalog.Workbooks.First(x => x.UnitId == 670).TitleVer = 2;
+            }
+            Assert.True(CheckUpdate(app, "NeedUpdateEbook", null, Trial));
+            Assert.True(CheckUpdate(app, "NeedkUpdateWorkbook", new List<int> { 670 }));
+            Assert.False(CheckUpdate(app, "NeedkUpdateWorkbook", new List<int> { 671 }));
+            // A unit the server has and the device never got.
+            lock (app.State)
+                app.State.Catalog.Workbooks.Add(new WorkbookRes { UnitId = 672, CourseId = Trial, FileVer = 1, TitleVer = 1, ResFile = "workbook_672.zip" });
+            Assert.True(CheckUpdate(app, "NeedkUpdateWorkbook", new List<int> { 671, 672 }));
+        }
+
+        /// <summary>Logs in on        /// <summary>Logs in on        /// <summary>Logs in on the classic main screen and opens the library (体验课 tab).</summary>
         static string OpenLibrary(AppSession app)
         {
             app.LogIn(Dean, Password, "体验课和老进阶");
@@ -161,6 +354,14 @@ namespace Wellavio.Tests
 
         /// <summary>The class tab's library command, which no view of the tab binds.</summary>
         static string RunLibraryCommand(AppSession app) => Run(app, "ToClassViewModel", vm => vm.LibraryCommand.Execute(null));
+
+        /// <summary>Scans a code with the main screen's scanner (the scanner takes the typed code).</summary>
+        static string Scan(AppSession app, string code)
+        {
+            app.Tap("super_scan_code_m.png");
+            app.Type("scan: type the code", code);
+            return app.Device.Enter(app.Device.Find("scan: type the code") > 0 ? app.Device.Find("scan: type the code") : app.Device.Find(code));
+        }
 
         /// <summary>Taps the view inside a list item (the line under the item's own line).</summary>
         static string TapInner(AppSession app, string text) => app.Device.Tap(app.Device.Find(text) + 1);
@@ -190,9 +391,26 @@ namespace Wellavio.Tests
             });
         }
 
-        static string SetNetwork(AppSession app, params string[] profiles)
+        /// <summary>Opens a view model's page with its parameter (as an object), as the app's navigation does.</summary>
+        static string Navigate(AppSession app, string viewModel, object parameter)
         {
             return app.Device.Command(() =>
+            {
+                var mvx = app.Device.LaunchAssembly("MvvmCross");
+                var service = mvx.GetType("MvvmCross.Navigation.IMvxNavigationService");
+                dynamic ioc = mvx.GetType("MvvmCross.Mvx").GetProperty("IoCProvider").GetValue(null);
+                object navigation = ioc.Resolve(service);
+                var type = app.Device.LaunchAssembly("Wellavio.Teacher.Core").GetType(viewModel);
+                service.GetMethods().Single(m => m.Name == "Navigate" && m.GetGenericArguments().Length == 2 && m.GetParameters().Length == 1)
+                    .MakeGenericMethod(type, typeof(object)).Invoke(navigation, new[] { parameter });
+            });
+        }
+
+        static string SetNetwork(AppSession app, params string[] profiles) => app.Device.Command(() => SetNetworkNow(app, profiles));
+
+        /// <summary>The phone's network changes (on the calling thread, as Android reports it).</summary>
+        static void SetNetworkNow(AppSession app, params string[] profiles)
+        {
             {
                 var essentials = app.Device.LaunchAssembly("Xamarin.Essentials");
                 var profile = essentials.GetType("Xamarin.Essentials.ConnectionProfile");
@@ -201,7 +419,65 @@ namespace Wellavio.Tests
                     list.SetValue(Enum.Parse(profile, profiles[i]), i);
                 essentials.GetType("Xamarin.Essentials.Connectivity").GetMethod("SetNetwork").Invoke(null,
                     new object[] { Enum.Parse(essentials.GetType("Xamarin.Essentials.NetworkAccess"), "Internet"), list });
+            }
+        }
+
+        /// <summary>
+        /// Taps the library's book and, as soon as its downloads run, the phone leaves Wi-Fi for mobile data. The book's
+        /// e-book is large enough to be still downloading then. Answers the book's download items.
+        /// </summary>
+        static List<dynamic> StartDownloadAndLeaveWifi(AppSession app)
+        {
+            lock (app.State)
+                Zip(Path.Combine(app.State.FilesDir, "course", Trial + "_ebook.zip"), new[] { 670, 671 },
+                    u => EBookUnit(u, "你好").Append(("pad.bin", new byte[16 << 20])).ToArray());
+            var items = new List<dynamic>();
+            Run(app, "StacksManagerViewModel", vm =>
+            {
+                vm.BookTappedCommand.Execute(vm.SelectedLibraries[0]);
+                var queue = ((dynamic)app.Device.LaunchAssembly("Mono.Android").GetType("Android.OS.Looper").GetProperty("MainLooper").GetValue(null)).Queue;
+                dynamic downloader = app.Device.LaunchAssembly("Wellavio.Teacher.Core").GetType("Wellavio.Shared.Interface.FileDownloader").GetProperty("Current").GetValue(null);
+                var until = DateTime.UtcNow.AddSeconds(20);
+                while (!items.Any(x => ((string)x.DestPath).EndsWith("_ebook.zip") && x.Status.ToString() == "Started"))
+                {
+                    Assert.True(DateTime.UtcNow < until, "the downloads did not start");
+                    System.Threading.Thread.Sleep(1);
+                    queue.RunUntilIdle();
+                    try
+                    {
+                        items = Enumerable.ToList<dynamic>(downloader.DownloadingItems);
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The downloader's task map changed while being read (it is filled off the UI thread).
+                    }
+                }
+                SetNetworkNow(app, "Cellular");
             });
+            return items;
+        }
+
+        static bool Playing(AppSession app)
+        {
+            bool playing = false;
+            app.Device.Command(() => playing = ((dynamic)app.Device.LaunchAssembly("Wellavio.Teacher.Core")
+                .GetType("Wellavio.Shared.Service.AudioPlayerManager").GetProperty("Current").GetValue(null)).IsPlaying);
+            return playing;
+        }
+
+        /// <summary>The activity's lifecycle steps, e.g. pause and stop when the user leaves the app.</summary>
+        static string Lifecycle(AppSession app, params string[] steps) => app.Device.Command(() =>
+        {
+            var activity = app.Device.LaunchAssembly("Xamarin.Essentials").GetType("Xamarin.Essentials.Platform").GetProperty("CurrentActivity").GetValue(null);
+            foreach (var step in steps)
+                activity.GetType().GetMethod(step).Invoke(activity, null);
+        });
+
+        /// <summary>Runs the resource update checker (nothing in the app calls it).</summary>
+        static bool CheckUpdate(AppSession app, string check, List<int> units, int course = 0)
+        {
+            var checker = app.Device.LaunchAssembly("Wellavio.Teacher.Core").GetType("Wellavio.Shared.Service.ResourceUpdateChecker");
+            return ((System.Threading.Tasks.Task<bool>)checker.GetMethod(check).Invoke(null, new object[] { units, course })).Result;
         }
 
         /// <summary>A file of the app's downloaded resources on the device (resources/ebook, workbook, cd).</summary>
@@ -255,7 +531,8 @@ namespace Wellavio.Tests
                 "<ImageWidth>40</ImageWidth><ImageHeight>30</ImageHeight><ItemList><Item><XPosition>0</XPosition><YPosition>0</YPosition>" +
                 "<Width>40</Width><Height>30</Height><Translate>第" + unit + "单元" + text + "</Translate><Audios><AudioName>s1.mp3</AudioName></Audios></Item></ItemList></EBook>")),
             ("p1.png", Png()),
-            ("s1.mp3", new byte[16000]),
+            // Ten seconds of audio (the player takes 16 bytes a millisecond).
+            ("s1.mp3", new byte[160000]),
         };
 
         static byte[] Text(string s) => Encoding.UTF8.GetBytes(s);
@@ -270,13 +547,13 @@ namespace Wellavio.Tests
         /// <summary>A zip of one folder per unit (its directory entry first, as the app's unzip wants) with the unit's files.</summary>
         static void Zip(string path, int[] units, Func<int, (string name, byte[] data)[]> files)
         {
-            using var zip = ZipFile.Open(path, ZipArchiveMode.Create);
+            using var zip = new ZipArchive(File.Create(path), ZipArchiveMode.Create);
             foreach (var u in units)
             {
                 zip.CreateEntry(u + "/");
                 foreach (var (name, data) in files(u))
                 {
-                    using var s = zip.CreateEntry(u + "/" + name).Open();
+                    using var s = zip.CreateEntry(u + "/" + name, CompressionLevel.NoCompression).Open();
                     s.Write(data);
                 }
             }

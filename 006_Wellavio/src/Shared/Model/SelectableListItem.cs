@@ -72,5 +72,13 @@ namespace Wellavio.Shared.Model
                 RaisePropertyChanged(() => Uncertain);
             }
         }
+
+        /// <summary>
+        /// Pickers without a display path show the item as this text.
+        /// </summary>
+        public override string ToString()
+        {
+            return Content;
+        }
     }
 }

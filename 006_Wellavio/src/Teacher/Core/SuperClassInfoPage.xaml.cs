@@ -17,6 +17,7 @@ namespace Wellavio.Teacher.Core
         public SuperClassInfoPage()
         {
             this.InitializeComponent();
+            this.popupLayout.PopupView.ContentTemplate = CreateMoreOperationsTemplate();
         }
 
         private void SelectStudent(object sender, EventArgs e)
