@@ -196,6 +196,12 @@ namespace OkDownloadJava
                 else
                     offset = point.Offset;
             }
+            // A breakpoint that already holds the whole file (its run was canceled after the last byte) has nothing to fetch.
+            if (offset > 0 && offset == point.TotalLength)
+            {
+                Post(() => Tell("progress", "(Lcom/fennenor/okdownload/DownloadTask;JJ)V", Peer, offset, offset));
+                return;
+            }
 
             using var request = new HttpRequestMessage(HttpMethod.Get, spec.Url);
             foreach (var header in spec.Headers)

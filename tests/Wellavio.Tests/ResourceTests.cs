@@ -1,9 +1,11 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using SkiaSharp;
 using Wellavio.Server;
@@ -26,9 +28,9 @@ namespace Wellavio.Tests
             Publish(app.State, Trial, 670, 671);
             Assert.Contains("[download.png] | 体验课低段", OpenLibrary(app));
 
-            var screen = app.Tap("体验课低段");
+            app.Tap("体验课低段");
 
-            Assert.Contains("[open.png] | 体验课低段", screen);
+            Assert.Contains("[open.png] | 体验课低段", WaitFor(app, "[open.png]"));
             Assert.True(File.Exists(DeviceResource("ebook/671/p1.xml")));
             Assert.True(File.Exists(DeviceResource("cd/670/cd.mp3")));
             Assert.True(File.Exists(DeviceResource("workbook/670/data.json")));
@@ -37,19 +39,22 @@ namespace Wellavio.Tests
 
             // A long press on the book (the list's ItemHolding) asks to delete it.
             Run(app, "StacksManagerViewModel", vm => vm.DeleteBookCommand.Execute(vm.SelectedLibraries[0]));
-            screen = app.Tap("确定");
+            var screen = app.Tap("确定");
 
             Assert.Contains("[download.png] | 体验课低段", screen);
             Assert.False(Directory.Exists(DeviceResource("ebook/671")));
         }
 
         [Fact]
-        public void OnMobileDataTheWifiOnlyDownloadAsksFirst()
+        public void DownloadsNeedANetworkAndOnMobileDataAskFirst()
         {
             using var app = new AppSession();
             Publish(app.State, Trial, 670, 671);
             OpenLibrary(app);
-            SetNetwork(app, "Cellular");
+            Assert.Contains("~ toast: 失去网络连接", SetNetwork(app, "None"));
+            Assert.Contains("没有网络连接", app.Tap("体验课低段"));
+            app.Tap("[确定]");
+            SetNetwork(app, "Internet", "Cellular");
 
             Assert.Contains("您正处于非WIFI环境,是否继续下载此资源?", app.Tap("体验课低段"));
             var screen = app.Tap("取消");
@@ -59,16 +64,15 @@ namespace Wellavio.Tests
                 Assert.False(app.State.FindAccount(Dean).Grants.ContainsKey(Trial));
 
             app.Tap("体验课低段");
-            Assert.Contains("[open.png] | 体验课低段", app.Tap("| 继续"));
+            app.Tap("| 继续");
+            Assert.Contains("[open.png] | 体验课低段", WaitFor(app, "[open.png]"));
         }
 
         [Fact]
         public void LibraryUpdatesTheUnitsTheServerChanged()
         {
             using var app = new AppSession();
-            Publish(app.State, Trial, 670, 671);
-            OpenLibrary(app);
-            app.Tap("体验课低段");
+            DownloadTrialBook(app);
             // A new edition of unit 671's e-book.
             Zip(Path.Combine(app.State.FilesDir, "ebook_671.zip"), new[] { 671 }, u => EBookUnit(u, "新版"));
             lock (app.State)
@@ -76,9 +80,9 @@ namespace Wellavio.Tests
 
             app.Tap("winClose.png");
             Assert.Contains("[update.png] | 体验课低段", RunLibraryCommand(app));
-            var screen = app.Tap("体验课低段");
+            app.Tap("体验课低段");
 
-            Assert.Contains("[open.png] | 体验课低段", screen);
+            Assert.Contains("[open.png] | 体验课低段", WaitFor(app, "[open.png]"));
             Assert.Contains("新版", File.ReadAllText(DeviceResource("ebook/671/p1.xml")));
             app.Tap("winClose.png");
             Assert.Contains("[open.png] | 体验课低段", RunLibraryCommand(app));
@@ -88,13 +92,9 @@ namespace Wellavio.Tests
         public void EBookShowsTheChosenUnitAndTranslatesATouchedSentence()
         {
             using var app = new AppSession();
-            Publish(app.State, Trial, 670, 671);
-            OpenLibrary(app);
-            app.Tap("体验课低段");
+            DownloadTrialBook(app);
 
-            app.Tap("体验课低段");
-            app.Tap("U2");
-            var screen = app.Tap("确定");
+            var screen = OpenUnit(app, "U2");
 
             Assert.Contains("nav: MainTabbedPage \"班級管理\" > StacksManagerPage > EBookPhonePage", screen);
             Assert.Contains("tap: 2 | 1 | / | 1", screen);
@@ -110,20 +110,19 @@ namespace Wellavio.Tests
         public void CdPlayerPlaysAUnitAndMovesToOthers()
         {
             using var app = new AppSession();
-            Publish(app.State, Trial, 670, 671);
-            OpenLibrary(app);
-            app.Tap("体验课低段");
-            app.Tap("体验课低段");
-            TapInner(app, "课本CD音频");
-            app.Tap("U1");
-            var screen = app.Tap("确定");
+            DownloadTrialBook(app);
+
+            var screen = OpenUnit(app, "U1", "课本CD音频");
             Assert.Contains("CdPlayPage", screen);
             Assert.Contains("Unit 670 song", screen);
 
             app.Tap("play.png");
-            Assert.Contains("label: 00:01\n 11  label: 00:10", app.Wait(1000));
-            screen = app.Tap("blueRight.png");
-            Assert.Contains("Unit 671 song", screen);
+            screen = app.Wait(1000);
+            Assert.DoesNotContain("label: 00:00", screen);
+            Assert.Contains("label: 00:10", screen);
+            // The next unit goes on playing.
+            Assert.Contains("Unit 671 song", app.Tap("blueRight.png"));
+            Assert.DoesNotContain("label: 00:00", app.Wait(1000));
 
             app.Tap("Unit 2");
             app.Tap("U1");
@@ -134,19 +133,17 @@ namespace Wellavio.Tests
         public void ContentPickerTakesTheReaderFromTheBookToTheCd()
         {
             using var app = new AppSession();
-            Publish(app.State, Trial, 670, 671);
-            OpenLibrary(app);
-            app.Tap("体验课低段");
-            app.Tap("体验课低段");
-            app.Tap("U1");
-            app.Tap("确定");
+            DownloadTrialBook(app);
+            OpenUnit(app, "U1");
 
             app.Tap("btn_content.png");
             TapInner(app, "课本CD音频");
             Assert.Contains("还没有指定单元", app.Tap("确定"));
             app.Tap("[确定]");
             app.Tap("U2");
-            var screen = app.Tap("确定");
+            app.Tap("确定");
+            // The reader closes, and the library opens the CD after turning the screen back (half a second).
+            var screen = WaitFor(app, "CdPlayPage");
 
             Assert.Contains("StacksManagerPage > CdPlayPage", screen);
             Assert.Contains("Unit 671 song", screen);
@@ -177,9 +174,10 @@ namespace Wellavio.Tests
             // The teacher's own class's page (the class id alone opens it for editing); its menu offers the book.
             Navigate(app, "Wellavio.Teacher.Core.SuperClassInfoViewModel", super.Id);
             app.Tap("whiteAdd.png");
-            var screen = app.Tap("tap: 下载书籍");
+            app.Tap("tap: 下载书籍");
 
             // The menu stays open while the book downloads, then offers to open it.
+            var screen = WaitFor(app, "tap: 查看电子书");
             Assert.Contains("tap: 查看电子书", screen);
             Assert.True(File.Exists(DeviceResource("ebook/1202/p1.xml")));
             app.Tap("tap: 查看电子书");
@@ -197,6 +195,7 @@ namespace Wellavio.Tests
             Navigate(app, "Wellavio.Teacher.Core.SuperClassInfoViewModel", trial.Id);
             app.Tap("whiteAdd.png");
             app.Tap("tap: 下载书籍");
+            WaitFor(app, "tap: 查看电子书");
             Assert.Contains("popup SuperSelectBookContentPage", app.Tap("tap: 查看电子书"));
             app.Tap("课本");
             app.Tap("t2");
@@ -277,7 +276,8 @@ namespace Wellavio.Tests
             StartDownloadAndLeaveWifi(app);
 
             Assert.Contains("失去WIFI连接，继续下载资源会耗费数据流量，继续吗？", app.Wait(0));
-            Assert.Contains("[open.png] | 体验课低段", app.Tap("[继续]"));
+            app.Tap("[继续]");
+            Assert.Contains("[open.png] | 体验课低段", WaitFor(app, "[open.png]"));
         }
 
         [Fact]
@@ -299,15 +299,12 @@ namespace Wellavio.Tests
         public void LeavingTheAppStopsASentenceButNotTheCd()
         {
             using var app = new AppSession();
-            Publish(app.State, Trial, 670, 671);
-            OpenLibrary(app);
-            app.Tap("体验课低段");
-            app.Tap("体验课低段");
-            app.Tap("U1");
-            app.Tap("确定");
+            DownloadTrialBook(app);
+            OpenUnit(app, "U1");
             Run(app, "EBookPhoneViewModel", vm => vm.TouchedRegion(0));
             Assert.True(Playing(app));
 
+            // The user leaves the app: a sentence stops, the CD (played to go on with the screen off) goes on.
             Lifecycle(app, "PerformPause", "PerformStop");
             Assert.False(Playing(app));
             Lifecycle(app, "PerformStart", "PerformResume");
@@ -316,6 +313,7 @@ namespace Wellavio.Tests
             TapInner(app, "课本CD音频");
             app.Tap("U1");
             app.Tap("确定");
+            WaitFor(app, "CdPlayPage");
             app.Tap("play.png");
             Lifecycle(app, "PerformPause", "PerformStop");
             Assert.True(Playing(app));
@@ -325,9 +323,7 @@ namespace Wellavio.Tests
         public void UpdateCheckerComparesTheServersVersionsWithTheDevices()
         {
             using var app = new AppSession();
-            Publish(app.State, Trial, 670, 671);
-            OpenLibrary(app);
-            app.Tap("体验课低段");
+            DownloadTrialBook(app);
 
             Assert.False(CheckUpdate(app, "NeedUpdateEbook", null, Trial));
             Assert.False(CheckUpdate(app, "NeedkUpdateWorkbook", new List<int> { 670 }));
@@ -352,6 +348,25 @@ namespace Wellavio.Tests
             return RunLibraryCommand(app);
         }
 
+        /// <summary>Publishes the trial book, opens the library and downloads the book.</summary>
+        static string DownloadTrialBook(AppSession app)
+        {
+            Publish(app.State, Trial, 670, 671);
+            OpenLibrary(app);
+            app.Tap("体验课低段");
+            return WaitFor(app, "[open.png]");
+        }
+
+        /// <summary>Opens a unit of the downloaded book: the book's tap opens the content picker on the e-book.</summary>
+        static string OpenUnit(AppSession app, string unit, string content = null)
+        {
+            app.Tap("体验课低段");
+            if (content != null)
+                TapInner(app, content);
+            app.Tap(unit);
+            return app.Tap("确定");
+        }
+
         /// <summary>The class tab's library command, which no view of the tab binds.</summary>
         static string RunLibraryCommand(AppSession app) => Run(app, "ToClassViewModel", vm => vm.LibraryCommand.Execute(null));
 
@@ -361,6 +376,16 @@ namespace Wellavio.Tests
             app.Tap("super_scan_code_m.png");
             app.Type("scan: type the code", code);
             return app.Device.Enter(app.Device.Find("scan: type the code") > 0 ? app.Device.Find("scan: type the code") : app.Device.Find(code));
+        }
+
+        /// <summary>Waits until the screen shows the text (what the app does after a delay of its own).</summary>
+        static string WaitFor(AppSession app, string text)
+        {
+            var until = DateTime.UtcNow.AddSeconds(10);
+            var screen = app.Wait(0);
+            while (!screen.Contains(text) && DateTime.UtcNow < until)
+                screen = app.Wait(100);
+            return screen;
         }
 
         /// <summary>Taps the view inside a list item (the line under the item's own line).</summary>
@@ -406,25 +431,23 @@ namespace Wellavio.Tests
             });
         }
 
-        static string SetNetwork(AppSession app, params string[] profiles) => app.Device.Command(() => SetNetworkNow(app, profiles));
+        static string SetNetwork(AppSession app, string access, params string[] profiles) => app.Device.Command(() => SetNetworkNow(app, access, profiles));
 
-        /// <summary>The phone's network changes (on the calling thread, as Android reports it).</summary>
-        static void SetNetworkNow(AppSession app, params string[] profiles)
+        /// <summary>The phone's network changes (reported on the calling thread, as Android does).</summary>
+        static void SetNetworkNow(AppSession app, string access, params string[] profiles)
         {
-            {
-                var essentials = app.Device.LaunchAssembly("Xamarin.Essentials");
-                var profile = essentials.GetType("Xamarin.Essentials.ConnectionProfile");
-                var list = Array.CreateInstance(profile, profiles.Length);
-                for (int i = 0; i < profiles.Length; i++)
-                    list.SetValue(Enum.Parse(profile, profiles[i]), i);
-                essentials.GetType("Xamarin.Essentials.Connectivity").GetMethod("SetNetwork").Invoke(null,
-                    new object[] { Enum.Parse(essentials.GetType("Xamarin.Essentials.NetworkAccess"), "Internet"), list });
-            }
+            var essentials = app.Device.LaunchAssembly("Xamarin.Essentials");
+            var profile = essentials.GetType("Xamarin.Essentials.ConnectionProfile");
+            var list = Array.CreateInstance(profile, profiles.Length);
+            for (int i = 0; i < profiles.Length; i++)
+                list.SetValue(Enum.Parse(profile, profiles[i]), i);
+            essentials.GetType("Xamarin.Essentials.Connectivity").GetMethod("SetNetwork").Invoke(null,
+                new object[] { Enum.Parse(essentials.GetType("Xamarin.Essentials.NetworkAccess"), access), list });
         }
 
         /// <summary>
-        /// Taps the library's book and, as soon as its downloads run, the phone leaves Wi-Fi for mobile data. The book's
-        /// e-book is large enough to be still downloading then. Answers the book's download items.
+        /// Taps the library's book; the moment its e-book starts downloading, the phone leaves Wi-Fi for mobile data.
+        /// The e-book is made large enough to be still downloading then. Answers the book's download items.
         /// </summary>
         static List<dynamic> StartDownloadAndLeaveWifi(AppSession app)
         {
@@ -434,25 +457,34 @@ namespace Wellavio.Tests
             var items = new List<dynamic>();
             Run(app, "StacksManagerViewModel", vm =>
             {
+                var core = app.Device.LaunchAssembly("Wellavio.Teacher.Core");
+                var books = (IEnumerable)core.GetType("Wellavio.Shared.LibraryPageViewModelBase")
+                    .GetField("LoadedResourceItems", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                dynamic ebook = books.Cast<dynamic>().Single(b => b.CourseId == Trial && b.ResourceType.ToString() == "Ebook");
+                bool left = false;
+                // The book gets its download item off the UI thread, before the item starts.
+                ((INotifyPropertyChanged)ebook.DownloadInfo).PropertyChanged += (info, e) =>
+                {
+                    if (e.PropertyName == "DownloadItem" && ((dynamic)info).DownloadItem is INotifyPropertyChanged item)
+                        item.PropertyChanged += (sender, f) =>
+                        {
+                            if (f.PropertyName == "Status" && ((dynamic)sender).Status.ToString() == "Started" && !left)
+                            {
+                                left = true;
+                                SetNetworkNow(app, "Internet", "Cellular");
+                            }
+                        };
+                };
                 vm.BookTappedCommand.Execute(vm.SelectedLibraries[0]);
                 var queue = ((dynamic)app.Device.LaunchAssembly("Mono.Android").GetType("Android.OS.Looper").GetProperty("MainLooper").GetValue(null)).Queue;
-                dynamic downloader = app.Device.LaunchAssembly("Wellavio.Teacher.Core").GetType("Wellavio.Shared.Interface.FileDownloader").GetProperty("Current").GetValue(null);
                 var until = DateTime.UtcNow.AddSeconds(20);
-                while (!items.Any(x => ((string)x.DestPath).EndsWith("_ebook.zip") && x.Status.ToString() == "Started"))
+                while (!left)
                 {
-                    Assert.True(DateTime.UtcNow < until, "the downloads did not start");
-                    System.Threading.Thread.Sleep(1);
-                    queue.RunUntilIdle();
-                    try
-                    {
-                        items = Enumerable.ToList<dynamic>(downloader.DownloadingItems);
-                    }
-                    catch (InvalidOperationException)
-                    {
-                        // The downloader's task map changed while being read (it is filled off the UI thread).
-                    }
+                    Assert.True(DateTime.UtcNow < until, "the e-book did not start downloading");
+                    queue.RunFor(TimeSpan.FromMilliseconds(50));
                 }
-                SetNetworkNow(app, "Cellular");
+                dynamic downloader = core.GetType("Wellavio.Shared.Interface.FileDownloader").GetProperty("Current").GetValue(null);
+                items = Enumerable.ToList<dynamic>(downloader.DownloadingItems);
             });
             return items;
         }
