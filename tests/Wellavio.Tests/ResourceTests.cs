@@ -341,7 +341,7 @@ namespace Wellavio.Tests
             Assert.True(CheckUpdate(app, "NeedkUpdateWorkbook", new List<int> { 671, 672 }));
         }
 
-        /// <summary>Logs in on        /// <summary>Logs in on        /// <summary>Logs in on the classic main screen and opens the library (体验课 tab).</summary>
+        /// <summary>Logs in on the classic main screen and opens the library (体验课 tab).</summary>
         static string OpenLibrary(AppSession app)
         {
             app.LogIn(Dean, Password, "体验课和老进阶");
@@ -375,7 +375,7 @@ namespace Wellavio.Tests
         {
             app.Tap("super_scan_code_m.png");
             app.Type("scan: type the code", code);
-            return app.Device.Enter(app.Device.Find("scan: type the code") > 0 ? app.Device.Find("scan: type the code") : app.Device.Find(code));
+            return app.Device.Enter(app.Device.Find(code));
         }
 
         /// <summary>Waits until the screen shows the text (what the app does after a delay of its own).</summary>
@@ -431,6 +431,7 @@ namespace Wellavio.Tests
             });
         }
 
+        /// <summary>The phone's network changes, as a command.</summary>
         static string SetNetwork(AppSession app, string access, params string[] profiles) => app.Device.Command(() => SetNetworkNow(app, access, profiles));
 
         /// <summary>The phone's network changes (reported on the calling thread, as Android does).</summary>
@@ -489,6 +490,7 @@ namespace Wellavio.Tests
             return items;
         }
 
+        /// <summary>The app's audio player is playing.</summary>
         static bool Playing(AppSession app)
         {
             bool playing = false;
