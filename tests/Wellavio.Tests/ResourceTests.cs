@@ -96,14 +96,14 @@ namespace Wellavio.Tests
 
             var screen = OpenUnit(app, "U2");
 
-            Assert.Contains("nav: MainTabbedPage \"班級管理\" > StacksManagerPage > EBookPhonePage", screen);
+            Assert.Contains("nav: MainTabbedPage \"班级\" > StacksManagerPage > EBookPhonePage", screen);
             Assert.Contains("tap: 2 | 1 | / | 1", screen);
             // The page's touch effect (SkiaSharpTouchEffect) has no Android side in the head, so a touch on the page
             // never arrives; the page would hand the touched sentence to the view model as this.
             screen = Run(app, "EBookPhoneViewModel", vm => vm.TouchedRegion(0));
             Assert.Contains("第671单元你好", screen);
 
-            Assert.Contains("nav: MainTabbedPage \"班級管理\" > StacksManagerPage", app.Tap("grxx_fh.png"));
+            Assert.Contains("nav: MainTabbedPage \"班级\" > StacksManagerPage", app.Tap("grxx_fh.png"));
         }
 
         [Fact]
@@ -254,6 +254,7 @@ namespace Wellavio.Tests
             app.LogIn(Dean, Password);
             // A dean without teachers first builds the school's group.
             app.Tap("教务管理");
+            WaitFor(app, "super_QRcode.png"); // the greeting shows for 1.5 s first
 
             Assert.Contains("请将用户二维码置于扫描框内", app.Tap("super_QRcode.png"));
             Assert.Contains("entry: (输入老师手机号码)", app.Tap("返 回"));
