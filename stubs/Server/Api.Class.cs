@@ -109,6 +109,18 @@ namespace Wellavio.Server
             sender_name = s.AccountById(r.FromId)?.Name ?? "",
         };
 
+        /// <summary>Sends each listed student a progress report (kept with the student; class/student_info shows the last).</summary>
+        static Reply SendReports(Call c, string field)
+        {
+            var list = c.List(field).Select(c.S.StudentById).ToList();
+            if (list.Count == 0 || list.Any(x => x == null))
+                return Fail("学生不存在", NotFound);
+            foreach (var st in list)
+                st.Reports[c.S.NewId()] = ServerState.Now;
+            c.Changed = true;
+            return Ok("");
+        }
+
         static void ClassRoutes()
         {
             // op 1: the class; op 2: its students.
@@ -266,17 +278,7 @@ namespace Wellavio.Server
                 return Ok("");
             });
 
-            // Sends each student a progress report (kept with the student; class/student_info shows the last).
-            On("class/send_report", c =>
-            {
-                var list = c.List("sid").Select(c.S.StudentById).ToList();
-                if (list.Count == 0 || list.Any(x => x == null))
-                    return Fail("学生不存在", NotFound);
-                foreach (var st in list)
-                    st.Reports[c.S.NewId()] = ServerState.Now;
-                c.Changed = true;
-                return Ok("");
-            });
+            On("class/send_report", c => SendReports(c, "sid"));
 
             // name, remark, last report id and the report itself as a JSON string.
             On("class/student_info", c =>

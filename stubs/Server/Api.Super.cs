@@ -117,16 +117,7 @@ namespace Wellavio.Server
                 });
             });
 
-            On("super_homework/teacher_send_report", c =>
-            {
-                var list = c.List("student_ids").Select(c.S.StudentById).ToList();
-                if (list.Count == 0 || list.Any(x => x == null))
-                    return Fail("学生不存在", NotFound);
-                foreach (var st in list)
-                    st.Reports[c.S.NewId()] = ServerState.Now;
-                c.Changed = true;
-                return Ok("");
-            });
+            On("super_homework/teacher_send_report", c => SendReports(c, "student_ids"));
 
             // A student's mistakes (mistake_type 1 history, 0 current) grouped by module, unit and error type.
             On("super_homework/get_mistake_by_student", c =>
