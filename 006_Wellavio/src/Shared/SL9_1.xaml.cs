@@ -337,33 +337,18 @@ namespace Wellavio.Shared
         }
 
         /// <summary>
-        /// Loads one part of the picture from its descriptor "name:x,y,width,height", scaled by
-        /// scale and moved right by offsetX, and colours it with colorIndex when that is 0 or more.
-        /// Its first pixels are kept in _initColor to take the colour off again.
+        /// Loads one part of the picture (see LoadImagePart) and colours it with colorIndex when that
+        /// is 0 or more. Its first pixels are kept in _initColor to take the colour off again.
         /// </summary>
         private TouchManipulationBitmap CreateImage(string image, double scale, double offsetX, int colorIndex)
         {
-            var parts = image.Split(':');
-            var pos = parts[1].Split(',');
-            var name = parts[0];
-            if (!System.IO.Path.HasExtension(name))
-                name += ".png";
-            var width = (int)(double.Parse(pos[2]) * scale);
-            var height = (int)(double.Parse(pos[3]) * scale);
-            SKBitmap bitmap;
-            using (var decoded = SKBitmap.Decode(ResourcePath + name))
-            {
-                bitmap = decoded.Resize(new SKImageInfo(width, height), SKFilterQuality.Medium);
-            }
+            var bitmap = LoadImagePart(image, scale, offsetX, out var matrix);
             _initColor.Add(bitmap.Pixels);
             if (colorIndex >= 0)
             {
                 SetImageColor(bitmap, colorIndex);
             }
-            return new TouchManipulationBitmap(bitmap)
-            {
-                Matrix = SKMatrix.CreateTranslation((float)(double.Parse(pos[0]) * scale + offsetX), (float)(double.Parse(pos[1]) * scale))
-            };
+            return new TouchManipulationBitmap(bitmap) { Matrix = matrix };
         }
 
         private void SetImageColor(SKBitmap bitmap, int colorIndex)

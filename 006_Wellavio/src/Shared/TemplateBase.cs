@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using SkiaSharp;
 using Wellavio.Shared.Effect;
 using Wellavio.Shared.Interface;
 using Wellavio.Shared.Model;
@@ -88,6 +89,26 @@ namespace Wellavio.Shared
         protected void RaiseLoadCompleted()
         {
             LoadCompleted?.Invoke();
+        }
+
+        /// <summary>
+        /// Loads one part of the picture from its descriptor "name:x,y,width,height" (".png" when the name has
+        /// no extension), scaled by scale; matrix places it, moved right by offsetX.
+        /// </summary>
+        protected SKBitmap LoadImagePart(string image, double scale, double offsetX, out SKMatrix matrix)
+        {
+            var parts = image.Split(':');
+            var pos = parts[1].Split(',');
+            var name = parts[0];
+            if (!System.IO.Path.HasExtension(name))
+                name += ".png";
+            var width = (int)(double.Parse(pos[2]) * scale);
+            var height = (int)(double.Parse(pos[3]) * scale);
+            matrix = SKMatrix.CreateTranslation((float)(double.Parse(pos[0]) * scale + offsetX), (float)(double.Parse(pos[1]) * scale));
+            using (var decoded = SKBitmap.Decode(ResourcePath + name))
+            {
+                return decoded.Resize(new SKImageInfo(width, height), SKFilterQuality.Medium);
+            }
         }
 
         /// <summary>
