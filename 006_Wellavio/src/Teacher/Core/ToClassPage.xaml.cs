@@ -2,6 +2,9 @@ using MvvmCross.Forms.Presenters.Attributes;
 using Wellavio.Shared;
 using Wellavio.Shared.Core;
 using Syncfusion.XForms.Buttons;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Input;
 using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -112,6 +115,23 @@ namespace Wellavio.Teacher.Core
                 // where it started.
                 _modeView.TranslateTo(-_modeView.Width + _searchTrigger.Width, 0);
             }
+        }
+
+        /// <summary>
+        /// The "+" lists the tab's jobs by the names the app gives them and runs the chosen one's
+        /// command; the dean's entry takes the view model's button text (教务管理 or 联系教务长).
+        /// </summary>
+        async void Menu_Tapped(object sender, System.EventArgs e)
+        {
+            var entries = new Dictionary<string, ICommand>
+            {
+                ["书库"] = ViewModel.LibraryCommand, ["创建班级"] = ViewModel.AddClassCommand, [ViewModel.ButtonText] = ViewModel.DeanCommand,
+                ["扫一扫"] = ViewModel.CodeScanCommand, ["历史"] = ViewModel.HistoryRecordCommand, ["报告"] = ViewModel.ReportCommand,
+                ["错题"] = ViewModel.MistakesCommand, ["设置"] = ViewModel.SettingCommand, ["个人信息"] = ViewModel.UserInfoCommand,
+            };
+            var choice = await ViewModel.DisplayActionSheet(null, "取消", null, entries.Keys.ToArray());
+            if (choice != null && entries.TryGetValue(choice, out var command))
+                command.Execute(null);
         }
 
         void _container_SizeChanged(object sender, System.EventArgs e)
