@@ -157,7 +157,7 @@ namespace Wellavio.Tests
         {
             using var app = new AppSession();
             app.LogIn(Dean, "abc123", Classic);
-            ClassTabCommand(app, "UserInfoCommand");
+            app.Menu("个人信息");
             app.Tap("账号安全");
             app.Type("(输入您的旧密码)", "abc123");
             app.Type("(输入您的新密码)", "new456");
@@ -228,7 +228,7 @@ namespace Wellavio.Tests
         {
             using var app = new AppSession();
             app.LogIn(Dean, "abc123", Classic);
-            ClassTabCommand(app, "UserInfoCommand");
+            app.Menu("个人信息");
 
             var screen = app.Tap("切换到启航老师App");
 
@@ -272,7 +272,7 @@ namespace Wellavio.Tests
             lock (app.State)
                 app.State.FindAccount(Dean).Medals["8"] = 2;
             app.LogIn(Dean, "abc123", Classic);
-            Assert.Contains("label: 教务长", ClassTabCommand(app, "UserInfoCommand"));
+            Assert.Contains("label: 教务长", app.Menu("个人信息"));
 
             var screen = app.Tap("iconHZ95_1.png");
 
@@ -316,7 +316,7 @@ namespace Wellavio.Tests
         {
             using var app = new AppSession();
             app.LogIn(Dean, "abc123", Classic);
-            ClassTabCommand(app, "SettingCommand");
+            app.Menu("设置");
 
             Assert.Contains("image: score_rule.png", app.Tap("积分规则"));
             app.Tap("blueLeft.png");
@@ -447,21 +447,6 @@ namespace Wellavio.Tests
             }
             Assert.Contains("nav: SuperMainPage", app.Tap("登 录"));
         }
-
-        /// <summary>Runs a command of the classic class tab's view model: its page binds no button to the profile and the settings.</summary>
-        internal static string ClassTabCommand(AppSession app, string command)
-        {
-            var forms = app.Device.LaunchAssembly("Xamarin.Forms.Core");
-            return app.Device.Command(() =>
-            {
-                dynamic current = forms.GetType("Xamarin.Forms.Application").GetProperty("Current").GetValue(null);
-                dynamic tabs = current.MainPage.CurrentPage;
-                foreach (dynamic tab in tabs.Children)
-                    if (tab.BindingContext.GetType().Name == "ToClassViewModel")
-                        ((System.Windows.Input.ICommand)tab.BindingContext.GetType().GetProperty(command).GetValue(tab.BindingContext)).Execute(null);
-            });
-        }
-    
 
         /// <summary>The images of the medals the open profile popup marks as earned.</summary>
         static string[] EarnedMedals(AppSession app)

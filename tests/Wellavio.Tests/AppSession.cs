@@ -49,6 +49,13 @@ namespace Wellavio.Tests
 
         public string Back() => Screen = Device.Back();
 
+        /// <summary>Taps the classic class tab's "+" and the entry of the list it shows.</summary>
+        public string Menu(string entry)
+        {
+            Tap("[plus] | +");
+            return Tap("[" + entry + "]");
+        }
+
         public string Wait(int milliseconds) => Screen = Device.Wait(milliseconds);
 
         int Line(string text)

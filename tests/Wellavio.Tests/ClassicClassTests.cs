@@ -50,8 +50,8 @@ namespace Wellavio.Tests
         }
 
         /// <summary>
-        /// Runs a command of the view model of a page shown, as the control bound to it would: for the commands no control
-        /// of the classic screen reaches (ToClassPage's) and the swipe buttons of a student tile (swiping needs a touch screen).
+        /// Runs a command of the view model of a page shown, as the control bound to it would: for the swipe buttons of a
+        /// student tile (swiping needs a touch screen).
         /// </summary>
         static string Command(AppSession app, string pageType, string command, Func<dynamic, object> parameter = null)
         {
@@ -98,7 +98,7 @@ namespace Wellavio.Tests
             var t = Teacher(app);
             app.LogIn("13700000001", "abc123", Classic);
 
-            Assert.Contains("popup CreateClassPage", Command(app, "ToClassPage", "AddClassCommand"));
+            Assert.Contains("popup CreateClassPage", app.Menu("创建班级"));
             app.Type("entry: ()", "四班");
             app.Tap("tap: 2");
             app.Tap("tap: B");
@@ -225,7 +225,7 @@ namespace Wellavio.Tests
             var one = app.State.AddClass(t, "一班", 1, xm);
             var two = app.State.AddClass(t, "二班", 1, app.State.FindStudent("13900000002"));
             app.LogIn("13800000001", "abc123", Classic);
-            Command(app, "ToClassPage", "DeanCommand");
+            app.Menu("教务管理");
             app.Tap("tap: image: greenRigthArrow");
 
             // The transfer button of the student tile's swipe (the dean's read-only class page).

@@ -99,31 +99,6 @@ namespace Wellavio.Tests
             return app.Device.Tap(int.Parse(line.Split(' ')[0]));
         }
 
-        /// <summary>
-        /// Runs a command of the view model of a page shown (found in the launch's own copy of the app), for a command
-        /// the page's markup does not bind (the classic class page's dean button).
-        /// </summary>
-        static string RunCommand(AppSession app, string viewModel, string command) => app.Device.Command(() =>
-        {
-            var type = app.Device.LaunchAssembly("Wellavio.Teacher.Core").GetType("Wellavio.Teacher.Core." + viewModel);
-            var application = app.Device.LaunchAssembly("Xamarin.Forms.Core").GetType("Xamarin.Forms.Application");
-            var pages = new List<object> { application.GetProperty("MainPage").GetValue(application.GetProperty("Current").GetValue(null)) };
-            for (var i = 0; i < pages.Count; i++)
-            {
-                var page = pages[i];
-                if (type.IsInstanceOfType(page.GetType().GetProperty("BindingContext").GetValue(page)))
-                {
-                    ((System.Windows.Input.ICommand)type.GetProperty(command).GetValue(page.GetType().GetProperty("BindingContext").GetValue(page))).Execute(null);
-                    return;
-                }
-                var navigation = page.GetType().GetProperty("Navigation").GetValue(page);
-                foreach (var list in new[] { page.GetType().GetProperty("Children")?.GetValue(page), navigation.GetType().GetProperty("NavigationStack").GetValue(navigation) })
-                    if (list is System.Collections.IEnumerable children)
-                        pages.AddRange(children.Cast<object>().Where(x => !pages.Contains(x)));
-            }
-            throw new Xunit.Sdk.XunitException(viewModel + " is not shown");
-        });
-
         [Fact]
         public void MessageTabListsPushedNoticesAndFiltersThem()
         {
@@ -265,7 +240,7 @@ namespace Wellavio.Tests
             var (teacher, _) = Teacher(app);
             app.LogIn(Dean, DeanPassword, Classic);
 
-            var screen = RunCommand(app, "ToClassViewModel", "DeanCommand");
+            var screen = app.Menu("教务管理");
             Assert.Contains("ClassesListPage", screen);
             Assert.Contains("示例学校", screen);
             Assert.Contains("王教务 | (本人)", screen);
@@ -280,7 +255,7 @@ namespace Wellavio.Tests
         {
             using var app = new AppSession();
             app.LogIn(Dean, DeanPassword, Classic);
-            RunCommand(app, "ToClassViewModel", "DeanCommand");
+            app.Menu("教务管理");
 
             app.Tap("settingBtnY.png");
             app.Type("示例学校", "新学校");
@@ -299,7 +274,7 @@ namespace Wellavio.Tests
             Post(app, "13700000002", "pw", "class/delete", ("cid", cls.Id.ToString()));
             Post(app, "13700000002", "pw", "batch_vip/create_one_key_batch_order", ("class_id", cls.Id.ToString()), ("code", "VIP_N1_YEAR"), ("student_ids", string.Join(",", cls.StudentIds)));
             app.LogIn(Dean, DeanPassword, Classic);
-            RunCommand(app, "ToClassViewModel", "DeanCommand");
+            app.Menu("教务管理");
             app.Tap("educationalNews.png");
 
             TapRow(app, "李老师申请将班级「一班」删除");
@@ -349,7 +324,7 @@ namespace Wellavio.Tests
             using var app = new AppSession();
             var teacher = app.State.AddTeacher("13700000003", "pw", "赵老师");
             app.LogIn(Dean, DeanPassword, Classic);
-            RunCommand(app, "ToClassViewModel", "DeanCommand");
+            app.Menu("教务管理");
             app.Tap("addTeacher.png");
 
             app.Tap("addStudent.png");

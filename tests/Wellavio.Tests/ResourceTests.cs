@@ -46,6 +46,20 @@ namespace Wellavio.Tests
         }
 
         [Fact]
+        public void TheWorkbookDownloadedInTheLibraryGivesTheHomeworkTabItsUnits()
+        {
+            using var app = new AppSession();
+            app.State.AddClass(app.State.FindAccount(Dean), "五班", Trial);
+            DownloadTrialBook(app);
+            app.Tap("winClose.png");
+
+            var screen = app.Tap("tab: 练习");
+
+            Assert.Contains("tap: Unit 1", screen);
+            Assert.Contains("tap: Unit 2", screen);
+        }
+
+        [Fact]
         public void DownloadsNeedANetworkAndOnMobileDataAskFirst()
         {
             using var app = new AppSession();
@@ -79,13 +93,13 @@ namespace Wellavio.Tests
                 app.State.Catalog.Ebooks.First(x => x.UnitId == 671).Version = 2;
 
             app.Tap("winClose.png");
-            Assert.Contains("[update.png] | 体验课低段", RunLibraryCommand(app));
+            Assert.Contains("[update.png] | 体验课低段", app.Menu("书库"));
             app.Tap("体验课低段");
 
             Assert.Contains("[open.png] | 体验课低段", WaitFor(app, "[open.png]"));
             Assert.Contains("新版", File.ReadAllText(DeviceResource("ebook/671/p1.xml")));
             app.Tap("winClose.png");
-            Assert.Contains("[open.png] | 体验课低段", RunLibraryCommand(app));
+            Assert.Contains("[open.png] | 体验课低段", app.Menu("书库"));
         }
 
         [Fact]
@@ -346,7 +360,7 @@ namespace Wellavio.Tests
         static string OpenLibrary(AppSession app)
         {
             app.LogIn(Dean, Password, "体验课和老进阶");
-            return RunLibraryCommand(app);
+            return app.Menu("书库");
         }
 
         /// <summary>Publishes the trial book, opens the library and downloads the book.</summary>
@@ -367,9 +381,6 @@ namespace Wellavio.Tests
             app.Tap(unit);
             return app.Tap("确定");
         }
-
-        /// <summary>The class tab's library command, which no view of the tab binds.</summary>
-        static string RunLibraryCommand(AppSession app) => Run(app, "ToClassViewModel", vm => vm.LibraryCommand.Execute(null));
 
         /// <summary>Scans a code with the main screen's scanner (the scanner takes the typed code).</summary>
         static string Scan(AppSession app, string code)
