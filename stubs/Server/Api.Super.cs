@@ -22,7 +22,8 @@ namespace Wellavio.Server
 
         static void SuperRoutes()
         {
-            // Every unit of the course → every SuperCourseType → its group books (from the catalogue's super titles).
+            // Every unit of the course → every SuperCourseType → its group books (from the catalogue's super titles);
+            // a type the catalogue names none for has the unit's own work, so each type has at least one.
             On("super_homework/get_homework_suite", c =>
             {
                 var course = c.Int("course_id");
@@ -30,7 +31,8 @@ namespace Wellavio.Server
                 foreach (var u in c.S.Catalog.Units.Where(x => x.CourseId == course))
                     suite[u.Id.ToString()] = SuperCourseTypes.ToDictionary(t => t.ToString(), t => c.S.Catalog.SuperTitles
                         .Where(x => x.UnitId == u.Id && x.Type == t).GroupBy(x => x.Book)
-                        .Select((g, i) => (object)new { id = g.First().Id, name = g.Key, order_num = i + 1 }).ToList());
+                        .Select((g, i) => (object)new { id = g.First().Id, name = g.Key, order_num = i + 1 })
+                        .DefaultIfEmpty(new { id = u.Id, name = u.UnitName, order_num = 1 }).ToList());
                 return Ok(suite);
             });
 

@@ -120,8 +120,9 @@ namespace Wellavio.Tests
             app.Tap("u1");
             app.Tap("布置练习");
 
-            TapCell(app, 0, 1);
-            TapCell(app, 2, 3);
+            // A cell of every row: the catalogue names the works of 练习 and 晨读, the other types have the unit's own.
+            foreach (var (day, row) in new[] { (0, 0), (0, 2), (0, 4), (2, 1), (2, 3), (2, 5) })
+                TapCell(app, day, row);
             app.Tap("发送");
             var screen = app.Tap("确认");
 
@@ -130,12 +131,12 @@ namespace Wellavio.Tests
             Assert.Contains("tap: 0%", screen);
             lock (app.State)
             {
-                var parts = app.State.Homework.OrderBy(x => x.SendTime).ToList();
-                Assert.Equal(new[] { 0, 7 }, parts.Select(x => x.Type));
+                var parts = app.State.Homework.OrderBy(x => x.SendTime).ThenBy(x => x.Type).ToList();
+                Assert.Equal(new[] { 1, 2, 3, 0, 5, 7 }, parts.Select(x => x.Type));
                 Assert.All(parts, x => Assert.Equal((s.Class.Id, 1201, 0), (x.ClassId, x.UnitId, x.IsCustom)));
-                Assert.Equal(new[] { "练习册", "国元晨读" }, parts.Select(x => x.Name));
-                Assert.Equal(new[] { "50001", "50002" }, parts.Select(x => x.Data.Single().ToString()));
-                Assert.Equal(new[] { DateTime.Today, DateTime.Today.AddDays(2) }, parts.Select(x => DateTimeOffset.FromUnixTimeSeconds(x.SendTime).LocalDateTime.Date));
+                Assert.Equal(new[] { "u1", "u1", "u1", "练习册", "u1", "国元晨读" }, parts.Select(x => x.Name));
+                Assert.Equal(new[] { "1201", "1201", "1201", "50001", "1201", "50002" }, parts.Select(x => x.Data.Single().ToString()));
+                Assert.Equal(new[] { DateTime.Today, DateTime.Today.AddDays(2) }, parts.Select(x => DateTimeOffset.FromUnixTimeSeconds(x.SendTime).LocalDateTime.Date).Distinct());
             }
         }
 
