@@ -29,9 +29,17 @@ namespace Wellavio.Teacher.Core {
 			CurrentLibraryItem = parameter;
 			// Progress is capped at 1 so the popup never shows more than full.
 			CurrentLibraryItem.DownloadInfo.Progress = Math.Min(CurrentLibraryItem.DownloadInfo.Progress, 1d);
+			// The popup ends with the download.
+			CurrentLibraryItem.DownloadCompleted += OnDownloadCompleted;
+		}
+
+		private async void OnDownloadCompleted(LibraryItem item) {
+			item.DownloadCompleted -= OnDownloadCompleted;
+			await Close();
 		}
 
 		public ICommand ClosedCommand => new FreshAwaitCommand(async (obj, tcs) => {
+			CurrentLibraryItem.DownloadCompleted -= OnDownloadCompleted;
 			await Close();
 			tcs.SetResult(true);
 		});
