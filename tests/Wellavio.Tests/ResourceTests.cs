@@ -166,10 +166,6 @@ namespace Wellavio.Tests
             var super = app.State.AddClass(dean, "一班", 231);
             var trial = app.State.AddClass(dean, "二班", 201);
             app.LogIn(Dean, Password);
-            // The other books (学前测评) open once downloaded, and nothing here downloads them.
-            app.Tap("行政管理");
-            app.Tap("学前测评");
-            Assert.Contains("~ toast: 资源未下载", app.Tap("新进阶学前测评"));
 
             // The teacher's own class's page (the class id alone opens it for editing); its menu offers the book.
             Navigate(app, "Wellavio.Teacher.Core.SuperClassInfoViewModel", super.Id);
@@ -203,6 +199,37 @@ namespace Wellavio.Tests
 
             Assert.Contains("SuperClassInfoPage > EBookPhonePage", screen);
             Assert.Contains("tap: 2 | 1 | / | 1", screen);
+        }
+
+        [Fact]
+        public void ThePreTestBookDownloadsOpensAndTakesTheTeachersCheck()
+        {
+            using var app = new AppSession();
+            // 新进阶学前测评 (course 301) is a workbook of units 3001 to 3005, downloaded whole.
+            var units = Enumerable.Range(3001, 5).ToArray();
+            Directory.CreateDirectory(Path.Combine(app.State.FilesDir, "course"));
+            Zip(Path.Combine(app.State.FilesDir, "course", "301_otherbook.zip"), units, u => new[] { ("data.json", WorkbookUnit(301, u)) });
+            app.LogIn(Dean, Password);
+            app.Tap("行政管理");
+            app.Tap("学前测评");
+            Assert.Contains("资源未下载", app.Tap("新进阶学前测评"));
+
+            // The download's popup ends with the download; the book is then openable.
+            app.Tap("[下载]");
+            var screen = WaitFor(app, "新进阶学前测评 | [super_grayright_btn.png]");
+            Assert.DoesNotContain("SuperDownloadStatusPage", screen);
+            Assert.True(File.Exists(DeviceResource("otherbook/3005/data.json")));
+
+            app.Tap("新进阶学前测评");
+            app.Tap("新进阶3");
+            screen = app.Tap("确定");
+            Assert.Contains("SuperMainPage > SuperCheckMistakePage", screen);
+            Assert.Contains("label: Q1", screen);
+            app.Tap("不会");
+            app.Tap("提交习题");
+            Assert.Contains("正确0题，错误0题，1题不会", app.Tap("[提交]"));
+            lock (app.State)
+                Assert.Equal(new[] { 0, 1 }, app.State.FindAccount(Dean).PreUnits[3002]);
         }
 
         [Fact]
@@ -538,12 +565,7 @@ namespace Wellavio.Tests
                 // Ten seconds of audio (the player takes 16 bytes a millisecond).
                 ("cd.mp3", new byte[160000]),
             });
-            Zip(Path.Combine(dir, course + "_workbook.zip"), units, u => new[]
-            {
-                ("data.json", Text("{\"word\":[],\"title\":[{\"Id\":" + u * 100 + ",\"course_id\":" + course + ",\"unit_id\":" + u +
-                    ",\"Template\":\"L1_1\",\"Title\":\"Listen\",\"ClassHour\":0,\"order_num\":1}]," +
-                    "\"subtitle\":[{\"Id\":" + u * 1000 + ",\"title_id\":" + u * 100 + ",\"Title\":\"Q1\",\"Answer\":\"A\",\"order_num\":1}]}")),
-            });
+            Zip(Path.Combine(dir, course + "_workbook.zip"), units, u => new[] { ("data.json", WorkbookUnit(course, u)) });
             lock (state)
             {
                 var c = state.Catalog;
@@ -559,6 +581,11 @@ namespace Wellavio.Tests
             }
         }
 
+        /// <summary>A unit's workbook titles (its data.json): one title with one subtitle.</summary>
+        static byte[] WorkbookUnit(int course, int unit) => Text("{\"word\":[],\"title\":[{\"Id\":" + unit * 100 + ",\"course_id\":" + course +
+            ",\"unit_id\":" + unit + ",\"Template\":\"L1_1\",\"Title\":\"Listen\",\"ClassHour\":0,\"order_num\":1}]," +
+            "\"subtitle\":[{\"Id\":" + unit * 1000 + ",\"title_id\":" + unit * 100 + ",\"Title\":\"Q1\",\"Answer\":\"A\",\"order_num\":1}]}");
+
         /// <summary>A unit's e-book: one page (its image, one sentence over the whole image with its translation and audio).</summary>
         static (string, byte[])[] EBookUnit(int unit, string text) => new[]
         {
@@ -570,7 +597,7 @@ namespace Wellavio.Tests
             ("s1.mp3", new byte[160000]),
         };
 
-        static byte[] Text(string s) => Encoding.UTF8.GetBytes(s);
+        internal static byte[] Text(string s) => Encoding.UTF8.GetBytes(s);
 
         static byte[] Png()
         {
@@ -580,7 +607,7 @@ namespace Wellavio.Tests
         }
 
         /// <summary>A zip of one folder per unit (its directory entry first, as the app's unzip wants) with the unit's files.</summary>
-        static void Zip(string path, int[] units, Func<int, (string name, byte[] data)[]> files)
+        internal static void Zip(string path, int[] units, Func<int, (string name, byte[] data)[]> files)
         {
             using var zip = new ZipArchive(File.Create(path), ZipArchiveMode.Create);
             foreach (var u in units)

@@ -703,7 +703,7 @@ namespace Wellavio.Shared
                     typeList.Clear();
                     var books = GetBooks(x =>
                         x.CourseId == library.ItemId && x.CurrentState != BookState.CanOpen &&
-                        x.ResourceType < ResourceType.Video);
+                        (x.ResourceType < ResourceType.Video || x.ResourceType == ResourceType.OtherBook));
                     // Comma separated numeric resource types still needing a full download, e.g.
                     // "1,4" for a workbook and a CD; empty when only updates are pending, in which
                     // case the course_res request is skipped.
@@ -909,6 +909,18 @@ namespace Wellavio.Shared
                                     book.SetDownloadItem(downloadItem);
 
 
+                                    library.SetDownloadInfo(book.DownloadInfo);
+                                }
+                                break;
+                            case ResourceType.OtherBook:
+                                {
+                                    // The other books (学前测评) come whole only, type 11 in the
+                                    // course_res reply.
+                                    var dbResource = typeList.FirstOrDefault(x => x.type == (int)ResourceType.OtherBook);
+                                    var downloadItem = FileDownloader.Current.CreateItem(book.DownloadInfo.DownloadId, dbResource?.url ?? string.Empty,
+                                        dbResource == null ? string.Empty : DependencyService.Get<IFileHelper>().GetOtherBookResourcePath(dbResource.name));
+                                    downloadItem.AllowMobileNet = allowMobileNet;
+                                    book.SetDownloadItem(downloadItem);
                                     library.SetDownloadInfo(book.DownloadInfo);
                                 }
                                 break;

@@ -90,6 +90,11 @@ namespace Wellavio.Teacher.Core
             }
         }
 
+        /// <summary>
+        /// The downloads of the other books, by course id.
+        /// </summary>
+        private readonly Dictionary<int, LibraryItem> _otherBookDownloads = new Dictionary<int, LibraryItem>();
+
         private List<BookInfo> _otherBookLibraries;
         public List<BookInfo> OtherBookLibraries
         {
@@ -279,7 +284,7 @@ namespace Wellavio.Teacher.Core
 
         /// <summary>
         /// The other books are the courses of type 11 (学前测评); their state is the one stored
-        /// for their download.
+        /// for their download. They are the loaded books their downloads fill.
         /// </summary>
         async void LoadOtherBooks()
         {
@@ -287,11 +292,14 @@ namespace Wellavio.Teacher.Core
             foreach (var course in HomeworkCourse.CourseList.Where(x => x.TypeId == 11))
             {
                 var stored = await DbHelper.DB.GetDownloadResource(course.Id, ResourceType.OtherBook);
-                books.Add(new BookInfo(course.Id, ResourceType.OtherBook)
+                var book = LibraryPageViewModelBase.GetOneBook(x => x.CourseId == course.Id && x.ResourceType == ResourceType.OtherBook);
+                if (book == null)
                 {
-                    Name = course.CourseName,
-                    CurrentState = stored?.CurrentState ?? BookState.NeedDownload
-                });
+                    book = new BookInfo(course.Id, ResourceType.OtherBook) { Name = course.CourseName };
+                    LibraryPageViewModelBase.AddLoadedResource(book);
+                }
+                book.CurrentState = stored?.CurrentState ?? BookState.NeedDownload;
+                books.Add(book);
             }
             OtherBookLibraries = books;
         }
@@ -464,14 +472,24 @@ namespace Wellavio.Teacher.Core
             tcs.SetResult(true);
         });
 
+        /// <summary>
+        /// Opens an other book once it is on the device; one that is not yet is downloaded as
+        /// the class books are. A book tapped while it downloads shows the download.
+        /// </summary>
         public ICommand OpenOtherBookCommand => new FreshAwaitCommand(async (obj, tcs) =>
         {
             if (obj is BookInfo book)
             {
                 if (book.CurrentState == BookState.CanOpen)
                     await NavigationService.Navigate<SuperSelectOtherBookContentViewModel, BookInfo>(book);
-                else
-                    ToastManager.ShowError("资源未下载");
+                else if (_otherBookDownloads.TryGetValue(book.CourseId, out var download) && download.DownloadInfo.IsDownloading)
+                    await NavigationService.Navigate<SuperDownloadStatusViewModel, LibraryItem>(download);
+                else if (await DisplayAlert("资源未下载", "是否下载当前册别资源", "下载", "暂不下载"))
+                {
+                    download = _otherBookDownloads[book.CourseId] = new LibraryItem { ItemId = book.CourseId, ItemName = book.Name, State = book.CurrentState };
+                    if (await SuperBookDownloadViewModel.Instance.GetDownload(download))
+                        await NavigationService.Navigate<SuperDownloadStatusViewModel, LibraryItem>(download);
+                }
             }
             tcs.SetResult(true);
         });

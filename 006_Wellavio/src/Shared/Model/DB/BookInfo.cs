@@ -14,10 +14,12 @@ namespace Wellavio.Shared.Model.DB
     /// <summary>
     /// One resource (e-book, workbook, CD, preview...) of a course as the device holds it: its
     /// state, its units and the downloads that bring it (a whole package, or single units when
-    /// only those changed).
+    /// only those changed). Its changes are raised (PropertyChanged.Fody), so a list of books shows their state.
     /// </summary>
-    public class BookInfo
+    public class BookInfo : INotifyPropertyChanged
     {
+        public event PropertyChangedEventHandler PropertyChanged;
+
         public BookInfo(int courseId, ResourceType type)
         {
             CourseId = courseId;
@@ -156,12 +158,14 @@ namespace Wellavio.Shared.Model.DB
 
         /// <summary>
         /// Stores the data of the course's units for this resource once their files are on the device: the rows
-        /// the server lists for the course (homework/*_res_ver: file names, versions), and for the workbook the
-        /// titles, subtitles and words that each unit's folder holds in data.json (a WorkbookTitleItem).
+        /// the server lists for the course (homework/*_res_ver: file names, versions), and for the workbook and the
+        /// other books (学前测评, whole workbooks of the course's units) the titles, subtitles and words that each
+        /// unit's folder holds in data.json (a WorkbookTitleItem).
         /// </summary>
         bool StoreData()
         {
-            string action;
+            var fileHelper = DependencyService.Get<IFileHelper>();
+            string controller = "homework", action;
             switch (ResourceType)
             {
                 case ResourceType.Workbook:
@@ -173,30 +177,29 @@ namespace Wellavio.Shared.Model.DB
                 case ResourceType.CD:
                     action = "cd_res_ver";
                     break;
+                case ResourceType.OtherBook:
+                    // The server lists no rows for the other books.
+                    action = null;
+                    break;
                 default:
                     return true;
             }
             try
             {
-                var result = RestService.SendRequest(new Dictionary<string, string> { { "cid", CourseId.ToString() } }, "homework", action, false, null).Result;
-                if (result.Code != RequestResultCode.Success)
-                    return false;
-                var data = result.Data.ToString();
+                string data = null;
+                if (action != null)
+                {
+                    var result = RestService.SendRequest(new Dictionary<string, string> { { "cid", CourseId.ToString() } }, controller, action, false, null).Result;
+                    if (result.Code != RequestResultCode.Success)
+                        return false;
+                    data = result.Data.ToString();
+                }
                 switch (ResourceType)
                 {
                     case ResourceType.Workbook:
                         var units = JsonConvert.DeserializeObject<List<HomeworkWorkbookResource>>(data);
                         foreach (var unit in units)
-                        {
-                            var file = DependencyService.Get<IFileHelper>().GetWorkbookResourcePath(unit.UnitId + "/data.json");
-                            if (!File.Exists(file))
-                                continue;
-                            var titles = JsonConvert.DeserializeObject<WorkbookTitleItem>(File.ReadAllText(file));
-                            titles.subtitle?.ForEach(x => x.CourseId = CourseId);
-                            DbHelper.DB.InsertAllData(titles.title ?? new List<HomeworkWorkbookTitle>());
-                            DbHelper.DB.InsertAllData(titles.subtitle ?? new List<HomeworkWorkbookSubTitle>());
-                            DbHelper.DB.InsertAllData(titles.word ?? new List<HomeworkWord>());
-                        }
+                            StoreTitles(fileHelper.GetWorkbookResourcePath(unit.UnitId + "/data.json"));
                         DbHelper.DB.InsertAllData(units);
                         break;
                     case ResourceType.Ebook:
@@ -205,6 +208,10 @@ namespace Wellavio.Shared.Model.DB
                     case ResourceType.CD:
                         DbHelper.DB.InsertAllData(JsonConvert.DeserializeObject<List<HomeworkCD>>(data));
                         break;
+                    case ResourceType.OtherBook:
+                        foreach (var unit in HomeworkCourse.UnitList.Where(x => x.CourseId == CourseId))
+                            StoreTitles(fileHelper.GetOtherBookResourcePath(unit.Id + "/data.json"));
+                        break;
                 }
                 return true;
             }
@@ -212,6 +219,20 @@ namespace Wellavio.Shared.Model.DB
             {
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Stores the titles, subtitles and words of a unit's data.json (a WorkbookTitleItem), if the unit has one.
+        /// </summary>
+        void StoreTitles(string file)
+        {
+            if (!File.Exists(file))
+                return;
+            var titles = JsonConvert.DeserializeObject<WorkbookTitleItem>(File.ReadAllText(file));
+            titles.subtitle?.ForEach(x => x.CourseId = CourseId);
+            DbHelper.DB.InsertAllData(titles.title ?? new List<HomeworkWorkbookTitle>());
+            DbHelper.DB.InsertAllData(titles.subtitle ?? new List<HomeworkWorkbookSubTitle>());
+            DbHelper.DB.InsertAllData(titles.word ?? new List<HomeworkWord>());
         }
 
         /// <summary>
