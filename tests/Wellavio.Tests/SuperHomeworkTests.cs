@@ -1,7 +1,7 @@
 using System;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
+using System.Text.RegularExpressions;
 using SQLite;
 using Wellavio.Server;
 using Wellavio.Shared.Model;
@@ -273,17 +273,14 @@ namespace Wellavio.Tests
         {
             using var app = new AppSession();
             var s = Arrange(app);
-            BookOnDevice(s,
-                new Wellavio.Teacher.Core.PreviewMission { Id = 901, Name = "任务1", Title = "Say hello", CourseId = 231, UnitId = 1202, OrderNum = 1, Template = "PS1" },
-                new Wellavio.Teacher.Core.PreviewMissionResource { Id = 951, CourseId = 231, UnitId = 1202, MissionId = 901, Content = "Hello!", Translation = "你好！", Audio = "hello.mp3", Video = "hello.mp4", Order = 1 });
-            lock (app.State)
-                app.State.Catalog.Previews.Single(x => x.CourseId == 231).ResFile = "231.zip";
-            using (var zip = ZipFile.Open(Path.Combine(app.State.FilesDir, "231.zip"), ZipArchiveMode.Create))
+            BookOnDevice(s);
+            // The preview (preview_231.zip): a folder per unit with its missions and their resources in data.json.
+            ResourceTests.Zip(Path.Combine(app.State.FilesDir, "preview_231.zip"), new[] { 1202 }, u => new[]
             {
-                zip.CreateEntry("1202/");
-                using var w = new StreamWriter(zip.CreateEntry("1202/hello.mp4").Open());
-                w.Write("video");
-            }
+                ("data.json", ResourceTests.Text("{\"mission\":[{\"Id\":901,\"Name\":\"任务1\",\"Title\":\"Say hello\",\"course_id\":231,\"unit_id\":1202,\"order_num\":1,\"Template\":\"PS1\"}]," +
+                    "\"resource\":[{\"Id\":951,\"course_id\":231,\"unit_id\":1202,\"mission_id\":901,\"Content\":\"Hello!\",\"Translation\":\"你好！\",\"Audio\":\"hello.mp3\",\"Video\":\"hello.mp4\",\"order_num\":1}]}")),
+                ("hello.mp4", ResourceTests.Text("video")),
+            });
             OpenClass(s);
             app.Tap("u1");
 
@@ -300,6 +297,9 @@ namespace Wellavio.Tests
             Assert.Contains("label: 你好！", screen);
             screen = app.Tap("superPlay.png");
             Assert.Contains("popup VideoPlayerPage", screen);
+            // Its cover's play button opens the video, which takes the cover's place.
+            screen = app.Tap("(ColorChangableButton)");
+            Assert.Single(Regex.Matches(screen, "ColorChangableButton"));
             Assert.Single(Directory.GetFiles(Environment.GetEnvironmentVariable("WELLAVIO_DEVICE_DIR"), "hello.mp4", SearchOption.AllDirectories),
                 f => f.EndsWith(Path.Combine("resources", "preview", "1202", "hello.mp4")));
         }

@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Wellavio.Shared.Interface;
 using Wellavio.Shared.Service;
+using Wellavio.Teacher.Core;
 using Xamarin.Forms;
 
 namespace Wellavio.Shared.Model.DB
@@ -158,9 +159,10 @@ namespace Wellavio.Shared.Model.DB
 
         /// <summary>
         /// Stores the data of the course's units for this resource once their files are on the device: the rows
-        /// the server lists for the course (homework/*_res_ver: file names, versions), and for the workbook and the
-        /// other books (学前测评, whole workbooks of the course's units) the titles, subtitles and words that each
-        /// unit's folder holds in data.json (a WorkbookTitleItem).
+        /// the server lists for the course (homework/*_res_ver: file names, versions; preview/preview_res_ver), for
+        /// the workbook and the other books (学前测评, whole workbooks of the course's units) the titles, subtitles
+        /// and words that each unit's folder holds in data.json (a WorkbookTitleItem), and for the preview the
+        /// missions and their resources that each unit's folder holds in data.json.
         /// </summary>
         bool StoreData()
         {
@@ -176,6 +178,10 @@ namespace Wellavio.Shared.Model.DB
                     break;
                 case ResourceType.CD:
                     action = "cd_res_ver";
+                    break;
+                case ResourceType.Preview:
+                    controller = "preview";
+                    action = "preview_res_ver";
                     break;
                 case ResourceType.OtherBook:
                     // The server lists no rows for the other books.
@@ -207,6 +213,24 @@ namespace Wellavio.Shared.Model.DB
                         break;
                     case ResourceType.CD:
                         DbHelper.DB.InsertAllData(JsonConvert.DeserializeObject<List<HomeworkCD>>(data));
+                        break;
+                    case ResourceType.Preview:
+                        foreach (var unit in HomeworkCourse.UnitList.Where(x => x.CourseId == CourseId))
+                        {
+                            var file = fileHelper.GetPreviewResourcePath(unit.Id + "/data.json");
+                            if (!File.Exists(file))
+                                continue;
+                            var missions = JsonConvert.DeserializeAnonymousType(File.ReadAllText(file), new
+                            {
+                                mission = new List<PreviewMission>(),
+                                resource = new List<PreviewMissionResource>(),
+                                resource_ext = new List<PreviewMissionResourceExt>()
+                            });
+                            DbHelper.DB.InsertAllData(missions.mission ?? new List<PreviewMission>());
+                            DbHelper.DB.InsertAllData(missions.resource ?? new List<PreviewMissionResource>());
+                            DbHelper.DB.InsertAllData(missions.resource_ext ?? new List<PreviewMissionResourceExt>());
+                        }
+                        DbHelper.DB.InsertAllData(new List<PreviewResource> { JsonConvert.DeserializeObject<PreviewResource>(data) });
                         break;
                     case ResourceType.OtherBook:
                         foreach (var unit in HomeworkCourse.UnitList.Where(x => x.CourseId == CourseId))
