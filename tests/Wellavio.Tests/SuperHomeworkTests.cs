@@ -1,7 +1,7 @@
 using System;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
+using System.Text.RegularExpressions;
 using SQLite;
 using Wellavio.Server;
 using Wellavio.Shared.Model;
@@ -120,8 +120,9 @@ namespace Wellavio.Tests
             app.Tap("u1");
             app.Tap("布置练习");
 
-            TapCell(app, 0, 1);
-            TapCell(app, 2, 3);
+            // A cell of every row: the catalogue names the works of 练习 and 晨读, the other types have the unit's own.
+            foreach (var (day, row) in new[] { (0, 0), (0, 2), (0, 4), (2, 1), (2, 3), (2, 5) })
+                TapCell(app, day, row);
             app.Tap("发送");
             var screen = app.Tap("确认");
 
@@ -130,12 +131,12 @@ namespace Wellavio.Tests
             Assert.Contains("tap: 0%", screen);
             lock (app.State)
             {
-                var parts = app.State.Homework.OrderBy(x => x.SendTime).ToList();
-                Assert.Equal(new[] { 0, 7 }, parts.Select(x => x.Type));
+                var parts = app.State.Homework.OrderBy(x => x.SendTime).ThenBy(x => x.Type).ToList();
+                Assert.Equal(new[] { 1, 2, 3, 0, 5, 7 }, parts.Select(x => x.Type));
                 Assert.All(parts, x => Assert.Equal((s.Class.Id, 1201, 0), (x.ClassId, x.UnitId, x.IsCustom)));
-                Assert.Equal(new[] { "练习册", "国元晨读" }, parts.Select(x => x.Name));
-                Assert.Equal(new[] { "50001", "50002" }, parts.Select(x => x.Data.Single().ToString()));
-                Assert.Equal(new[] { DateTime.Today, DateTime.Today.AddDays(2) }, parts.Select(x => DateTimeOffset.FromUnixTimeSeconds(x.SendTime).LocalDateTime.Date));
+                Assert.Equal(new[] { "u1", "u1", "u1", "练习册", "u1", "国元晨读" }, parts.Select(x => x.Name));
+                Assert.Equal(new[] { "1201", "1201", "1201", "50001", "1201", "50002" }, parts.Select(x => x.Data.Single().ToString()));
+                Assert.Equal(new[] { DateTime.Today, DateTime.Today.AddDays(2) }, parts.Select(x => DateTimeOffset.FromUnixTimeSeconds(x.SendTime).LocalDateTime.Date).Distinct());
             }
         }
 
@@ -272,17 +273,14 @@ namespace Wellavio.Tests
         {
             using var app = new AppSession();
             var s = Arrange(app);
-            BookOnDevice(s,
-                new Wellavio.Teacher.Core.PreviewMission { Id = 901, Name = "任务1", Title = "Say hello", CourseId = 231, UnitId = 1202, OrderNum = 1, Template = "PS1" },
-                new Wellavio.Teacher.Core.PreviewMissionResource { Id = 951, CourseId = 231, UnitId = 1202, MissionId = 901, Content = "Hello!", Translation = "你好！", Audio = "hello.mp3", Video = "hello.mp4", Order = 1 });
-            lock (app.State)
-                app.State.Catalog.Previews.Single(x => x.CourseId == 231).ResFile = "231.zip";
-            using (var zip = ZipFile.Open(Path.Combine(app.State.FilesDir, "231.zip"), ZipArchiveMode.Create))
+            BookOnDevice(s);
+            // The preview (preview_231.zip): a folder per unit with its missions and their resources in data.json.
+            ResourceTests.Zip(Path.Combine(app.State.FilesDir, "preview_231.zip"), new[] { 1202 }, u => new[]
             {
-                zip.CreateEntry("1202/");
-                using var w = new StreamWriter(zip.CreateEntry("1202/hello.mp4").Open());
-                w.Write("video");
-            }
+                ("data.json", ResourceTests.Text("{\"mission\":[{\"Id\":901,\"Name\":\"任务1\",\"Title\":\"Say hello\",\"course_id\":231,\"unit_id\":1202,\"order_num\":1,\"Template\":\"PS1\"}]," +
+                    "\"resource\":[{\"Id\":951,\"course_id\":231,\"unit_id\":1202,\"mission_id\":901,\"Content\":\"Hello!\",\"Translation\":\"你好！\",\"Audio\":\"hello.mp3\",\"Video\":\"hello.mp4\",\"order_num\":1}]}")),
+                ("hello.mp4", ResourceTests.Text("video")),
+            });
             OpenClass(s);
             app.Tap("u1");
 
@@ -299,6 +297,9 @@ namespace Wellavio.Tests
             Assert.Contains("label: 你好！", screen);
             screen = app.Tap("superPlay.png");
             Assert.Contains("popup VideoPlayerPage", screen);
+            // Its cover's play button opens the video, which takes the cover's place.
+            screen = app.Tap("(ColorChangableButton)");
+            Assert.Single(Regex.Matches(screen, "ColorChangableButton"));
             Assert.Single(Directory.GetFiles(Environment.GetEnvironmentVariable("WELLAVIO_DEVICE_DIR"), "hello.mp4", SearchOption.AllDirectories),
                 f => f.EndsWith(Path.Combine("resources", "preview", "1202", "hello.mp4")));
         }
