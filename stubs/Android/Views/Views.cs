@@ -34,6 +34,8 @@ namespace Android.Views
         Up = 1,
         Move = 2,
         Cancel = 3,
+        PointerDown = 5,
+        PointerUp = 6,
     }
 
     [Flags]
@@ -43,7 +45,7 @@ namespace Android.Views
         AltOn = 2,
     }
 
-    /// <summary>A touch: the action and where it happened (view pixels).</summary>
+    /// <summary>A touch of one finger (pointer 0): the action and where it happened (view pixels).</summary>
     [Register("android/view/MotionEvent", DoNotGenerateAcw = true)]
     public sealed class MotionEvent : Java.Lang.Object
     {
@@ -51,6 +53,8 @@ namespace Android.Views
 
         public MotionEventActions Action { get; private set; }
         public MotionEventActions ActionMasked => (MotionEventActions)((int)Action & 0xff);
+        public int ActionIndex => ((int)Action & 0xff00) >> 8;
+        public int PointerCount => 1;
         public long DownTime { get; private set; }
         public long EventTime { get; private set; }
         public float RawX { get; private set; }
@@ -61,6 +65,9 @@ namespace Android.Views
 
         public float GetX() => RawX;
         public float GetY() => RawY;
+        public float GetX(int pointerIndex) => RawX;
+        public float GetY(int pointerIndex) => RawY;
+        public int GetPointerId(int pointerIndex) => 0;
         public void Recycle() { }
     }
 
