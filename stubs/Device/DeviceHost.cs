@@ -211,6 +211,13 @@ namespace Wellavio.Device
         public string Type(int number, string text) => remote != null ? (string)Call(nameof(Type), number, text) : Command(screen.TypeAction(number, text));
         public string Enter(int number) => remote != null ? (string)Call(nameof(Enter), number) : Command(screen.EnterAction(number));
 
+        /// <summary>A finger down and up at x, y (Forms units from the view's top left) on the view of line N.</summary>
+        public string Touch(int number, double x, double y) => remote != null ? (string)Call(nameof(Touch), number, x, y) : Command(screen.TouchAction(number, new[] { new Point(x, y) }));
+
+        /// <summary>A finger down at x1, y1 on the view of line N, moved in ten steps to x2, y2, and up there.</summary>
+        public string Drag(int number, double x1, double y1, double x2, double y2) => remote != null ? (string)Call(nameof(Drag), number, x1, y1, x2, y2)
+            : Command(screen.TouchAction(number, Enumerable.Range(0, 11).Select(i => new Point(x1 + (x2 - x1) * i / 10, y1 + (y2 - y1) * i / 10)).ToArray()));
+
         /// <summary>Back closes the newest open dialog; else it goes to the activity (OnBackPressed), which may finish or move its task to the back.</summary>
         public string Back() => remote != null ? (string)Call(nameof(Back)) : Command(() =>
         {

@@ -1,5 +1,7 @@
 // The device stand-in's launcher: starts the app and reads the user's commands from the terminal or a piped file.
 using System;
+using System.Globalization;
+using System.Linq;
 using Wellavio.Device;
 
 // Commands, one a line:
@@ -7,6 +9,8 @@ using Wellavio.Device;
 //   tap N           tap line N (a button, switch, tappable view, list item, tab, dialog button...)
 //   type N text     type the text into line N (an entry, editor or search box; it takes the focus)
 //   enter N         press enter in line N (Completed / search)
+//   touch N x y     a finger down and up at x y on the view of line N (Forms units from its top left)
+//   drag N x1 y1 x2 y2   a finger down at x1 y1 on the view of line N, moved to x2 y2, and up
 //   back            the back button (the activity's OnBackPressed)
 //   wait MS         let the app run for MS milliseconds
 //   quit            close the activity and terminate the app
@@ -32,6 +36,7 @@ while (!device.Terminated && (line = Prompt()) != null)
     try
     {
         int n = parts.Length > 1 && int.TryParse(parts[1], out var number) ? number : -1;
+        var at = parts.Length > 2 ? parts[2].Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(p => double.TryParse(p, NumberStyles.Float, CultureInfo.InvariantCulture, out var v) ? v : double.NaN).ToArray() : new double[0];
         switch (parts[0])
         {
             case "screen":
@@ -46,6 +51,12 @@ while (!device.Terminated && (line = Prompt()) != null)
             case "enter" when n > 0:
                 Console.Write(device.Enter(n));
                 break;
+            case "touch" when n > 0 && at.Length == 2 && !at.Contains(double.NaN):
+                Console.Write(device.Touch(n, at[0], at[1]));
+                break;
+            case "drag" when n > 0 && at.Length == 4 && !at.Contains(double.NaN):
+                Console.Write(device.Drag(n, at[0], at[1], at[2], at[3]));
+                break;
             case "back":
                 Console.Write(device.Back());
                 break;
@@ -57,7 +68,7 @@ while (!device.Terminated && (line = Prompt()) != null)
                 Console.Write(device.Screen());
                 break;
             default:
-                Console.WriteLine("? commands: screen, tap N, type N text, enter N, back, wait MS, quit");
+                Console.WriteLine("? commands: screen, tap N, type N text, enter N, touch N x y, drag N x1 y1 x2 y2, back, wait MS, quit");
                 break;
         }
     }

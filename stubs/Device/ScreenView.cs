@@ -12,9 +12,10 @@ namespace Wellavio.Device
 {
     /// <summary>
     /// The screen as text: a header naming the page on top (popup, modal, tab, navigation stack), then one
-    /// numbered line per visible element a user can read or touch, then the open dialogs and the notes (toasts,
-    /// crashes). It is the renderer here: it takes the elements into the platform (IsPlatformEnabled), lays out the
-    /// pages to the screen and builds the item views of collection views from their templates.
+    /// numbered line per visible element a user can read or touch, then the open dialogs, the sound files playing and
+    /// the notes (toasts, crashes). It is the renderer here: it takes the elements into the platform
+    /// (IsPlatformEnabled), lays out the pages to the screen and builds the item views of collection views from their
+    /// templates.
     /// Runs on the UI thread; the numbers of the last drawing are the ones taps and typing refer to.
     /// </summary>
     sealed class ScreenView
@@ -24,6 +25,7 @@ namespace Wellavio.Device
             public Action Tap;
             public Action<string> Type;
             public Action Enter;
+            public Action<Point[]> Touch;
             public bool InDialog;
         }
 
@@ -114,6 +116,8 @@ namespace Wellavio.Device
                     Add("[" + dialog.Buttons[i] + "]", new Line { Tap = () => dialog.Answer(index), InDialog = true });
                 }
             }
+            foreach (var sound in Android.Media.MediaPlayer.Playing)
+                output.AppendLine("~ sound: " + sound.Substring(sound.LastIndexOf('/') + 1));
             foreach (var note in notes)
                 output.AppendLine(note);
             return output.ToString();
@@ -144,6 +148,13 @@ namespace Wellavio.Device
         {
             var line = Get(number);
             return line.Enter ?? throw new ArgumentException($"Line {number} takes no enter.");
+        }
+
+        public Action TouchAction(int number, Point[] points)
+        {
+            var line = Get(number);
+            var touch = line.Touch ?? throw new ArgumentException($"Line {number} takes no touches.");
+            return () => touch(points);
         }
 
         Line Get(int number)
@@ -277,7 +288,7 @@ namespace Wellavio.Device
                     return;
                 case Image image:
                     if (image.Source != null || Tappable(image))
-                        Add((Tappable(image) ? "tap: " : "") + "image: " + SourceName(image.Source) + off, new Line { Tap = Tapper(image, enabled) });
+                        Add((Tappable(image) ? "tap: " : "") + "image: " + SourceName(image.Source) + off, Tapper(image, enabled));
                     return;
                 case ActivityIndicator indicator:
                     if (indicator.IsRunning)
@@ -299,7 +310,10 @@ namespace Wellavio.Device
             var children = ((IElementController)element).LogicalChildren.ToList();
             if (view != null && Tappable(view))
             {
-                Add("tap: " + Summary(view) + off, new Line { Tap = Tapper(view, enabled) });
+                // A view that shows no text but takes touches (a drawing) tells its size, to aim touches at.
+                var summary = Summary(view);
+                var size = summary.StartsWith("(") && ElementViews.TouchView(view) != null ? $" {view.Width:0}x{view.Height:0}" : "";
+                Add("tap: " + summary + size + off, Tapper(view, enabled));
                 Nested(() => children.ForEach(Walk));
                 return;
             }
@@ -311,7 +325,7 @@ namespace Wellavio.Device
             var spans = label.FormattedText?.Spans.ToList() ?? new List<Span>();
             var text = label.FormattedText != null ? string.Concat(spans.Select(s => s.Text)) : label.Text;
             if (Tappable(label))
-                Add("tap: " + OneLine(text) + (enabled ? "" : " (disabled)"), new Line { Tap = Tapper(label, enabled) });
+                Add("tap: " + OneLine(text) + (enabled ? "" : " (disabled)"), Tapper(label, enabled));
             else if (!string.IsNullOrWhiteSpace(text))
                 Add("label: " + OneLine(text));
             Nested(() =>
@@ -486,30 +500,38 @@ namespace Wellavio.Device
         /// <summary>A view takes taps through its tap gesture recognizers or through a native view that listens for touches (an effect's).</summary>
         static bool Tappable(View view) => HasTap(view) || ElementViews.TouchView(view) != null;
 
-        /// <summary>A tap: a finger down then up on the native view that listens (as Android dispatches it); unless that handles it, the tap gestures.</summary>
-        static Action Tapper(View view, bool enabled)
+        /// <summary>
+        /// A tap: a finger down then up in the middle of the native view that listens (as Android dispatches it);
+        /// unless that handles it, the tap gestures. Touches at points go to the native view that listens.
+        /// </summary>
+        static Line Tapper(View view, bool enabled)
         {
             if (!enabled || !Tappable(view))
-                return null;
-            return () =>
+                return new Line();
+            var native = ElementViews.TouchView(view);
+            var density = Xamarin.Forms.Device.Info?.ScalingFactor ?? 1;
+            return new Line
             {
-                if (Touch(view))
-                    return;
-                view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList().ForEach(r => r.SendTapped(view));
+                Tap = () =>
+                {
+                    if (native != null && Touch(native, new Point(native.Width / 2f, native.Height / 2f)))
+                        return;
+                    view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList().ForEach(r => r.SendTapped(view));
+                },
+                Touch = native == null ? null : points => Touch(native, points.Select(p => new Point(p.X * density, p.Y * density)).ToArray()),
             };
         }
 
-        static bool Touch(View view)
+        /// <summary>A finger down at the first point (the view's pixels), moved through the others, up at the last.</summary>
+        static bool Touch(Android.Views.View native, params Point[] points)
         {
-            var native = ElementViews.TouchView(view);
-            if (native == null)
-                return false;
             long down = Environment.TickCount64;
-            float x = native.Width / 2f, y = native.Height / 2f;
             bool handled = true;
-            foreach (var action in new[] { Android.Views.MotionEventActions.Down, Android.Views.MotionEventActions.Up })
+            for (int i = 0; i <= points.Length; i++)
             {
-                var e = Android.Views.MotionEvent.Obtain(down, Environment.TickCount64, action, x, y, 0);
+                var action = i == 0 ? Android.Views.MotionEventActions.Down : i < points.Length ? Android.Views.MotionEventActions.Move : Android.Views.MotionEventActions.Up;
+                var point = points[Math.Min(i, points.Length - 1)];
+                var e = Android.Views.MotionEvent.Obtain(down, Environment.TickCount64, action, (float)point.X, (float)point.Y, 0);
                 handled &= native.DispatchTouchEvent(e);
                 e.Recycle();
             }

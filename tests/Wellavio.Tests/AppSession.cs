@@ -47,6 +47,12 @@ namespace Wellavio.Tests
         /// <summary>Types into the entry whose line shows the text (its placeholder or its text).</summary>
         public string Type(string entry, string text) => Screen = Device.Type(Line(entry), text);
 
+        /// <summary>A finger down and up at x, y on the view of the first line showing the text.</summary>
+        public string Touch(string text, double x, double y) => Screen = Device.Touch(Line(text), x, y);
+
+        /// <summary>A finger down at x1, y1 on the view of the first line showing the text, moved to x2, y2, and up.</summary>
+        public string Drag(string text, double x1, double y1, double x2, double y2) => Screen = Device.Drag(Line(text), x1, y1, x2, y2);
+
         public string Back() => Screen = Device.Back();
 
         public string Wait(int milliseconds) => Screen = Device.Wait(milliseconds);

@@ -20,6 +20,8 @@ namespace Wellavio.Tests
         const string Dean = "13800000001", Password = "abc123";
         // 体验课低段, the classic library's 体验课 book, with units 670 and 671.
         const int Trial = 45;
+        // An e-book page's drawing: the canvas under the page's touch effect (its line tells its size).
+        const string Page = "tap: (Grid) ";
 
         [Fact]
         public void LibraryDownloadsABookFromTheServerAndDeletesIt()
@@ -89,7 +91,7 @@ namespace Wellavio.Tests
         }
 
         [Fact]
-        public void EBookShowsTheChosenUnitAndTranslatesATouchedSentence()
+        public void EBookTurnsPagesAndPlaysTheTouchedSentence()
         {
             using var app = new AppSession();
             DownloadTrialBook(app);
@@ -97,11 +99,16 @@ namespace Wellavio.Tests
             var screen = OpenUnit(app, "U2");
 
             Assert.Contains("nav: MainTabbedPage \"班级\" > StacksManagerPage > EBookPhonePage", screen);
-            Assert.Contains("tap: 2 | 1 | / | 1", screen);
-            // The page's touch effect (SkiaSharpTouchEffect) has no Android side in the head, so a touch on the page
-            // never arrives; the page would hand the touched sentence to the view model as this.
-            screen = Run(app, "EBookPhoneViewModel", vm => vm.TouchedRegion(0));
+            Assert.Contains("tap: 2 | 1 | / | 2", screen);
+            // The page's drawing (the canvas under the touch effect) shows the page's image from its top left.
+            screen = app.Touch(Page, 100, 100);
             Assert.Contains("第671单元你好", screen);
+            Assert.Contains("~ sound: s1.mp3", screen);
+            // A swipe to the left turns to the next page, and stops the sentence.
+            screen = app.Drag(Page, 250, 100, 50, 100);
+            Assert.Contains("tap: 2 | 2 | / | 2", screen);
+            Assert.DoesNotContain("~ sound:", screen);
+            Assert.Contains("~ sound: s2.mp3", app.Touch(Page, 100, 100));
 
             Assert.Contains("nav: MainTabbedPage \"班级\" > StacksManagerPage", app.Tap("grxx_fh.png"));
         }
@@ -186,7 +193,7 @@ namespace Wellavio.Tests
             screen = app.Tap("确定");
 
             Assert.Contains("SuperClassInfoPage > EBookPhonePage", screen);
-            Assert.Contains("tap: 2 | 1 | / | 1", screen);
+            Assert.Contains("tap: 2 | 1 | / | 2", screen);
             Assert.DoesNotContain("btn_content.png", screen);
 
             // A SUPER trial course's class picks between the unit's exercises and its textbook.
@@ -202,7 +209,7 @@ namespace Wellavio.Tests
             screen = app.Tap("确定");
 
             Assert.Contains("SuperClassInfoPage > EBookPhonePage", screen);
-            Assert.Contains("tap: 2 | 1 | / | 1", screen);
+            Assert.Contains("tap: 2 | 1 | / | 2", screen);
         }
 
         [Fact]
@@ -302,12 +309,10 @@ namespace Wellavio.Tests
             using var app = new AppSession();
             DownloadTrialBook(app);
             OpenUnit(app, "U1");
-            Run(app, "EBookPhoneViewModel", vm => vm.TouchedRegion(0));
-            Assert.True(Playing(app));
+            Assert.Contains("~ sound: s1.mp3", app.Touch(Page, 100, 100));
 
             // The user leaves the app: a sentence stops, the CD (played to go on with the screen off) goes on.
-            Lifecycle(app, "PerformPause", "PerformStop");
-            Assert.False(Playing(app));
+            Assert.DoesNotContain("~ sound:", Lifecycle(app, "PerformPause", "PerformStop"));
             Lifecycle(app, "PerformStart", "PerformResume");
 
             app.Tap("btn_content.png");
@@ -316,8 +321,7 @@ namespace Wellavio.Tests
             app.Tap("确定");
             WaitFor(app, "CdPlayPage");
             app.Tap("play.png");
-            Lifecycle(app, "PerformPause", "PerformStop");
-            Assert.True(Playing(app));
+            Assert.Contains("~ sound: cd.mp3", Lifecycle(app, "PerformPause", "PerformStop"));
         }
 
         [Fact]
@@ -491,15 +495,6 @@ namespace Wellavio.Tests
             return items;
         }
 
-        /// <summary>The app's audio player is playing.</summary>
-        static bool Playing(AppSession app)
-        {
-            bool playing = false;
-            app.Device.Command(() => playing = ((dynamic)app.Device.LaunchAssembly("Wellavio.Teacher.Core")
-                .GetType("Wellavio.Shared.Service.AudioPlayerManager").GetProperty("Current").GetValue(null)).IsPlaying);
-            return playing;
-        }
-
         /// <summary>The activity's lifecycle steps, e.g. pause and stop when the user leaves the app.</summary>
         static string Lifecycle(AppSession app, params string[] steps) => app.Device.Command(() =>
         {
@@ -552,23 +547,23 @@ namespace Wellavio.Tests
                 foreach (var u in units)
                 {
                     c.Units.First(x => x.Id == u).HasCd = 1;
-                    c.Ebooks.Add(new EbookRes { UnitId = u, CourseId = course, ConfigFile = "p1.xml", Version = 1, ResFile = $"ebook_{u}.zip" });
+                    c.Ebooks.Add(new EbookRes { UnitId = u, CourseId = course, ConfigFile = "p1.xml;p2.xml", Version = 1, ResFile = $"ebook_{u}.zip" });
                     c.Cds.Add(new CdRes { UnitId = u, CourseId = course, HasBook = 1, ConfigFile = "cd.xml", Version = 1, ResFile = $"cd_{u}.zip" });
                     c.Workbooks.Add(new WorkbookRes { UnitId = u, CourseId = course, FileVer = 1, TitleVer = 1, ResFile = $"workbook_{u}.zip" });
                 }
             }
         }
 
-        /// <summary>A unit's e-book: one page (its image, one sentence over the whole image with its translation and audio).</summary>
-        static (string, byte[])[] EBookUnit(int unit, string text) => new[]
+        /// <summary>A unit's e-book: two pages, each its image with one sentence over the whole image (its translation and audio sN.mp3).</summary>
+        static (string, byte[])[] EBookUnit(int unit, string text) => new[] { 1, 2 }.SelectMany(n => new[]
         {
-            ("p1.xml", Text("<EBook><UnitNo>" + unit + "</UnitNo><CourseName>c</CourseName><ImageName>p1.png</ImageName>" +
+            ($"p{n}.xml", Text("<EBook><UnitNo>" + unit + "</UnitNo><CourseName>c</CourseName><ImageName>p" + n + ".png</ImageName>" +
                 "<ImageWidth>40</ImageWidth><ImageHeight>30</ImageHeight><ItemList><Item><XPosition>0</XPosition><YPosition>0</YPosition>" +
-                "<Width>40</Width><Height>30</Height><Translate>第" + unit + "单元" + text + "</Translate><Audios><AudioName>s1.mp3</AudioName></Audios></Item></ItemList></EBook>")),
-            ("p1.png", Png()),
+                "<Width>40</Width><Height>30</Height><Translate>第" + unit + "单元" + text + "</Translate><Audios><AudioName>s" + n + ".mp3</AudioName></Audios></Item></ItemList></EBook>")),
+            ($"p{n}.png", Png()),
             // Ten seconds of audio (the player takes 16 bytes a millisecond).
-            ("s1.mp3", new byte[160000]),
-        };
+            ($"s{n}.mp3", new byte[160000]),
+        }).ToArray();
 
         static byte[] Text(string s) => Encoding.UTF8.GetBytes(s);
 

@@ -1,6 +1,8 @@
-// Stand-in for android.media (Mono.Android, not served here): silent players that keep their state and position, focus always granted.
+// Stand-in for android.media (Mono.Android, not served here): silent players that keep their state and position (the device shows the files they play), focus always granted.
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using Android.Content;
 using Android.Content.Res;
@@ -138,8 +140,9 @@ namespace Android.Media
     {
         enum State { Idle, Initialized, Prepared, Started, Paused, Stopped, Completed, End }
 
+        static readonly List<MediaPlayer> playing = new List<MediaPlayer>();
         readonly Handler handler;
-        State state;
+        State current;
         string source;
         int duration;
         long position, startedAt;
@@ -148,6 +151,32 @@ namespace Android.Media
         {
             var looper = Looper.MyLooper() ?? Looper.MainLooper;
             handler = looper == null ? null : new Handler(looper);
+        }
+
+        /// <summary>Host: the files (or URLs) of the players that are started, in the order they started.</summary>
+        public static IReadOnlyList<string> Playing
+        {
+            get
+            {
+                lock (playing)
+                    return playing.Select(p => p.source).ToList();
+            }
+        }
+
+        /// <summary>The player's state; a started player is one of those Playing names.</summary>
+        State state
+        {
+            get => current;
+            set
+            {
+                current = value;
+                lock (playing)
+                {
+                    playing.Remove(this);
+                    if (value == State.Started)
+                        playing.Add(this);
+                }
+            }
         }
 
         public event EventHandler Completion;
