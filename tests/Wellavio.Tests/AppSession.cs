@@ -64,6 +64,16 @@ namespace Wellavio.Tests
 
         public string Wait(int milliseconds) => Screen = Device.Wait(milliseconds);
 
+        /// <summary>Waits until the screen shows the text (what the app does after a delay of its own or on a busy machine).</summary>
+        public string WaitFor(string text)
+        {
+            var until = DateTime.UtcNow.AddSeconds(20);
+            var screen = Wait(0);
+            while (!screen.Contains(text) && DateTime.UtcNow < until)
+                screen = Wait(100);
+            return screen;
+        }
+
         int Line(string text)
         {
             var number = Device.Find(text);
@@ -89,6 +99,8 @@ namespace Wellavio.Tests
         {
             Device?.Quit();
             Server.StopAsync().GetAwaiter().GetResult();
+            // Disposing frees the host's file watchers (inotify instances are few per user).
+            Server.DisposeAsync().AsTask().GetAwaiter().GetResult();
             try { Directory.Delete(dir, true); } catch (IOException) { }
         }
     }

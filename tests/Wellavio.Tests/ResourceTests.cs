@@ -32,7 +32,7 @@ namespace Wellavio.Tests
 
             app.Tap("体验课低段");
 
-            Assert.Contains("[open.png] | 体验课低段", WaitFor(app, "[open.png]"));
+            Assert.Contains("[open.png] | 体验课低段", app.WaitFor("[open.png]"));
             Assert.True(File.Exists(DeviceResource("ebook/671/p1.xml")));
             Assert.True(File.Exists(DeviceResource("cd/670/cd.mp3")));
             Assert.True(File.Exists(DeviceResource("workbook/670/data.json")));
@@ -81,7 +81,7 @@ namespace Wellavio.Tests
 
             app.Tap("体验课低段");
             app.Tap("| 继续");
-            Assert.Contains("[open.png] | 体验课低段", WaitFor(app, "[open.png]"));
+            Assert.Contains("[open.png] | 体验课低段", app.WaitFor("[open.png]"));
         }
 
         [Fact]
@@ -98,7 +98,7 @@ namespace Wellavio.Tests
             Assert.Contains("[update.png] | 体验课低段", app.Menu("书库"));
             app.Tap("体验课低段");
 
-            Assert.Contains("[open.png] | 体验课低段", WaitFor(app, "[open.png]"));
+            Assert.Contains("[open.png] | 体验课低段", app.WaitFor("[open.png]"));
             Assert.Contains("新版", File.ReadAllText(DeviceResource("ebook/671/p1.xml")));
             app.Tap("winClose.png");
             Assert.Contains("[open.png] | 体验课低段", app.Menu("书库"));
@@ -164,7 +164,7 @@ namespace Wellavio.Tests
             app.Tap("U2");
             app.Tap("确定");
             // The reader closes, and the library opens the CD after turning the screen back (half a second).
-            var screen = WaitFor(app, "CdPlayPage");
+            var screen = app.WaitFor("CdPlayPage");
 
             Assert.Contains("StacksManagerPage > CdPlayPage", screen);
             Assert.Contains("Unit 671 song", screen);
@@ -194,7 +194,7 @@ namespace Wellavio.Tests
             app.Tap("tap: 下载书籍");
 
             // The menu stays open while the book downloads, then offers to open it.
-            var screen = WaitFor(app, "tap: 查看电子书");
+            var screen = app.WaitFor("tap: 查看电子书");
             Assert.Contains("tap: 查看电子书", screen);
             Assert.True(File.Exists(DeviceResource("ebook/1202/p1.xml")));
             app.Tap("tap: 查看电子书");
@@ -212,7 +212,7 @@ namespace Wellavio.Tests
             Navigate(app, "Wellavio.Teacher.Core.SuperClassInfoViewModel", trial.Id);
             app.Tap("whiteAdd.png");
             app.Tap("tap: 下载书籍");
-            WaitFor(app, "tap: 查看电子书");
+            app.WaitFor("tap: 查看电子书");
             Assert.Contains("popup SuperSelectBookContentPage", app.Tap("tap: 查看电子书"));
             app.Tap("课本");
             app.Tap("t2");
@@ -237,7 +237,7 @@ namespace Wellavio.Tests
 
             // The download's popup ends with the download; the book is then openable.
             app.Tap("[下载]");
-            var screen = WaitFor(app, "新进阶学前测评 | [super_grayright_btn.png]");
+            var screen = app.WaitFor("新进阶学前测评 | [super_grayright_btn.png]");
             Assert.DoesNotContain("SuperDownloadStatusPage", screen);
             Assert.True(File.Exists(DeviceResource("otherbook/3005/data.json")));
 
@@ -302,7 +302,7 @@ namespace Wellavio.Tests
             app.LogIn(Dean, Password);
             // A dean without teachers first builds the school's group.
             app.Tap("教务管理");
-            WaitFor(app, "super_QRcode.png"); // the greeting shows for 1.5 s first
+            app.WaitFor("super_QRcode.png"); // the greeting shows for 1.5 s first
 
             Assert.Contains("请将用户二维码置于扫描框内", app.Tap("super_QRcode.png"));
             Assert.Contains("entry: (输入老师手机号码)", app.Tap("返 回"));
@@ -326,7 +326,7 @@ namespace Wellavio.Tests
 
             Assert.Contains("失去WIFI连接，继续下载资源会耗费数据流量，继续吗？", app.Wait(0));
             app.Tap("[继续]");
-            Assert.Contains("[open.png] | 体验课低段", WaitFor(app, "[open.png]"));
+            Assert.Contains("[open.png] | 体验课低段", app.WaitFor("[open.png]"));
         }
 
         [Fact]
@@ -360,7 +360,7 @@ namespace Wellavio.Tests
             TapInner(app, "课本CD音频");
             app.Tap("U1");
             app.Tap("确定");
-            WaitFor(app, "CdPlayPage");
+            app.WaitFor("CdPlayPage");
             app.Tap("play.png");
             Assert.Contains("~ sound: cd.mp3", Lifecycle(app, "PerformPause", "PerformStop"));
         }
@@ -400,7 +400,7 @@ namespace Wellavio.Tests
             Publish(app.State, Trial, 670, 671);
             OpenLibrary(app);
             app.Tap("体验课低段");
-            return WaitFor(app, "[open.png]");
+            return app.WaitFor("[open.png]");
         }
 
         /// <summary>Opens a unit of the downloaded book: the book's tap opens the content picker on the e-book.</summary>
@@ -419,16 +419,6 @@ namespace Wellavio.Tests
             app.Tap("super_scan_code_m.png");
             app.Type("scan: type the code", code);
             return app.Device.Enter(app.Device.Find(code));
-        }
-
-        /// <summary>Waits until the screen shows the text (what the app does after a delay of its own).</summary>
-        static string WaitFor(AppSession app, string text)
-        {
-            var until = DateTime.UtcNow.AddSeconds(10);
-            var screen = app.Wait(0);
-            while (!screen.Contains(text) && DateTime.UtcNow < until)
-                screen = app.Wait(100);
-            return screen;
         }
 
         /// <summary>Taps the view inside a list item (the line under the item's own line).</summary>

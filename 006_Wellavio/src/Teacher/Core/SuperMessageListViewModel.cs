@@ -288,7 +288,7 @@ namespace Wellavio.Teacher.Core
             //请求列表
             var result = await RestService.SendRequest(null, "teacher", "class_list_detail", false);
 
-            ClassList = new List<ClassDetailAll>();
+            var classList = new List<ClassDetailAll>();
             // This anonymous-typed list is only a shape template for DeserializeAnonymousType; its
             // single placeholder entry is replaced when the response parses.
             var _student_list = new[] { new
@@ -321,7 +321,7 @@ namespace Wellavio.Teacher.Core
                         // empty class stays visible in the roster.
                         if (item.student_list == null)
                         {
-                            ClassList.Add(new ClassDetailAll()
+                            classList.Add(new ClassDetailAll()
                             {
                                 ClassInfo = new ClassDetail()
                                 {
@@ -347,7 +347,7 @@ namespace Wellavio.Teacher.Core
                             };
                             foreach (var item2 in item.student_list)
                             {
-                                ClassList.Add(new ClassDetailAll()
+                                classList.Add(new ClassDetailAll()
                                 {
                                     ClassInfo = classInfo,
                                     Id = item2.id,
@@ -365,6 +365,8 @@ namespace Wellavio.Teacher.Core
                 string.Concat("错误：", result.Data.ToString());
             }
 
+            // The roster is filled off the UI thread: the list shows once it is whole.
+            ClassList = classList;
             if (checkMessage && ClassList.Count > 0)
             {
                 // Team chat ids of every class are registered; this list repeats an ImId once per
