@@ -210,6 +210,9 @@ namespace Wellavio.Device
         public string Tap(int number) => remote != null ? (string)Call(nameof(Tap), number) : Command(screen.TapAction(number));
         public string Type(int number, string text) => remote != null ? (string)Call(nameof(Type), number, text) : Command(screen.TypeAction(number, text));
         public string Enter(int number) => remote != null ? (string)Call(nameof(Enter), number) : Command(screen.EnterAction(number));
+        public string Hold(int number) => remote != null ? (string)Call(nameof(Hold), number) : Command(screen.HoldAction(number));
+        public string Swipe(int number, string direction) => remote != null ? (string)Call(nameof(Swipe), number, direction) : Command(screen.SwipeAction(number, direction));
+        public string Slide(int number, string value) => remote != null ? (string)Call(nameof(Slide), number, value) : Command(screen.SlideAction(number, value));
 
         /// <summary>Back closes the newest open dialog; else it goes to the activity (OnBackPressed), which may finish or move its task to the back.</summary>
         public string Back() => remote != null ? (string)Call(nameof(Back)) : Command(() =>

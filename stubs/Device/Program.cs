@@ -7,6 +7,9 @@ using Wellavio.Device;
 //   tap N           tap line N (a button, switch, tappable view, list item, tab, dialog button...)
 //   type N text     type the text into line N (an entry, editor or search box; it takes the focus)
 //   enter N         press enter in line N (Completed / search)
+//   hold N          a long press on line N (a list row)
+//   swipe N left|right  swipe line N (a list row) to the left or right
+//   slide N value   drag the slider on line N to the value
 //   back            the back button (the activity's OnBackPressed)
 //   wait MS         let the app run for MS milliseconds
 //   quit            close the activity and terminate the app
@@ -46,6 +49,15 @@ while (!device.Terminated && (line = Prompt()) != null)
             case "enter" when n > 0:
                 Console.Write(device.Enter(n));
                 break;
+            case "hold" when n > 0:
+                Console.Write(device.Hold(n));
+                break;
+            case "swipe" when n > 0:
+                Console.Write(device.Swipe(n, parts.Length > 2 ? parts[2] : ""));
+                break;
+            case "slide" when n > 0:
+                Console.Write(device.Slide(n, parts.Length > 2 ? parts[2] : ""));
+                break;
             case "back":
                 Console.Write(device.Back());
                 break;
@@ -57,7 +69,7 @@ while (!device.Terminated && (line = Prompt()) != null)
                 Console.Write(device.Screen());
                 break;
             default:
-                Console.WriteLine("? commands: screen, tap N, type N text, enter N, back, wait MS, quit");
+                Console.WriteLine("? commands: screen, tap N, type N text, enter N, hold N, swipe N left|right, slide N value, back, wait MS, quit");
                 break;
         }
     }

@@ -1,10 +1,11 @@
-// The device stand-in's screen: draws the shown Forms pages as numbered text lines and turns taps and typing into the controls' own events.
+// The device stand-in's screen: draws the shown Forms pages as numbered text lines and turns taps, typing, long presses, swipes and slides into the controls' own events.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text;
+using SfListView = Syncfusion.ListView.XForms.SfListView;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
@@ -24,6 +25,9 @@ namespace Wellavio.Device
             public Action Tap;
             public Action<string> Type;
             public Action Enter;
+            public Action Hold;
+            public Action<bool> Swipe;
+            public Action<double> Slide;
             public bool InDialog;
         }
 
@@ -144,6 +148,30 @@ namespace Wellavio.Device
         {
             var line = Get(number);
             return line.Enter ?? throw new ArgumentException($"Line {number} takes no enter.");
+        }
+
+        public Action HoldAction(int number)
+        {
+            var line = Get(number);
+            return line.Hold ?? throw new ArgumentException($"Line {number} takes no long press.");
+        }
+
+        public Action SwipeAction(int number, string direction)
+        {
+            var line = Get(number);
+            var swipe = line.Swipe ?? throw new ArgumentException($"Line {number} takes no swipe.");
+            if (direction != "left" && direction != "right")
+                throw new ArgumentException("Swipe left or right.");
+            return () => swipe(direction == "left");
+        }
+
+        public Action SlideAction(int number, string value)
+        {
+            var line = Get(number);
+            var slide = line.Slide ?? throw new ArgumentException($"Line {number} takes no sliding.");
+            if (!double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out var to))
+                throw new ArgumentException($"\"{value}\" is not a number.");
+            return () => slide(to);
         }
 
         Line Get(int number)
@@ -283,6 +311,10 @@ namespace Wellavio.Device
                     if (indicator.IsRunning)
                         Add("busy: (loading)");
                     return;
+                case Slider slider:
+                    Add("slider: " + slider.Value.ToString("0.##", CultureInfo.InvariantCulture) + $" ({slider.Minimum}-{slider.Maximum})" + off,
+                        new Line { Slide = enabled ? value => Slide(slider, value) : (Action<double>)null });
+                    return;
                 case ProgressBar progress:
                     Add("progress: " + progress.Progress.ToString("P0", CultureInfo.InvariantCulture));
                     return;
@@ -299,7 +331,7 @@ namespace Wellavio.Device
             var children = ((IElementController)element).LogicalChildren.ToList();
             if (view != null && Tappable(view))
             {
-                Add("tap: " + Summary(view) + off, new Line { Tap = Tapper(view, enabled) });
+                Add("tap: " + Summary(view) + off, ListRow(view, enabled, new Line { Tap = Tapper(view, enabled) }));
                 Nested(() => children.ForEach(Walk));
                 return;
             }
@@ -479,6 +511,32 @@ namespace Wellavio.Device
         {
             var choices = picker.Items.ToList();
             openDialog(new PendingDialog(picker.Title, null, choices, i => picker.SelectedIndex = i));
+        }
+
+        /// <summary>A drag of the thumb: started, the value as the renderer sets it, completed.</summary>
+        static void Slide(Slider slider, double value)
+        {
+            ((ISliderController)slider).SendDragStarted();
+            ((IElementController)slider).SetValueFromRenderer(Slider.ValueProperty, value);
+            ((ISliderController)slider).SendDragCompleted();
+        }
+
+        /// <summary>
+        /// A view in a row of an SfListView also takes a long press and a swipe of that row (the list's host members
+        /// HoldItem and SwipeItem; a swipe moves the finger across the row).
+        /// </summary>
+        static Line ListRow(View view, bool enabled, Line line)
+        {
+            var list = view.Parent;
+            while (list != null && !(list is SfListView))
+                list = list.Parent;
+            if (list is SfListView rows && enabled && view.BindingContext != rows.BindingContext)
+            {
+                var item = view.BindingContext;
+                line.Hold = () => rows.HoldItem(item);
+                line.Swipe = left => rows.SwipeItem(item, (left ? -1 : 1) * (view.Width > 0 ? view.Width : ScreenSize.Width));
+            }
+            return line;
         }
 
         static bool HasTap(View view) => view.GestureRecognizers.OfType<TapGestureRecognizer>().Any();

@@ -102,7 +102,7 @@ namespace MvvmCross.Forms.Views
     {
         private IMvxViewModel _viewModel;
 
-        /// <summary>Setting it makes the view model the BindingContext, then calls OnViewModelSet.</summary>
+        /// <summary>Setting it makes the view model the BindingContext, raises its change (for bindings to the page's ViewModel), then calls OnViewModelSet.</summary>
         public IMvxViewModel ViewModel
         {
             get => _viewModel;
@@ -111,6 +111,7 @@ namespace MvvmCross.Forms.Views
                 if (ReferenceEquals(_viewModel, value)) return;
                 _viewModel = value;
                 BindingContext = value;
+                OnPropertyChanged(nameof(ViewModel));
                 OnViewModelSet();
             }
         }

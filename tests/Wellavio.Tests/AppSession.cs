@@ -47,6 +47,12 @@ namespace Wellavio.Tests
         /// <summary>Types into the entry whose line shows the text (its placeholder or its text).</summary>
         public string Type(string entry, string text) => Screen = Device.Type(Line(entry), text);
 
+        /// <summary>A long press on the first line showing the text (a list row).</summary>
+        public string Hold(string text) => Screen = Device.Hold(Line(text));
+
+        /// <summary>Swipes the first line showing the text (a list row) to the left, or to the right.</summary>
+        public string Swipe(string text, string direction = "left") => Screen = Device.Swipe(Line(text), direction);
+
         public string Back() => Screen = Device.Back();
 
         public string Wait(int milliseconds) => Screen = Device.Wait(milliseconds);

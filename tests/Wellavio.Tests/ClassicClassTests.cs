@@ -51,7 +51,7 @@ namespace Wellavio.Tests
 
         /// <summary>
         /// Runs a command of the view model of a page shown, as the control bound to it would: for the commands no control
-        /// of the classic screen reaches (ToClassPage's) and the swipe buttons of a student tile (swiping needs a touch screen).
+        /// of the classic screen reaches (ToClassPage's).
         /// </summary>
         static string Command(AppSession app, string pageType, string command, Func<dynamic, object> parameter = null)
         {
@@ -207,7 +207,8 @@ namespace Wellavio.Tests
             app.Tap("一班");
 
             // The delete button of the student tile's swipe.
-            Assert.Contains("您确定要从班级中移除该同学？", Command(app, "DetailedClassPage", "DeleteCommand", vm => vm.StudentList[0]));
+            app.Swipe("13900000001");
+            Assert.Contains("您确定要从班级中移除该同学？", app.Tap("\uE74D"));
             var screen = app.Tap("[确定]");
 
             Assert.DoesNotContain("13900000001", screen);
@@ -229,7 +230,8 @@ namespace Wellavio.Tests
             app.Tap("tap: image: greenRigthArrow");
 
             // The transfer button of the student tile's swipe (the dean's read-only class page).
-            Assert.Contains("选择转入班级", Command(app, "DetailedClassPage", "StudentTransferCommand", vm => xm.Id));
+            app.Swipe("13900000001");
+            Assert.Contains("选择转入班级", app.Tap("\uE748"));
             app.Device.Tap(app.Device.Find("tap: 二班") + 2);
             Assert.Contains("转入班级成功", app.Tap("确认转让"));
             var screen = app.Tap("[确定]");
@@ -345,7 +347,8 @@ namespace Wellavio.Tests
             app.Tap("一班");
 
             // The ring button of the student tile's swipe.
-            var screen = Command(app, "DetailedClassPage", "RingCommand", vm => vm.StudentList[0]);
+            app.Swipe("13900000001");
+            var screen = app.Tap("\uEA8F");
             Assert.DoesNotContain("可叮", screen);
             lock (app.State)
             {

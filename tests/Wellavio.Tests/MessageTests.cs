@@ -144,6 +144,30 @@ namespace Wellavio.Tests
         }
 
         [Fact]
+        public void ClassicMessageTabOpensAndDeletesTheSessionsKeptFromTheLastLaunch()
+        {
+            using var app = new AppSession();
+            lock (app.State)
+                app.State.Notices.Add(new Notice { Id = 7001, Title = "通知", Content = "明天放假", ToUser = app.State.FindAccount(Dean).Id, SendTime = 1700000000 });
+            app.LogIn(Dean, DeanPassword, Classic);
+            Push(app, 110, "7001");
+            Push(app, 106, "2");
+            // The next launch lists the kept sessions before the tab has its view model.
+            app.Device.Quit();
+            app.Launch();
+            app.LogIn(Dean, DeanPassword, Classic);
+            MessageTab(app);
+
+            Assert.Contains("明天放假", TapRow(app, "系统消息"));
+            app.Back();
+            app.Swipe("教务信息");
+            var screen = app.Tap("\uE74D");
+
+            Assert.DoesNotContain("教务信息", screen);
+            Assert.Contains("系统消息", screen);
+        }
+
+        [Fact]
         public void TeacherOpensTheClassGroupChatAStudentsChatAndTheDeansChat()
         {
             using var app = new AppSession();

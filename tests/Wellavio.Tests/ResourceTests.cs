@@ -37,8 +37,8 @@ namespace Wellavio.Tests
             lock (app.State)
                 Assert.True(app.State.FindAccount(Dean).Grants.ContainsKey(Trial));
 
-            // A long press on the book (the list's ItemHolding) asks to delete it.
-            Run(app, "StacksManagerViewModel", vm => vm.DeleteBookCommand.Execute(vm.SelectedLibraries[0]));
+            // A long press on the book asks to delete it.
+            Assert.Contains("要删除当前图书吗？", app.Hold("体验课低段"));
             var screen = app.Tap("确定");
 
             Assert.Contains("[download.png] | 体验课低段", screen);
@@ -120,6 +120,8 @@ namespace Wellavio.Tests
             screen = app.Wait(1000);
             Assert.DoesNotContain("label: 00:00", screen);
             Assert.Contains("label: 00:10", screen);
+            // Dragging the progress slider to the middle seeks there: the position passes half the ten seconds.
+            Assert.Matches("label: 00:0[5-9]", app.Device.Slide(app.Device.Find("slider:"), "0.5"));
             // The next unit goes on playing.
             Assert.Contains("Unit 671 song", app.Tap("blueRight.png"));
             Assert.DoesNotContain("label: 00:00", app.Wait(1000));

@@ -390,11 +390,7 @@ namespace Wellavio.Tests
             Assert.DoesNotContain("whiteAdd", screen);
 
             // A swipe on 小明's row shows the transfer button.
-            app.Device.Command(() =>
-            {
-                var page = CurrentPage(app);
-                page.FindByName("_listview").SwipeItem(page.ViewModel.StudentList[0], -100.0);
-            });
+            app.Swipe("小明");
             screen = app.Tap("\uE748");
             Assert.Contains("SuperClassInfoPage > SuperTransferStudentPage", screen);
             Assert.Contains("王教务", screen);

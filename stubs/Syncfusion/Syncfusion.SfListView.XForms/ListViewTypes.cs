@@ -62,7 +62,7 @@ namespace Syncfusion.ListView.XForms
         public IList RemovedItems { get; }
     }
 
-    // Raised before an item is swiped; swiping needs a touch screen, so nothing raises it here.
+    // Raised before an item is swiped open (SfListView.SwipeItem).
     public class SwipeStartedEventArgs : EventArgs
     {
         internal SwipeStartedEventArgs(int itemIndex) { ItemIndex = itemIndex; }

@@ -74,10 +74,8 @@ namespace Syncfusion.ListView.XForms
         public event EventHandler<ItemSelectionChangedEventArgs> SelectionChanged;
         public event EventHandler<ItemAppearingEventArgs> ItemAppearing;
         public event EventHandler<ItemDisappearingEventArgs> ItemDisappearing;
-#pragma warning disable CS0067 // holding and swiping need a touch screen, so they are never raised here
         public event EventHandler<ItemHoldingEventArgs> ItemHolding;
         public event EventHandler<SwipeStartedEventArgs> SwipeStarted;
-#pragma warning restore CS0067
         public event EventHandler<ListViewLoadedEventArgs> Loaded;
 
         public IEnumerable ItemsSource { get { return (IEnumerable)GetValue(ItemsSourceProperty); } set { SetValue(ItemsSourceProperty, value); } }
@@ -157,14 +155,15 @@ namespace Syncfusion.ListView.XForms
         }
 
         /// <summary>
-        /// Host (a swipe needs a touch screen): swipes the item's row open. Unless SwipeStarted cancels, the
-        /// RightSwipeTemplate's view shows under the row until ResetSwipe.
+        /// Host (a swipe needs a touch screen): swipes the item's row open. A swipe to the left (a negative offset),
+        /// unless SwipeStarted cancels, shows the RightSwipeTemplate's view under the row until ResetSwipe; a swipe
+        /// to the right only closes an open one.
         /// </summary>
         public void SwipeItem(object itemData, double swipeOffset)
         {
             ResetSwipe(false);
             var view = _shownItems.FirstOrDefault(x => Equals(x.Item, itemData));
-            if (!AllowSwiping || RightSwipeTemplate == null || view == null)
+            if (!AllowSwiping || swipeOffset >= 0 || RightSwipeTemplate == null || view == null)
                 return;
             var started = new SwipeStartedEventArgs(_shownItems.IndexOf(view));
             SwipeStarted?.Invoke(this, started);
@@ -174,6 +173,13 @@ namespace Syncfusion.ListView.XForms
             _swipeView = CreateView(RightSwipeTemplate, itemData);
             _swipeView.BindingContext = itemData;
             _panel.Children.Insert(_panel.Children.IndexOf(row) + 1, _swipeView);
+        }
+
+        /// <summary>Host (a long press needs a touch screen): a long press on the item's row raises ItemHolding.</summary>
+        public void HoldItem(object itemData)
+        {
+            if (_shownItems.Any(x => Equals(x.Item, itemData)))
+                ItemHolding?.Invoke(this, new ItemHoldingEventArgs(itemData));
         }
 
         public void ResetSwipe(bool animate)
