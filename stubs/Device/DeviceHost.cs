@@ -210,6 +210,9 @@ namespace Wellavio.Device
         public string Tap(int number) => remote != null ? (string)Call(nameof(Tap), number) : Command(screen.TapAction(number));
         public string Type(int number, string text) => remote != null ? (string)Call(nameof(Type), number, text) : Command(screen.TypeAction(number, text));
         public string Enter(int number) => remote != null ? (string)Call(nameof(Enter), number) : Command(screen.EnterAction(number));
+        public string Hold(int number) => remote != null ? (string)Call(nameof(Hold), number) : Command(screen.HoldAction(number));
+        public string Swipe(int number, string direction) => remote != null ? (string)Call(nameof(Swipe), number, direction) : Command(screen.SwipeAction(number, direction));
+        public string Slide(int number, string value) => remote != null ? (string)Call(nameof(Slide), number, value) : Command(screen.SlideAction(number, value));
 
         /// <summary>A finger down and up at x, y (Forms units from the view's top left) on the view of line N.</summary>
         public string Touch(int number, double x, double y) => remote != null ? (string)Call(nameof(Touch), number, x, y) : Command(screen.TouchAction(number, new[] { new Point(x, y) }));

@@ -11,6 +11,9 @@ using Wellavio.Device;
 //   enter N         press enter in line N (Completed / search)
 //   touch N x y     a finger down and up at x y on the view of line N (Forms units from its top left)
 //   drag N x1 y1 x2 y2   a finger down at x1 y1 on the view of line N, moved to x2 y2, and up
+//   hold N          a long press on line N (a list row)
+//   swipe N left|right  swipe line N (a list row) to the left or right
+//   slide N value   drag the slider on line N to the value
 //   back            the back button (the activity's OnBackPressed)
 //   wait MS         let the app run for MS milliseconds
 //   quit            close the activity and terminate the app
@@ -57,6 +60,15 @@ while (!device.Terminated && (line = Prompt()) != null)
             case "drag" when n > 0 && at.Length == 4 && !at.Contains(double.NaN):
                 Console.Write(device.Drag(n, at[0], at[1], at[2], at[3]));
                 break;
+            case "hold" when n > 0:
+                Console.Write(device.Hold(n));
+                break;
+            case "swipe" when n > 0:
+                Console.Write(device.Swipe(n, parts.Length > 2 ? parts[2] : ""));
+                break;
+            case "slide" when n > 0:
+                Console.Write(device.Slide(n, parts.Length > 2 ? parts[2] : ""));
+                break;
             case "back":
                 Console.Write(device.Back());
                 break;
@@ -68,7 +80,7 @@ while (!device.Terminated && (line = Prompt()) != null)
                 Console.Write(device.Screen());
                 break;
             default:
-                Console.WriteLine("? commands: screen, tap N, type N text, enter N, touch N x y, drag N x1 y1 x2 y2, back, wait MS, quit");
+                Console.WriteLine("? commands: screen, tap N, type N text, enter N, touch N x y, drag N x1 y1 x2 y2, hold N, swipe N left|right, slide N value, back, wait MS, quit");
                 break;
         }
     }

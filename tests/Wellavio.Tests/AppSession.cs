@@ -53,6 +53,12 @@ namespace Wellavio.Tests
         /// <summary>A finger down at x1, y1 on the view of the first line showing the text, moved to x2, y2, and up.</summary>
         public string Drag(string text, double x1, double y1, double x2, double y2) => Screen = Device.Drag(Line(text), x1, y1, x2, y2);
 
+        /// <summary>A long press on the first line showing the text (a list row).</summary>
+        public string Hold(string text) => Screen = Device.Hold(Line(text));
+
+        /// <summary>Swipes the first line showing the text (a list row) to the left, or to the right.</summary>
+        public string Swipe(string text, string direction = "left") => Screen = Device.Swipe(Line(text), direction);
+
         public string Back() => Screen = Device.Back();
 
         /// <summary>Taps the classic class tab's "+" and the entry of the list it shows.</summary>

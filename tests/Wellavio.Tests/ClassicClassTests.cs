@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Input;
 using Wellavio.Server;
 using Xunit;
 
@@ -28,35 +26,6 @@ namespace Wellavio.Tests
             var cls = app.State.AddClass(Teacher(app), "一班", 1, app.State.FindStudent("13900000001"));
             app.LogIn("13700000001", "abc123", Classic);
             return cls;
-        }
-
-        /// <summary>The view model of the newest page of that type shown (tabs, navigation and popup stacks), from the launch's own copy of Forms.</summary>
-        static dynamic Vm(AppSession app, string pageType)
-        {
-            dynamic main = ((dynamic)app.Device.LaunchAssembly("Xamarin.Forms.Core").GetType("Xamarin.Forms.Application").GetProperty("Current").GetValue(null)).MainPage;
-            var pages = new List<object>();
-            void Walk(dynamic p)
-            {
-                pages.Add(p);
-                if (((object)p).GetType().GetProperty("Children") != null)
-                    foreach (var c in (IEnumerable)p.Children) Walk(c);
-                foreach (var c in (IEnumerable)p.Navigation.NavigationStack)
-                    if (!pages.Contains(c)) Walk(c);
-            }
-            Walk(main);
-            var popups = app.Device.LaunchAssembly("Rg.Plugins.Popup").GetType("Rg.Plugins.Popup.Services.PopupNavigation").GetProperty("Instance");
-            pages.AddRange(((IEnumerable)popups.PropertyType.GetProperty("PopupStack").GetValue(popups.GetValue(null))).Cast<object>());
-            return ((dynamic)pages.Last(p => p.GetType().Name == pageType)).ViewModel;
-        }
-
-        /// <summary>
-        /// Runs a command of the view model of a page shown, as the control bound to it would: for the swipe buttons of a
-        /// student tile (swiping needs a touch screen).
-        /// </summary>
-        static string Command(AppSession app, string pageType, string command, Func<dynamic, object> parameter = null)
-        {
-            var vm = Vm(app, pageType);
-            return app.Device.Command(() => ((ICommand)((object)vm).GetType().GetProperty(command).GetValue(vm)).Execute(parameter?.Invoke(vm)));
         }
 
         /// <summary>Types a code into the scanner popup (the scanner stand-in takes it typed).</summary>
@@ -207,7 +176,8 @@ namespace Wellavio.Tests
             app.Tap("一班");
 
             // The delete button of the student tile's swipe.
-            Assert.Contains("您确定要从班级中移除该同学？", Command(app, "DetailedClassPage", "DeleteCommand", vm => vm.StudentList[0]));
+            app.Swipe("13900000001");
+            Assert.Contains("您确定要从班级中移除该同学？", app.Tap("\uE74D"));
             var screen = app.Tap("[确定]");
 
             Assert.DoesNotContain("13900000001", screen);
@@ -229,7 +199,8 @@ namespace Wellavio.Tests
             app.Tap("tap: image: greenRigthArrow");
 
             // The transfer button of the student tile's swipe (the dean's read-only class page).
-            Assert.Contains("选择转入班级", Command(app, "DetailedClassPage", "StudentTransferCommand", vm => xm.Id));
+            app.Swipe("13900000001");
+            Assert.Contains("选择转入班级", app.Tap("\uE748"));
             app.Device.Tap(app.Device.Find("tap: 二班") + 2);
             Assert.Contains("转入班级成功", app.Tap("确认转让"));
             var screen = app.Tap("[确定]");
@@ -345,7 +316,8 @@ namespace Wellavio.Tests
             app.Tap("一班");
 
             // The ring button of the student tile's swipe.
-            var screen = Command(app, "DetailedClassPage", "RingCommand", vm => vm.StudentList[0]);
+            app.Swipe("13900000001");
+            var screen = app.Tap("\uEA8F");
             Assert.DoesNotContain("可叮", screen);
             lock (app.State)
             {
