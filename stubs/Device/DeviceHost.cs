@@ -45,6 +45,9 @@ namespace Wellavio.Device
         Handler handler;
         Android.App.Application application;
         Activity activity;
+        // The app's activities, and those started by an intent that run above the launcher.
+        IReadOnlyList<Type> activityTypes;
+        readonly List<Activity> started = new List<Activity>();
         // Set in the caller's context: the launch's own device and its load context.
         object remote;
         AssemblyLoadContext context;
@@ -156,10 +159,13 @@ namespace Wellavio.Device
                     nativeDialogs.Add(dialog);
             });
             WatchHttp();
-            var (applicationType, activityType) = FindApp();
+            var (applicationType, activityType, activityTypes) = FindApp();
+            this.activityTypes = activityTypes;
             StartUiThread();
             Android.Widget.Toast.Shown += OnToast;
             AlertDialog.Shown += OnAlertDialog;
+            Context.ActivityStarted += OnActivityStarted;
+            Activity.Finished += OnActivityFinished;
             MessagingCenter.Subscribe<object, string>(this, "Toast", (sender, text) => AddToast(text));
             var before = Background.Now;
             Run(() =>
@@ -226,12 +232,132 @@ namespace Wellavio.Device
             if (activity.IsFinishing)
                 Finish();
             else if (activity.IsTaskMovedToBack)
-            {
-                InBackground = true;
-                activity.PerformPause();
-                activity.PerformStop();
-            }
+                ToBack();
         });
+
+        /// <summary>The home button: the app's task goes to the back (pause, stop); the home screen shows.</summary>
+        public string Home() => remote != null ? (string)Call(nameof(Home)) : Command(() =>
+        {
+            if (!ActivityFinished && !InBackground)
+                ToBack();
+        });
+
+        /// <summary>The app's icon again (or the recent apps): its task in the back comes to the front (start, resume).</summary>
+        public string Resume() => remote != null ? (string)Call(nameof(Resume)) : Command(() =>
+        {
+            if (!ActivityFinished && InBackground)
+                ToFront();
+        });
+
+        void ToBack()
+        {
+            InBackground = true;
+            activity.PerformPause();
+            activity.PerformStop();
+        }
+
+        /// <summary>The activity resumes, started again first when its task was in the back.</summary>
+        void ToFront()
+        {
+            if (InBackground)
+            {
+                InBackground = false;
+                activity.PerformStart();
+            }
+            activity.PerformResume();
+        }
+
+        /// <summary>
+        /// The phone's network: "none", "wifi" or "cellular" (internet over that), reported to the app as Android
+        /// reports a change (Essentials' Connectivity).
+        /// </summary>
+        public string Network(string network)
+        {
+            if (remote != null)
+                return (string)Call(nameof(Network), network);
+            var (access, profiles) = network switch
+            {
+                "none" => (Xamarin.Essentials.NetworkAccess.None, new Xamarin.Essentials.ConnectionProfile[0]),
+                "wifi" => (Xamarin.Essentials.NetworkAccess.Internet, new[] { Xamarin.Essentials.ConnectionProfile.WiFi }),
+                "cellular" => (Xamarin.Essentials.NetworkAccess.Internet, new[] { Xamarin.Essentials.ConnectionProfile.Cellular }),
+                _ => throw new ArgumentException("network is none, wifi or cellular"),
+            };
+            return Command(() => Xamarin.Essentials.Connectivity.SetNetwork(access, profiles));
+        }
+
+        /// <summary>
+        /// A tapped notification: a new intent with the extras ("name=value": a whole number goes as an int, else
+        /// a string; "name=\"value\"" is a string) reaches the running activity (OnNewIntent), which is paused
+        /// first when in front and resumes after (brought to the front when in the back).
+        /// </summary>
+        public string Notify(params string[] extras)
+        {
+            if (remote != null)
+                return (string)Call(nameof(Notify), (object)extras);
+            var intent = new Intent();
+            foreach (var extra in extras)
+            {
+                var pair = extra.Split('=', 2);
+                if (pair.Length < 2 || pair[0].Length == 0)
+                    throw new ArgumentException("an extra is name=value: " + extra);
+                if (int.TryParse(pair[1], NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out var number))
+                    intent.PutExtra(pair[0], number);
+                else
+                    intent.PutExtra(pair[0], pair[1].Length > 1 && pair[1].StartsWith("\"") && pair[1].EndsWith("\"") ? pair[1][1..^1] : pair[1]);
+            }
+            return Command(() =>
+            {
+                if (ActivityFinished)
+                    return;
+                if (!InBackground)
+                    activity.PerformPause();
+                activity.PerformNewIntent(intent);
+                ToFront();
+            });
+        }
+
+        /// <summary>
+        /// An intent naming an activity of the app starts it as Android does, after the caller's code, on the UI
+        /// thread: the launcher pauses, the new activity is created with the intent, then (unless it finished in
+        /// OnCreate, which only destroys it) started and resumed. Intents for the system's or other apps' screens
+        /// start nothing here.
+        /// </summary>
+        void OnActivityStarted(object sender, Intent intent)
+        {
+            var type = activityTypes.FirstOrDefault(t => Java.Lang.Class.FromType(t).Name == intent.Component?.ClassName);
+            if (type == null)
+                return;
+            handler.Post(() =>
+            {
+                activity.PerformPause();
+                var next = (Activity)Activator.CreateInstance(type);
+                next.Intent = intent;
+                next.PerformCreate(null);
+                if (next.IsFinishing)
+                {
+                    next.PerformDestroy();
+                    activity.PerformResume();
+                    return;
+                }
+                next.PerformStart();
+                next.PerformResume();
+                started.Add(next);
+            });
+        }
+
+        /// <summary>A started activity that finishes pauses, the launcher resumes, then it stops and is destroyed.</summary>
+        void OnActivityFinished(object sender, EventArgs e)
+        {
+            var done = (Activity)sender;
+            if (started.Remove(done))
+                handler.Post(() =>
+                {
+                    done.PerformPause();
+                    activity.PerformResume();
+                    done.PerformStop();
+                    done.PerformDestroy();
+                });
+        }
 
         /// <summary>The activity finishes: pause, stop, destroy (each runs even when one before it crashed).</summary>
         void Finish()
@@ -289,6 +415,8 @@ namespace Wellavio.Device
                 Terminated = true;
                 Android.Widget.Toast.Shown -= OnToast;
                 AlertDialog.Shown -= OnAlertDialog;
+                Context.ActivityStarted -= OnActivityStarted;
+                Activity.Finished -= OnActivityFinished;
                 MessagingCenter.Unsubscribe<object, string>(this, "Toast");
                 httpMeter?.Dispose();
                 httpMeter = null;
@@ -528,8 +656,8 @@ namespace Wellavio.Device
             httpMeter.Start();
         }
 
-        /// <summary>The app's [Application] class and its launcher activity (MainLauncher), from the assemblies beside the device that build on Mono.Android.</summary>
-        static (Type application, Type activity) FindApp()
+        /// <summary>The app's [Application] class, its launcher activity (MainLauncher) and its [Activity] classes, from the assemblies beside the device that build on Mono.Android.</summary>
+        static (Type application, Type launcher, Type[] activities) FindApp()
         {
             var types = Directory.GetFiles(AppContext.BaseDirectory, "*.dll")
                 .Where(BuildsOnAndroid)
@@ -540,7 +668,7 @@ namespace Wellavio.Device
                 ?? throw new InvalidOperationException("No [Application] class found in the app's assemblies.");
             var activity = types.FirstOrDefault(t => IsLauncher(t) && typeof(Activity).IsAssignableFrom(t))
                 ?? throw new InvalidOperationException("No launcher activity ([Activity(MainLauncher = true)] or an intent filter MAIN/LAUNCHER) found in the app's assemblies.");
-            return (application, activity);
+            return (application, activity, types.Where(t => t.GetCustomAttribute<ActivityAttribute>() != null && typeof(Activity).IsAssignableFrom(t)).ToArray());
         }
 
         /// <summary>The launcher: [Activity(MainLauncher = true)] (read by name), or an intent filter for MAIN in the LAUNCHER category.</summary>

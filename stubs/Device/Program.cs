@@ -8,6 +8,10 @@ using Wellavio.Device;
 //   type N text     type the text into line N (an entry, editor or search box; it takes the focus)
 //   enter N         press enter in line N (Completed / search)
 //   back            the back button (the activity's OnBackPressed)
+//   home            the home button (the app goes to the back); resume brings it to the front again
+//   network NET     the phone's network: none, wifi or cellular
+//   notify K=V ...  a tapped notification: a new intent with these extras (a whole number an int, else a string;
+//                   "V" a string) to the running activity
 //   wait MS         let the app run for MS milliseconds
 //   quit            close the activity and terminate the app
 // Start: dotnet run --project stubs/Device [-- --ext-param VALUE]   (the launch as from another app with ext_param)
@@ -49,6 +53,18 @@ while (!device.Terminated && (line = Prompt()) != null)
             case "back":
                 Console.Write(device.Back());
                 break;
+            case "home":
+                Console.Write(device.Home());
+                break;
+            case "resume":
+                Console.Write(device.Resume());
+                break;
+            case "network" when parts.Length == 2:
+                Console.Write(device.Network(parts[1]));
+                break;
+            case "notify" when parts.Length > 1:
+                Console.Write(device.Notify(line.Split(' ', StringSplitOptions.RemoveEmptyEntries)[1..]));
+                break;
             case "wait" when n >= 0:
                 Console.Write(device.Wait(n));
                 break;
@@ -57,7 +73,7 @@ while (!device.Terminated && (line = Prompt()) != null)
                 Console.Write(device.Screen());
                 break;
             default:
-                Console.WriteLine("? commands: screen, tap N, type N text, enter N, back, wait MS, quit");
+                Console.WriteLine("? commands: screen, tap N, type N text, enter N, back, home, resume, network none|wifi|cellular, notify K=V ..., wait MS, quit");
                 break;
         }
     }

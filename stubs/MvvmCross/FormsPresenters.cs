@@ -368,8 +368,6 @@ namespace MvvmCross.Forms.Presenters
     {
         private static Dictionary<Type, Type> _pages = new Dictionary<Type, Type>();
 
-        internal static IEnumerable<Type> ViewModelTypes => _pages.Keys;
-
         internal static Type GetPageType(Type viewModelType)
             => _pages.TryGetValue(viewModelType, out var page) ? page : null;
 

@@ -13,8 +13,8 @@ namespace MvvmCross.Forms.Core
 {
     /// <summary>
     /// Initialize builds the IoC container, pairs view models with the pages of the app's
-    /// assemblies, registers the presenter and the navigation service, then creates and
-    /// initializes the MvvmCross application. FormsApplication creates the Forms application on
+    /// assemblies, registers the presenter and the navigation service (with the assemblies'
+    /// routes), then creates and initializes the MvvmCross application. FormsApplication creates the Forms application on
     /// first use (after Forms.Init). StartAsync runs the registered IMvxAppStart with the hint.
     /// </summary>
     public abstract class MvxFormsSetup<TApplication, TFormsApplication>
@@ -40,7 +40,9 @@ namespace MvvmCross.Forms.Core
             ioc.RegisterSingleton(ViewPresenter);
             var pagePresenter = CreateFormsPagePresenter(ViewPresenter);
             ioc.RegisterSingleton(pagePresenter);
-            ioc.RegisterSingleton<IMvxNavigationService>(new MvxNavigationService(pagePresenter));
+            var navigationService = new MvxNavigationService(pagePresenter);
+            navigationService.LoadRoutes(GetViewAssemblies());
+            ioc.RegisterSingleton<IMvxNavigationService>(navigationService);
 
             var application = ioc.IoCConstruct<TApplication>();
             ioc.RegisterSingleton<IMvxApplication>(application);

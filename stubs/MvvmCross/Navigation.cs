@@ -1,7 +1,9 @@
-// Stand-in for MvvmCross (not served here): the navigation service (view model lifecycle, results, mvx:// paths).
+// Stand-in for MvvmCross (not served here): the navigation service (view model lifecycle, results, mvx:// routes).
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using MvvmCross.Forms.Presenters;
 using MvvmCross.Presenters.Hints;
@@ -24,6 +26,20 @@ namespace MvvmCross.Navigation
         Task<bool> RemoveFromBackStack<TViewModel>() where TViewModel : IMvxViewModel;
     }
 
+    /// <summary>A route of the assembly: a path that the regex matches opens the view model.</summary>
+    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
+    public class MvxNavigationAttribute : Attribute
+    {
+        public MvxNavigationAttribute(Type viewModel, string urlRegex)
+        {
+            ViewModel = viewModel;
+            UrlRegex = urlRegex;
+        }
+
+        public Type ViewModel { get; }
+        public string UrlRegex { get; }
+    }
+
     /// <summary>
     /// Navigate builds the view model through the IoC container, calls InitFromBundle, Prepare(),
     /// Prepare(parameter), starts Initialize, has the presenter show its page (on the UI thread), then awaits Initialize.
@@ -33,6 +49,7 @@ namespace MvvmCross.Navigation
     public class MvxNavigationService : IMvxNavigationService
     {
         private readonly IMvxFormsPagePresenter _presenter;
+        private readonly List<(Regex url, Type viewModel)> _routes = new List<(Regex, Type)>();
 
         public MvxNavigationService(IMvxFormsPagePresenter presenter)
         {
@@ -63,30 +80,25 @@ namespace MvvmCross.Navigation
             return await ResultOf<TResult>(source);
         }
 
+        /// <summary>The routes the assemblies register (their MvxNavigation attributes).</summary>
+        public void LoadRoutes(IEnumerable<Assembly> assemblies)
+        {
+            foreach (var route in assemblies.SelectMany(a => a.GetCustomAttributes<MvxNavigationAttribute>()))
+                _routes.Add((new Regex(route.UrlRegex), route.ViewModel));
+        }
+
         /// <summary>
-        /// "mvx://Name?key=value&amp;..." opens the view model class named Name (the "ViewModel"
-        /// suffix may be left out, any case); the query values reach InitFromBundle. False when
-        /// the path names no view model with a page.
+        /// Opens the view model of the first registered route whose regex matches the path; the
+        /// regex's named groups (unescaped) reach InitFromBundle. False when no route matches.
         /// </summary>
         public async Task<bool> Navigate(string path)
         {
-            const string scheme = "mvx://";
-            if (path == null || !path.StartsWith(scheme, StringComparison.OrdinalIgnoreCase))
+            var (url, viewModelType) = _routes.FirstOrDefault(r => path != null && r.url.IsMatch(path));
+            if (url == null)
                 return false;
-            var rest = path.Substring(scheme.Length);
-            var query = rest.IndexOf('?') >= 0 ? rest.Substring(rest.IndexOf('?') + 1) : "";
-            var name = rest.Split('?', '/')[0];
-            var viewModelType = MvxViewLookup.ViewModelTypes.FirstOrDefault(t =>
-                string.Equals(t.Name, name, StringComparison.OrdinalIgnoreCase)
-                || string.Equals(t.Name, name + "ViewModel", StringComparison.OrdinalIgnoreCase));
-            if (viewModelType == null)
-                return false;
-            var data = new Dictionary<string, string>();
-            foreach (var pair in query.Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
-            {
-                var parts = pair.Split(new[] { '=' }, 2);
-                data[Uri.UnescapeDataString(parts[0])] = parts.Length > 1 ? Uri.UnescapeDataString(parts[1].Replace('+', ' ')) : "";
-            }
+            var match = url.Match(path);
+            var data = url.GetGroupNames().Where(name => !int.TryParse(name, out _))
+                .ToDictionary(name => name, name => Uri.UnescapeDataString(match.Groups[name].Value));
             await Open(viewModelType, new MvxBundle(data), null);
             return true;
         }

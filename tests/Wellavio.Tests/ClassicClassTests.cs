@@ -433,14 +433,18 @@ namespace Wellavio.Tests
             screen = app.Tap("教师订阅");
             Assert.Contains("【新进阶1 全年】 | 199元/年 | 1 人", screen);
             Assert.Contains("218.90元", screen);
+            app.Tap("微信支付");
             app.Tap("支 付");
             app.Tap("[继续支付]");
             screen = app.Tap("[订阅]");
 
-            // Nothing pays here: the app reports the order failed.
+            // WeChat's pay activity answers unpaid: the app reports the order failed.
             Assert.Contains("订阅支付未成功", screen);
             lock (app.State)
-                Assert.Equal("failed", Assert.Single(app.State.Orders).State);
+            {
+                var order = Assert.Single(app.State.Orders);
+                Assert.Equal(("W", "failed"), (order.Platform, order.State));
+            }
         }
 
         // Non-screen job N7

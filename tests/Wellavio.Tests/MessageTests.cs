@@ -76,7 +76,7 @@ namespace Wellavio.Tests
             throw new Xunit.Sdk.XunitException("no tab shows the message list");
         }
 
-        /// <summary>The launcher activity gets a new intent (a tapped notification) carrying these extras (OnNewIntent).</summary>
+        /// <summary>The launcher activity gets a new intent (a tapped notification) carrying these extras (OnNewIntent), for extras the device cannot type.</summary>
         static string NewIntent(AppSession app, params (string name, Func<object> value)[] extras) => app.Device.Command(() =>
         {
             var intentType = app.Device.LaunchAssembly("Mono.Android").GetType("Android.Content.Intent");
@@ -439,7 +439,7 @@ namespace Wellavio.Tests
             var student = app.State.FindStudent("13900000001");
             app.LogIn("13700000002", "pw");
 
-            var screen = NewIntent(app, ("notify_type", () => 121), ("notify_data", () => cls.Id.ToString()));
+            var screen = app.Device.Notify("notify_type=121", $"notify_data=\"{cls.Id}\"");
             Assert.Contains("SuperCheckHomeworkStatusPage", screen);
             Assert.Contains("一班", screen);
             NewIntent(app, ("com.netease.nim.EXTRA.NOTIFY_CONTENT", () =>

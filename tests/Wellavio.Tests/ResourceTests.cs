@@ -51,10 +51,10 @@ namespace Wellavio.Tests
             using var app = new AppSession();
             Publish(app.State, Trial, 670, 671);
             OpenLibrary(app);
-            Assert.Contains("~ toast: 失去网络连接", SetNetwork(app, "None"));
+            Assert.Contains("~ toast: 失去网络连接", app.Device.Network("none"));
             Assert.Contains("没有网络连接", app.Tap("体验课低段"));
             app.Tap("[确定]");
-            SetNetwork(app, "Internet", "Cellular");
+            app.Device.Network("cellular");
 
             Assert.Contains("您正处于非WIFI环境,是否继续下载此资源?", app.Tap("体验课低段"));
             var screen = app.Tap("取消");
@@ -306,9 +306,9 @@ namespace Wellavio.Tests
             Assert.True(Playing(app));
 
             // The user leaves the app: a sentence stops, the CD (played to go on with the screen off) goes on.
-            Lifecycle(app, "PerformPause", "PerformStop");
+            app.Device.Home();
             Assert.False(Playing(app));
-            Lifecycle(app, "PerformStart", "PerformResume");
+            app.Device.Resume();
 
             app.Tap("btn_content.png");
             TapInner(app, "课本CD音频");
@@ -316,7 +316,7 @@ namespace Wellavio.Tests
             app.Tap("确定");
             WaitFor(app, "CdPlayPage");
             app.Tap("play.png");
-            Lifecycle(app, "PerformPause", "PerformStop");
+            app.Device.Home();
             Assert.True(Playing(app));
         }
 
@@ -432,10 +432,7 @@ namespace Wellavio.Tests
             });
         }
 
-        /// <summary>The phone's network changes, as a command.</summary>
-        static string SetNetwork(AppSession app, string access, params string[] profiles) => app.Device.Command(() => SetNetworkNow(app, access, profiles));
-
-        /// <summary>The phone's network changes (reported on the calling thread, as Android does).</summary>
+        /// <summary>The phone's network changes at once, inside a command (reported on the calling thread, as Android does).</summary>
         static void SetNetworkNow(AppSession app, string access, params string[] profiles)
         {
             var essentials = app.Device.LaunchAssembly("Xamarin.Essentials");
@@ -499,14 +496,6 @@ namespace Wellavio.Tests
                 .GetType("Wellavio.Shared.Service.AudioPlayerManager").GetProperty("Current").GetValue(null)).IsPlaying);
             return playing;
         }
-
-        /// <summary>The activity's lifecycle steps, e.g. pause and stop when the user leaves the app.</summary>
-        static string Lifecycle(AppSession app, params string[] steps) => app.Device.Command(() =>
-        {
-            var activity = app.Device.LaunchAssembly("Xamarin.Essentials").GetType("Xamarin.Essentials.Platform").GetProperty("CurrentActivity").GetValue(null);
-            foreach (var step in steps)
-                activity.GetType().GetMethod(step).Invoke(activity, null);
-        });
 
         /// <summary>Runs the resource update checker (nothing in the app calls it).</summary>
         static bool CheckUpdate(AppSession app, string check, List<int> units, int course = 0)

@@ -59,7 +59,12 @@ namespace Android.App
         // pause, stop, destroy).
         public void PerformCreate(Bundle savedInstanceState) => OnCreate(savedInstanceState);
         public void PerformStart() => OnStart();
-        public void PerformResume() => OnResume();
+        public void PerformResume()
+        {
+            IsTaskMovedToBack = false;
+            OnResume();
+        }
+
         public void PerformPause() => OnPause();
         public void PerformStop() => OnStop();
         public void PerformDestroy() => OnDestroy();
@@ -73,8 +78,16 @@ namespace Android.App
         /// <summary>Back finishes the activity.</summary>
         public virtual void OnBackPressed() => Finish();
 
-        public virtual void Finish() => IsFinishing = true;
-        /// <summary>Host: the task was moved to the back (the home screen shows; the activity lives on).</summary>
+        /// <summary>Host: raised for every activity that finishes.</summary>
+        public static event EventHandler Finished;
+
+        public virtual void Finish()
+        {
+            IsFinishing = true;
+            Finished?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Host: the task was moved to the back (the home screen shows; the activity lives on) until the activity resumes.</summary>
         public bool IsTaskMovedToBack { get; private set; }
 
         public virtual bool MoveTaskToBack(bool nonRoot)

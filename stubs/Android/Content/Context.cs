@@ -1,4 +1,4 @@
-// Stand-in for android.content's Context (Mono.Android, not served here): app folders under the device folder, services, broadcasts.
+// Stand-in for android.content's Context (Mono.Android, not served here): app folders under the device folder, services, broadcasts, activity starts (handed to the device).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -91,8 +91,11 @@ namespace Android.Content
             }
         }
 
-        /// <summary>Starting another screen is left to the system; nothing here starts one.</summary>
-        public virtual void StartActivity(Intent intent) { }
+        /// <summary>Host: raised for every activity started; the device runs the app's own, as Android does.</summary>
+        public static event EventHandler<Intent> ActivityStarted;
+
+        /// <summary>The system starts the screen the intent names (here the device starts the app's own activities).</summary>
+        public virtual void StartActivity(Intent intent) => ActivityStarted?.Invoke(this, intent);
         public virtual void StartActivity(Type type) => StartActivity(new Intent(this, type));
     }
 

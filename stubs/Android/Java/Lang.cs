@@ -52,6 +52,8 @@ namespace Java.Lang
         /// The Java name of a managed type: its [Register] name, else the Name of its Android component attribute,
         /// else its namespace in lower case and its type name.
         /// </summary>
+        public static Class FromType(Type type) => ForType(type);
+
         internal static Class ForType(Type type)
         {
             var name = type.GetCustomAttribute<RegisterAttribute>(false)?.Name;

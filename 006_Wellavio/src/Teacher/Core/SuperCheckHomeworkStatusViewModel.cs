@@ -15,6 +15,8 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Forms;
 
+// The route a tapped homework notification opens (NavigationHelper.NavigateFromSystemNotify).
+[assembly: MvxNavigation(typeof(Wellavio.Teacher.Core.SuperCheckHomeworkStatusViewModel), @"^mvx://SuperCheckHomeworkStatus\?id=(?<id>[^&]+)$")]
 namespace Wellavio.Teacher.Core
 {
     /// <summary>
