@@ -15,6 +15,10 @@ using Wellavio.Device;
 //   swipe N left|right  swipe line N (a list row) to the left or right
 //   slide N value   drag the slider on line N to the value
 //   back            the back button (the activity's OnBackPressed)
+//   home            the home button (the app goes to the back); resume brings it to the front again
+//   network NET     the phone's network: none, wifi or cellular
+//   notify K=V ...  a tapped notification: a new intent with these extras (a whole number an int, else a string;
+//                   "V" a string) to the running activity
 //   wait MS         let the app run for MS milliseconds
 //   quit            close the activity and terminate the app
 // Start: dotnet run --project stubs/Device [-- --ext-param VALUE]   (the launch as from another app with ext_param)
@@ -72,6 +76,18 @@ while (!device.Terminated && (line = Prompt()) != null)
             case "back":
                 Console.Write(device.Back());
                 break;
+            case "home":
+                Console.Write(device.Home());
+                break;
+            case "resume":
+                Console.Write(device.Resume());
+                break;
+            case "network" when parts.Length == 2:
+                Console.Write(device.Network(parts[1]));
+                break;
+            case "notify" when parts.Length > 1:
+                Console.Write(device.Notify(line.Split(' ', StringSplitOptions.RemoveEmptyEntries)[1..]));
+                break;
             case "wait" when n >= 0:
                 Console.Write(device.Wait(n));
                 break;
@@ -80,7 +96,7 @@ while (!device.Terminated && (line = Prompt()) != null)
                 Console.Write(device.Screen());
                 break;
             default:
-                Console.WriteLine("? commands: screen, tap N, type N text, enter N, touch N x y, drag N x1 y1 x2 y2, hold N, swipe N left|right, slide N value, back, wait MS, quit");
+                Console.WriteLine("? commands: screen, tap N, type N text, enter N, touch N x y, drag N x1 y1 x2 y2, hold N, swipe N left|right, slide N value, back, home, resume, network none|wifi|cellular, notify K=V ..., wait MS, quit");
                 break;
         }
     }
