@@ -153,7 +153,7 @@ namespace Android.Content
         public Intent(string action, Android.Net.Uri uri) : this(action) { Data = uri; }
         public Intent(Context packageContext, Type type)
         {
-            Component = new ComponentName(packageContext.PackageName, Java.Lang.Class.ForType(type).Name);
+            Component = new ComponentName(packageContext.PackageName, Java.Lang.Class.FromType(type).Name);
         }
 
         public string Action { get; set; }

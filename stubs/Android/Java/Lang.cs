@@ -45,16 +45,14 @@ namespace Java.Lang
         {
             null => ForName("java/lang/Object"),
             string => ForName("java/lang/String"),
-            _ => ForType(o.GetType()),
+            _ => FromType(o.GetType()),
         };
 
         /// <summary>
         /// The Java name of a managed type: its [Register] name, else the Name of its Android component attribute,
         /// else its namespace in lower case and its type name.
         /// </summary>
-        public static Class FromType(Type type) => ForType(type);
-
-        internal static Class ForType(Type type)
+        public static Class FromType(Type type)
         {
             var name = type.GetCustomAttribute<RegisterAttribute>(false)?.Name;
             if (name == null)

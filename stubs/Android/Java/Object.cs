@@ -35,7 +35,7 @@ namespace Java.Lang
         public virtual JniPeerMembers JniPeerMembers => _members;
         protected virtual IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
         protected virtual Type ThresholdType => _members.ManagedPeerType;
-        public Class Class => Class.ForType(GetType());
+        public Class Class => Class.FromType(GetType());
 
         protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
         {
