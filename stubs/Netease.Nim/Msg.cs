@@ -96,7 +96,7 @@ namespace Com.Netease.Nimlib.Sdk.Msg.Model
         public MsgTypeEnum MsgType { get; }
         public string Content { get; }
         public string FromAccount { get; set; }
-        public long Time { get; }
+        public long Time { get; set; }
         public IDictionary<string, Java.Lang.Object> RemoteExtension { get; set; }
     }
 }

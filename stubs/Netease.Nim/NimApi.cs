@@ -1,7 +1,9 @@
-// Stand-in for the Aimnext NIM wrapper (not served here): login, sessions, messages and recent contacts kept in memory.
+// Stand-in for the Aimnext NIM wrapper (not served here): login, sessions, messages and recent contacts, NIM's cloud in the server stand-in.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net.Http;
+using System.Text.Json;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -25,10 +27,13 @@ namespace Com.Aimnext.Nim.Api
     }
 
     /// <summary>
-    /// The IM of this device. There is no IM server: login succeeds for any account, a sent message is kept in its
-    /// session and becomes the session's recent contact, and the message observers hear of it. Callbacks arrive on
-    /// the UI thread. There is no chat UI, recorder or player: a session is only recorded as open, recording fails
-    /// and playing completes at once.
+    /// The IM of this device. Login succeeds for any account; a sent message is kept in its session and becomes the
+    /// session's recent contact, and the message observers hear of it. NIM's cloud stands in inside the server
+    /// stand-in (WELLAVIO_SERVER, index.php's nim/*; without it the IM stays on the device): a sent message goes there
+    /// for the other account or the team's members, and while logged in the account's queue (the server's custom
+    /// notifications, messages sent to it) is fetched every half second and each item handed to the observers.
+    /// Callbacks arrive on the UI thread. There is no chat UI, recorder or player: a session is only recorded as open,
+    /// recording fails and playing completes at once. A picture's file is not uploaded: others get its path.
     /// </summary>
     [Register("com/aimnext/nim/api/NimApi", DoNotGenerateAcw = true)]
     public class NimApi : Java.Lang.Object
@@ -45,6 +50,10 @@ namespace Com.Aimnext.Nim.Api
         static readonly List<IObserver> notificationObservers = new List<IObserver>();
         static IMMessageFilter messageFilter;
         static ISessionObserveCallback sessionCallback;
+        static readonly HttpClient cloud = new HttpClient();
+        static string token;
+        /// <summary>Counts logins and logouts: a fetch of an earlier login stops.</summary>
+        static int login;
 
         /// <summary>The account logged in, null when logged out.</summary>
         public static string Account { get; private set; }
@@ -81,12 +90,19 @@ namespace Com.Aimnext.Nim.Api
                 return;
             }
             Account = account;
+            NimApi.token = token;
             UserOf(account);
             Post(() => callback?.OnSuccess(new Java.Lang.String(account)));
             Notify(statusObservers, StatusCode.Logined);
+            var current = ++login;
+            Post(() => Fetch(current));
         }
 
-        public static void Logout() => Account = null;
+        public static void Logout()
+        {
+            Account = null;
+            login++;
+        }
 
         public static void EnableNotification(bool enable) => NotificationEnabled = enable;
 
@@ -95,16 +111,10 @@ namespace Com.Aimnext.Nim.Api
             var message = msgType == MsgTypeEnum.Image
                 ? MessageBuilder.CreateImageMessage(sessionId, sessionType, content)
                 : MessageBuilder.CreateTextMessage(sessionId, sessionType, content);
-            Add(message);
-            Post(() => callback?.OnSuccess((Java.Lang.Object)message));
+            Send(new[] { message }, callback, (Java.Lang.Object)message);
         }
 
-        public static void SendMessageBatch(IList<IMMessage> messages, IRequestCallback callback)
-        {
-            foreach (var message in messages)
-                Add(message);
-            Post(() => callback?.OnSuccess(null));
-        }
+        public static void SendMessageBatch(IList<IMMessage> messages, IRequestCallback callback) => Send(messages, callback, null);
 
         /// <summary>The messages of a session, oldest first.</summary>
         public static IList<IMMessage> GetSessionMessages(string sessionId)
@@ -209,11 +219,99 @@ namespace Com.Aimnext.Nim.Api
                 Post(() => observer.OnEvent(e));
         }
 
-        /// <summary>Keeps a sent message in its session, makes it the session's recent contact and tells the message observers.</summary>
+        /// <summary>Keeps sent messages (from this account) and hands them to the cloud; the callback hears when the cloud has them.</summary>
+        static async void Send(IList<IMMessage> messages, IRequestCallback callback, Java.Lang.Object answer)
+        {
+            foreach (var message in messages)
+            {
+                if (message is NimMessage m)
+                    m.FromAccount = Account;
+                Add(message);
+            }
+            try
+            {
+                foreach (var m in messages)
+                {
+                    var ext = m.RemoteExtension?.ToDictionary(x => x.Key, x => x.Value?.ToString());
+                    await Cloud("send", ("session_id", m.SessionId), ("session_type", m.SessionType.Value.ToString()), ("msg_type", m.MsgType.Value.ToString()),
+                        ("content", m.Content), ("time", m.Time.ToString()), ("ext", ext == null ? "" : JsonSerializer.Serialize(ext)));
+                }
+                Post(() => callback?.OnSuccess(answer));
+            }
+            catch (Exception e) when (e is HttpRequestException || e is InvalidOperationException)
+            {
+                Post(() => callback?.OnException(new Java.Lang.Throwable(e.Message)));
+            }
+        }
+
+        /// <summary>
+        /// While this login lasts, fetches the account's queue from the cloud (on the UI thread) and hands each item on as
+        /// it arrived: a notification to the notification observers, a message to its session as Add does. Then again
+        /// half a second later; an unreachable cloud is tried again the same way.
+        /// </summary>
+        static async void Fetch(int current)
+        {
+            if (current != login || Looper.MainLooper == null)
+                return;
+            var account = Account;
+            try
+            {
+                var items = await Cloud("pull");
+                foreach (var item in items.EnumerateArray())
+                {
+                    if (Account != account)
+                        break;
+                    if (item.TryGetProperty("notification", out var content))
+                        Notify(notificationObservers, new CustomNotification { Content = content.GetString() });
+                    else if (item.TryGetProperty("message", out var m))
+                        Add(Received(m));
+                }
+            }
+            catch (Exception e) when (e is HttpRequestException || e is InvalidOperationException)
+            {
+            }
+            new Handler(Looper.MainLooper).PostDelayed(() => Fetch(current), 500);
+        }
+
+        static IMMessage Received(JsonElement m)
+        {
+            var ext = m.GetProperty("ext");
+            return new NimMessage(m.GetProperty("session_id").GetString(),
+                new[] { SessionTypeEnum.P2p, SessionTypeEnum.Team }.First(x => x.Value == m.GetProperty("session_type").GetInt32()),
+                new[] { MsgTypeEnum.Text, MsgTypeEnum.Image, MsgTypeEnum.Audio }.First(x => x.Value == m.GetProperty("msg_type").GetInt32()),
+                m.GetProperty("content").GetString())
+            {
+                FromAccount = m.GetProperty("from").GetString(),
+                Time = m.GetProperty("time").GetInt64(),
+                RemoteExtension = ext.ValueKind == JsonValueKind.Object
+                    ? ext.EnumerateObject().ToDictionary(x => x.Name, x => (Java.Lang.Object)new Java.Lang.String(x.Value.GetString()))
+                    : null,
+            };
+        }
+
+        /// <summary>
+        /// Calls NIM's cloud (nim/&lt;action&gt; of the server stand-in) as this login (account and IM token) and answers its
+        /// data. Without WELLAVIO_SERVER there is no cloud: the answer is empty. A refusal is an InvalidOperationException.
+        /// </summary>
+        static async System.Threading.Tasks.Task<JsonElement> Cloud(string action, params (string key, string value)[] fields)
+        {
+            var server = System.Environment.GetEnvironmentVariable("WELLAVIO_SERVER");
+            if (string.IsNullOrWhiteSpace(server))
+                return JsonDocument.Parse("[]").RootElement;
+            var url = (server.EndsWith("/") ? server : server + "/") + "index.php?m=rest&c=nim&a=" + action;
+            var form = new[] { ("accid", Account), ("token", token) }.Concat(fields).Select(x => new KeyValuePair<string, string>(x.Item1, x.Item2 ?? ""));
+            using (var response = await cloud.PostAsync(url, new FormUrlEncodedContent(form)))
+            {
+                var answer = JsonDocument.Parse(await response.Content.ReadAsStringAsync()).RootElement;
+                if (answer.GetProperty("code").GetInt32() != 200)
+                    throw new InvalidOperationException(answer.GetProperty("data").ToString());
+                return answer.GetProperty("data");
+            }
+        }
+
+        /// <summary>Keeps a message in its session, makes it the session's recent contact and tells the message observers.</summary>
         static void Add(IMMessage message)
         {
-            if (message is NimMessage m)
-                m.FromAccount = Account;
             lock (sync)
             {
                 if (!sessions.TryGetValue(message.SessionId, out var list))

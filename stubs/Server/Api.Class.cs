@@ -74,6 +74,8 @@ namespace Wellavio.Server
                     Detail = $"{c.Me.Name}申请将班级「{cls.Name}」{what}",
                     SendTime = ServerState.Now,
                 });
+            foreach (var r in c.S.Requests.Skip(c.S.Requests.Count - classes.Count))
+                ImNotify(c.S, team.DeanId, ImClassAdmin, r.Id);
             return Ok("");
         }
 
@@ -82,6 +84,7 @@ namespace Wellavio.Server
             var cls = s.ClassById(r.ClassId);
             if (cls == null)
                 return;
+            var teachers = new[] { cls.TeacherId, r.ToId };
             switch (r.OpCode)
             {
                 case 1:
@@ -96,6 +99,9 @@ namespace Wellavio.Server
                     s.Classes.Remove(cls);
                     break;
             }
+            // The class's teachers (before and after a transfer) reload their classes.
+            foreach (var id in teachers.Distinct())
+                ImNotify(s, id, ImClassAdminResult, cls.Id);
         }
 
         /// <summary>EducationalNews as the app reads it.</summary>

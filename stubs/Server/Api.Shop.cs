@@ -163,6 +163,7 @@ namespace Wellavio.Server
                     StudentIds = ids,
                     CreateTime = ServerState.Now,
                 });
+                ImNotify(c.S, c.S.TeamOf(c.Me)?.DeanId, ImRequestVip, c.S.BatchOrders[^1].Id);
                 c.Changed = true;
                 return Ok("");
             });

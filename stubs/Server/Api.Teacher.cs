@@ -152,6 +152,7 @@ namespace Wellavio.Server
                     return Fail("该老师已加入其他学校", DoneAlready);
                 a.TeamId = team.Id;
                 Notify(c, a.Id, "教务信息", $"您已加入{team.Name}，账号已激活");
+                ImNotify(c.S, a.Id, ImAccountActive, a.Id);
                 c.Changed = true;
                 return Ok("");
             });
@@ -168,6 +169,7 @@ namespace Wellavio.Server
                 {
                     a.TeamId = 0;
                     Notify(c, a.Id, "教务信息", $"您已被移出{team.Name}");
+                    ImNotify(c.S, a.Id, ImAccountStop, a.Id);
                 }
                 c.Changed = true;
                 return Ok("");

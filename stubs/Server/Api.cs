@@ -55,6 +55,7 @@ namespace Wellavio.Server
             SuperRoutes();
             ShopRoutes();
             CommonRoutes();
+            NimRoutes();
         }
 
         static void On(string controllerAction, Func<Call, Reply> handler) => Routes[controllerAction] = handler;
@@ -63,7 +64,7 @@ namespace Wellavio.Server
         {
             if (!Routes.TryGetValue(controller + "/" + action, out var handler))
                 return Fail($"未知的接口 {controller}/{action}", NotFound);
-            if (controller != "account" && call.Me == null)
+            if (controller != "account" && controller != "nim" && call.Me == null)
                 return Fail("请先登录", Unauthorized);
             try
             {
@@ -106,8 +107,12 @@ namespace Wellavio.Server
 
         internal static Team DeanTeam(Call c) => c.S.Teams.FirstOrDefault(x => x.DeanId == c.Me.Id);
 
-        /// <summary>Leaves a system notice for an account (common/message reads it; the IM push that would announce it is not here).</summary>
-        internal static void Notify(Call c, string toId, string title, string content) =>
-            c.S.Notices.Add(new Notice { Id = c.S.NewId(), Title = title, Content = content, Type = 1, FromUser = c.Me.Id, ToUser = toId, SendTime = ServerState.Now });
+        /// <summary>Leaves a system notice for an account (common/message reads it) and announces it through IM (CommonMessage).</summary>
+        internal static void Notify(Call c, string toId, string title, string content)
+        {
+            var notice = new Notice { Id = c.S.NewId(), Title = title, Content = content, Type = 1, FromUser = c.Me.Id, ToUser = toId, SendTime = ServerState.Now };
+            c.S.Notices.Add(notice);
+            ImNotify(c.S, toId, ImCommonMessage, notice.Id);
+        }
     }
 }

@@ -40,6 +40,8 @@ namespace Wellavio.Server
         public Dictionary<string, string> Sessions { get; set; } = new Dictionary<string, string>();
         /// <summary>Desktop sign-ins confirmed by scanning (qrcode/scan_qrcode_login): token → account id.</summary>
         public Dictionary<string, string> DesktopLogins { get; set; } = new Dictionary<string, string>();
+        /// <summary>What NIM's cloud holds for each account until its device fetches it (nim/pull): notifications and messages.</summary>
+        public Dictionary<string, List<JObject>> ImQueues { get; set; } = new Dictionary<string, List<JObject>>();
 
         /// <summary>SMS codes by phone number (not saved); send_msg prints them on the console.</summary>
         [JsonIgnore] public Dictionary<string, string> SmsCodes { get; } = new Dictionary<string, string>();

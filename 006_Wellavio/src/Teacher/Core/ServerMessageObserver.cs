@@ -14,9 +14,12 @@ namespace Wellavio.Teacher.Core
 
         public void OnMessageReceived(Message message)
         {
-            // Only room, direct and broadcast messages are forwarded; other types are ignored.
+            // Only text, picture, voice, room, direct and broadcast messages are forwarded; other types are ignored.
             switch (message.MsgType)
             {
+                case MessageType.Text:
+                case MessageType.Image:
+                case MessageType.Audio:
                 case MessageType.Room:
                 case MessageType.Direct:
                 case MessageType.Broadcast:
