@@ -51,6 +51,14 @@ namespace Wellavio.Tests
 
         public string Wait(int milliseconds) => Screen = Device.Wait(milliseconds);
 
+        /// <summary>Waits (at most 10 s) until the screen shows what is looked for, e.g. a notice the IM fetches from the server.</summary>
+        public string WaitUntil(Func<string, bool> shown)
+        {
+            for (var i = 0; i < 50 && !shown(Device.Screen()); i++)
+                Wait(200);
+            return Screen = Device.Screen();
+        }
+
         int Line(string text)
         {
             var number = Device.Find(text);

@@ -293,6 +293,10 @@ namespace Wellavio.Tests
             var picture = (string)message.GetType().GetProperty("Content").GetValue(message);
             Assert.Contains("screenshot/6700101_", picture);
             Assert.True(System.IO.File.Exists(picture));
+            app.Back();
+            app.Back();
+            app.Back();
+            Assert.Contains("| [图片] |", app.Tap("tab: 信息"));
         }
 
         [Fact]

@@ -163,33 +163,34 @@ namespace Wellavio.Tests
         }
 
         [Fact]
-        public void DeanReadsANoticeAndApprovesAClassRequestFromTheMessageList()
+        public void ATeachersClassRequestReachesTheDeanAndTheAnswerReachesTheTeacher()
         {
             using var app = new AppSession();
             var (_, cls) = Teacher(app);
-            Post(app, "13700000002", "pw", "class/delete", ("cid", cls.Id.ToString()));
-            var request = app.State.Requests.Single();
-            lock (app.State)
-                app.State.Notices.Add(new Notice { Id = 7001, Title = "通知", Content = "明天放假", ToUser = app.State.FindAccount(Dean).Id, SendTime = 1700000000 });
             app.LogIn(Dean, DeanPassword);
-            Push(app, 110, "7001");
-            Push(app, 106, request.Id.ToString());
             app.Tap("super_message_m.png");
+            Post(app, "13700000002", "pw", "class/delete", ("cid", cls.Id.ToString()));
 
-            var screen = TapRow(app, "系统消息");
-            Assert.Contains("明天放假", screen);
-            screen = app.Tap("删除信息");
-            Assert.DoesNotContain("系统消息", screen);
-            screen = TapRow(app, "教务信息");
+            app.WaitUntil(s => s.Contains("教务信息"));
+            var screen = TapRow(app, "教务信息");
             Assert.Contains("李老师申请将班级「一班」删除", screen);
             screen = app.Tap("yes1.png");
             Assert.Contains("班级删除后将无法恢复，确定批准吗？", screen);
             screen = app.Tap("确定");
-
-            Assert.Contains("SuperMessageListPage", screen);
             Assert.DoesNotContain("教务信息", screen);
-            Assert.Equal(1, request.Flag);
+            Assert.Equal(1, app.State.Requests.Single().Flag);
             Assert.Null(app.State.ClassById(cls.Id));
+
+            // The teacher starts the app on their phone.
+            app.Device.Quit();
+            app.Launch();
+            app.LogIn("13700000002", "pw");
+            app.Tap("super_message_m.png");
+            app.WaitUntil(s => s.Contains("系统消息"));
+            screen = TapRow(app, "系统消息");
+            Assert.Contains("您的申请「李老师申请将班级「一班」删除」已批准", screen);
+            screen = app.Tap("删除信息");
+            Assert.DoesNotContain("系统消息", screen);
         }
 
         [Fact]
@@ -200,9 +201,9 @@ namespace Wellavio.Tests
             Post(app, "13700000002", "pw", "batch_vip/create_one_key_batch_order", ("class_id", cls.Id.ToString()), ("code", "VIP_N1_YEAR"), ("student_ids", string.Join(",", cls.StudentIds)));
             var order = app.State.BatchOrders.Single();
             app.LogIn(Dean, DeanPassword, Classic);
-            Push(app, 115, order.Id);
             MessageTab(app);
 
+            app.WaitUntil(s => s.Contains("VIP申请"));
             var screen = TapRow(app, "VIP申请");
             Assert.Contains("李老师", screen);
             Assert.Contains("新进阶1 全年", screen);
@@ -218,17 +219,17 @@ namespace Wellavio.Tests
         }
 
         [Fact]
-        public void AClassAdminResultNoticeReloadsTheTeachersClasses()
+        public void AClassTheDeanHandsOverAppearsOnTheTeachersMainScreen()
         {
             using var app = new AppSession();
-            var (_, cls) = Teacher(app);
-            Assert.Contains("一班", app.LogIn("13700000002", "pw"));
-            Post(app, "13700000002", "pw", "class/delete", ("cid", cls.Id.ToString()));
-            Post(app, Dean, DeanPassword, "class/man_request", ("op", "1"), ("id", app.State.Requests.Single().Id.ToString()), ("flag", "1"));
+            var (teacher, _) = Teacher(app);
+            var cls = app.State.AddClass(app.State.FindAccount(Dean), "二班", 11);
+            Assert.DoesNotContain("二班", app.LogIn("13700000002", "pw"));
 
-            var screen = Push(app, 108, app.State.Requests.Single().Id.ToString());
+            Post(app, Dean, DeanPassword, "class/transfer", ("cid", cls.Id.ToString()), ("to", teacher.Id));
+            var screen = app.WaitUntil(s => s.Contains("二班"));
 
-            Assert.DoesNotContain("一班", screen);
+            Assert.Contains("item: 二班", screen);
         }
 
         [Fact]
@@ -424,8 +425,10 @@ namespace Wellavio.Tests
             app.Tap("联系教务长");
             Assert.Equal("", OpenChat(app));
 
-            app.State.JoinTeam(teacher, app.State.FindAccount(Dean));
-            Push(app, 104, teacher.Id);
+            app.Tap("super_message_m.png");
+            Post(app, Dean, DeanPassword, "teacher/add", ("tid", teacher.Id));
+            app.WaitUntil(s => s.Contains("系统消息"));
+            app.Back();
             app.Tap("联系教务长");
 
             Assert.Equal(app.State.FindAccount(Dean).Id + " 0", OpenChat(app));
