@@ -71,11 +71,14 @@ namespace Wellavio.Tests
         public string Wait(int milliseconds) => Screen = Device.Wait(milliseconds);
 
         /// <summary>Waits until the screen shows the text (what the app does after a delay of its own or on a busy machine).</summary>
-        public string WaitFor(string text)
+        public string WaitFor(string text) => WaitUntil(screen => screen.Contains(text));
+
+        /// <summary>Waits (at most 20 s) until the screen shows what is looked for, e.g. a notice the IM fetches from the server.</summary>
+        public string WaitUntil(Func<string, bool> shown)
         {
             var until = DateTime.UtcNow.AddSeconds(20);
             var screen = Wait(0);
-            while (!screen.Contains(text) && DateTime.UtcNow < until)
+            while (!shown(screen) && DateTime.UtcNow < until)
                 screen = Wait(100);
             return screen;
         }
