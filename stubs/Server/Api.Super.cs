@@ -36,18 +36,18 @@ namespace Wellavio.Server
                 return Ok(suite);
             });
 
-            // The class's units and the unit homework was last sent for.
+            // The class's units and the unit homework was last sent for (before any, the first unit: the page's rows read one).
             On("super_homework/get_unit_by_send_log", c =>
             {
                 var cls = c.S.ClassById(c.Int("cid"));
                 if (!CanManage(c, cls))
                     return Fail("班级不存在", NotExists);
                 var last = c.S.Homework.Where(x => x.ClassId == cls.Id && x.UnitId != 0 && x.CourseId == cls.CourseId).OrderByDescending(x => x.SendTime).ThenByDescending(x => x.Id).FirstOrDefault();
+                var units = c.S.Catalog.Units.Where(x => x.CourseId == cls.CourseId).OrderBy(x => x.OrderNum).ToList();
                 return Ok(new
                 {
-                    uid = last?.UnitId ?? 0,
-                    unit_list = c.S.Catalog.Units.Where(x => x.CourseId == cls.CourseId).OrderBy(x => x.OrderNum)
-                        .Select(x => new { id = x.Id, unit_name = x.UnitName, module_id = x.ModuleId, module_name = x.ModuleName }).ToList(),
+                    uid = last?.UnitId ?? units.FirstOrDefault()?.Id ?? 0,
+                    unit_list = units.Select(x => new { id = x.Id, unit_name = x.UnitName, module_id = x.ModuleId, module_name = x.ModuleName }).ToList(),
                 });
             });
 

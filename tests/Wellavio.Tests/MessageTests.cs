@@ -399,8 +399,7 @@ namespace Wellavio.Tests
 
             Assert.Contains("SuperDeanFirstLandingPage", app.Tap("教务管理"));
             // The greeting shows for 1.5 s before the first step.
-            for (var i = 0; i < 25 && app.Device.Find("输入老师手机号码") < 0; i++)
-                app.Wait(200);
+            app.WaitFor("输入老师手机号码");
             app.Type("输入老师手机号码", "13700000003");
             var screen = app.Device.Enter(app.Device.Find("13700000003"));
             Assert.Contains("赵老师", screen);

@@ -7,6 +7,7 @@ using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using SkiaSharp;
 using Wellavio.Server;
 using Xunit;
@@ -138,14 +139,15 @@ namespace Wellavio.Tests
             Assert.Contains("Unit 670 song", screen);
 
             app.Tap("play.png");
-            screen = app.Wait(1000);
+            screen = app.WaitUntil(s => !s.Contains("label: 00:00"));
             Assert.DoesNotContain("label: 00:00", screen);
             Assert.Contains("label: 00:10", screen);
             // Dragging the progress slider to the middle seeks there: the position passes half the ten seconds.
-            Assert.Matches("label: 00:0[5-9]", app.Device.Slide(app.Device.Find("slider:"), "0.5"));
+            app.Device.Slide(app.Device.Find("slider:"), "0.5");
+            Assert.Matches("label: 00:0[5-9]", app.WaitUntil(s => Regex.IsMatch(s, "label: 00:0[5-9]")));
             // The next unit goes on playing.
             Assert.Contains("Unit 671 song", app.Tap("blueRight.png"));
-            Assert.DoesNotContain("label: 00:00", app.Wait(1000));
+            Assert.DoesNotContain("label: 00:00", app.WaitUntil(s => !s.Contains("label: 00:00")));
 
             app.Tap("Unit 2");
             app.Tap("U1");
