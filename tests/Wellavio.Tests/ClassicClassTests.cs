@@ -325,7 +325,9 @@ namespace Wellavio.Tests
                 cls.Hints.Clear();
             }
 
-            app.Tap("13900000001");
+            // The ring holds the class busy for half a second after the server answers; a tap meanwhile is ignored.
+            for (var until = DateTime.UtcNow.AddSeconds(20); app.Device.Find("练习完成详情") < 0 && DateTime.UtcNow < until;)
+                app.Tap("13900000001");
             Assert.Contains("第一单元练习", app.Tap("练习完成详情"));
             Assert.Contains("提醒成功", app.Tap("提醒TA"));
             lock (app.State)
