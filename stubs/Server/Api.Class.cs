@@ -62,9 +62,11 @@ namespace Wellavio.Server
                 return Fail("您还没有加入学校，无法提交申请", ErrorParam);
             var what = opCode == 1 ? "升班" : opCode == 2 ? "转让给" + target.Name + "老师" : "删除";
             foreach (var cls in classes)
+            {
+                var id = c.S.NewId();
                 c.S.Requests.Add(new ClassRequest
                 {
-                    Id = c.S.NewId(),
+                    Id = id,
                     OpCode = opCode,
                     ClassId = cls.Id,
                     ClassName = cls.Name,
@@ -74,8 +76,8 @@ namespace Wellavio.Server
                     Detail = $"{c.Me.Name}申请将班级「{cls.Name}」{what}",
                     SendTime = ServerState.Now,
                 });
-            foreach (var r in c.S.Requests.Skip(c.S.Requests.Count - classes.Count))
-                ImNotify(c.S, team.DeanId, ImClassAdmin, r.Id);
+                ImNotify(c.S, team.DeanId, ImClassAdmin, id);
+            }
             return Ok("");
         }
 
