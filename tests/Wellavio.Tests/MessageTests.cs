@@ -292,12 +292,13 @@ namespace Wellavio.Tests
         }
 
         [Fact]
-        public void DeanRejectsAClassRequestAndCancelsAVipOrderInTheInbox()
+        public void DeanRejectsAClassRequestAndCancelsAVipOrderInTheInboxAndReadsThemInTheHistory()
         {
             using var app = new AppSession();
             var (_, cls) = Teacher(app);
             Post(app, "13700000002", "pw", "class/delete", ("cid", cls.Id.ToString()));
             Post(app, "13700000002", "pw", "batch_vip/create_one_key_batch_order", ("class_id", cls.Id.ToString()), ("code", "VIP_N1_YEAR"), ("student_ids", string.Join(",", cls.StudentIds)));
+            Post(app, "13700000002", "pw", "batch_vip/create_one_key_batch_order", ("class_id", cls.Id.ToString()), ("code", "VIP_N1_YEAR"), ("student_ids", cls.StudentIds[0]));
             app.LogIn(Dean, DeanPassword, Classic);
             app.Menu("教务管理");
             app.Tap("educationalNews.png");
@@ -311,8 +312,34 @@ namespace Wellavio.Tests
             TapRow(app, "李老师");
             Assert.Contains("确定要取消订单吗？", app.Tap("no1.png"));
             app.Tap("确定");
-            Assert.Equal(2, app.State.BatchOrders.Single().State);
+            Assert.Equal(2, app.State.BatchOrders[0].State);
             Assert.False(app.State.FindStudent("13900000002").HasCourse(11));
+
+            // The other order is confirmed; the history's popups show each kind.
+            app.Tap("educationalNews.png");
+            app.Tap("订阅");
+            TapRow(app, "李老师");
+            app.Tap("yes1.png");
+            app.Tap("确定");
+            app.Tap("确定");
+            app.Tap("timeNews.png");
+            screen = app.Tap("item: 订单号");
+            Assert.Contains("订单详情", screen);
+            Assert.Contains("小明", screen);
+            Assert.Contains("李老师", screen);
+            Assert.Contains("王教务", screen);
+            Assert.DoesNotContain("HistoricalNewsShowPage", app.Tap("ic_pagecolse.png"));
+            app.Tap("(ColorChangableButton)");
+            screen = app.Tap("(ColorChangableButton)");
+            Assert.Contains("学校订阅记录", screen);
+            screen = app.Tap("已取消");
+            Assert.Contains("订阅信息", screen);
+            Assert.Contains("小红", screen);
+            app.Tap("ic_pagecolse.png");
+            app.Tap("(ColorChangableButton)");
+            screen = app.Tap("已拒绝");
+            Assert.Contains("班级申请", screen);
+            Assert.Contains("李老师申请将班级「一班」删除", screen);
         }
 
         [Fact]

@@ -8,11 +8,6 @@ namespace Wellavio.Teacher.Core
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class HistoricalNewsShowPage : PopupPageBase<HistoricalNewsShowViewModel>
     {
-        public HistoricalNewsShowPage()
-        {
-            InitializeComponent();
-        }
-
         protected override void OnViewModelSet()
         {
             base.OnViewModelSet();
