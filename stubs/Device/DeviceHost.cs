@@ -315,16 +315,23 @@ namespace Wellavio.Device
                 else
                     intent.PutExtra(pair[0], pair[1].Length > 1 && pair[1].StartsWith("\"") && pair[1].EndsWith("\"") ? pair[1][1..^1] : pair[1]);
             }
-            return Command(() =>
-            {
-                if (ActivityFinished)
-                    return;
-                if (!InBackground)
-                    activity.PerformPause();
-                activity.PerformNewIntent(intent);
-                ToFront();
-            });
+            return NewIntent(intent);
         }
+
+        /// <summary>Taps the newest notification shown (the first "~ notification:" line): it goes away and its intent reaches the running activity as Notify's does.</summary>
+        public string TapNotification() => remote != null ? (string)Call(nameof(TapNotification))
+            : NewIntent(NotificationManager.TapNewest() ?? throw new ArgumentException("no notification shows"));
+
+        /// <summary>A new intent to the running activity, paused first when in front and resumed after (brought to the front when in the back).</summary>
+        string NewIntent(Intent intent) => Command(() =>
+        {
+            if (ActivityFinished)
+                return;
+            if (!InBackground)
+                activity.PerformPause();
+            activity.PerformNewIntent(intent);
+            ToFront();
+        });
 
         /// <summary>
         /// An intent naming an activity of the app starts it as Android does, after the caller's code, on the UI

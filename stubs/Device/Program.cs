@@ -19,6 +19,7 @@ using Wellavio.Device;
 //   network NET     the phone's network: none, wifi or cellular
 //   notify K=V ...  a tapped notification: a new intent with these extras (a whole number an int, else a string;
 //                   "V" a string) to the running activity
+//   notification    tap the newest notification shown (the first ~ notification: line)
 //   wait MS         let the app run for MS milliseconds
 //   quit            close the activity and terminate the app
 // Start: dotnet run --project stubs/Device [-- --ext-param VALUE]   (the launch as from another app with ext_param)
@@ -88,6 +89,9 @@ while (!device.Terminated && (line = Prompt()) != null)
             case "notify" when parts.Length > 1:
                 Console.Write(device.Notify(line.Split(' ', StringSplitOptions.RemoveEmptyEntries)[1..]));
                 break;
+            case "notification":
+                Console.Write(device.TapNotification());
+                break;
             case "wait" when n >= 0:
                 Console.Write(device.Wait(n));
                 break;
@@ -96,7 +100,7 @@ while (!device.Terminated && (line = Prompt()) != null)
                 Console.Write(device.Screen());
                 break;
             default:
-                Console.WriteLine("? commands: screen, tap N, type N text, enter N, touch N x y, drag N x1 y1 x2 y2, hold N, swipe N left|right, slide N value, back, home, resume, network none|wifi|cellular, notify K=V ..., wait MS, quit");
+                Console.WriteLine("? commands: screen, tap N, type N text, enter N, touch N x y, drag N x1 y1 x2 y2, hold N, swipe N left|right, slide N value, back, home, resume, network none|wifi|cellular, notify K=V ..., notification, wait MS, quit");
                 break;
         }
     }

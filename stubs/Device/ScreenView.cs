@@ -5,6 +5,8 @@ using System.Globalization;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text;
+using Com.Aimnext.Nim.Api;
+using Com.Netease.Nimlib.Sdk.Msg.Constant;
 using SfListView = Syncfusion.ListView.XForms.SfListView;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
@@ -13,10 +15,10 @@ namespace Wellavio.Device
 {
     /// <summary>
     /// The screen as text: a header naming the page on top (popup, modal, tab, navigation stack), then one
-    /// numbered line per visible element a user can read or touch, then the open dialogs, the sound files playing and
-    /// the notes (toasts, crashes). It is the renderer here: it takes the elements into the platform
-    /// (IsPlatformEnabled), lays out the pages to the screen and builds the item views of collection views from their
-    /// templates.
+    /// numbered line per visible element a user can read or touch, then the open dialogs, the sound files playing, the
+    /// IM's open chat, the notifications shown and the notes (toasts, crashes). It is the renderer here: it takes the
+    /// elements into the platform (IsPlatformEnabled), lays out the pages to the screen and builds the item views of
+    /// collection views from their templates.
     /// Runs on the UI thread; the numbers of the last drawing are the ones taps and typing refer to.
     /// </summary>
     sealed class ScreenView
@@ -122,6 +124,10 @@ namespace Wellavio.Device
             }
             foreach (var sound in Android.Media.MediaPlayer.Playing)
                 output.AppendLine("~ sound: " + sound.Substring(sound.LastIndexOf('/') + 1));
+            if (!homeScreen && NimApi.OpenSessionId != null)
+                output.AppendLine("~ chat: " + (NimApi.OpenSessionType == SessionTypeEnum.Team ? "team " : "p2p ") + NimApi.OpenSessionId);
+            foreach (var notification in Android.App.NotificationManager.Shown)
+                output.AppendLine("~ notification: " + notification);
             foreach (var note in notes)
                 output.AppendLine(note);
             return output.ToString();

@@ -43,6 +43,7 @@ namespace Com.Netease.Nimlib.Sdk.Msg.Model
         MsgTypeEnum MsgType { get; }
         string Content { get; }
         string FromAccount { get; }
+        string FromNick { get; }
         long Time { get; }
         IDictionary<string, Java.Lang.Object> RemoteExtension { get; set; }
     }
@@ -51,14 +52,14 @@ namespace Com.Netease.Nimlib.Sdk.Msg.Model
     [Register("com/netease/nimlib/sdk/msg/model/RecentContact", DoNotGenerateAcw = true)]
     public sealed class RecentContact : Java.Lang.Object
     {
-        internal RecentContact(IMMessage message, string fromNick)
+        internal RecentContact(IMMessage message)
         {
             ContactId = message.SessionId;
             SessionType = message.SessionType;
             MsgType = message.MsgType;
             Content = message.Content;
             FromAccount = message.FromAccount;
-            FromNick = fromNick;
+            FromNick = message.FromNick;
             Time = message.Time;
         }
 
@@ -96,6 +97,7 @@ namespace Com.Netease.Nimlib.Sdk.Msg.Model
         public MsgTypeEnum MsgType { get; }
         public string Content { get; }
         public string FromAccount { get; set; }
+        public string FromNick { get; set; }
         public long Time { get; set; }
         public IDictionary<string, Java.Lang.Object> RemoteExtension { get; set; }
     }

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Text.Json;
+using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -31,9 +32,10 @@ namespace Com.Aimnext.Nim.Api
     /// session's recent contact, and the message observers hear of it. NIM's cloud stands in inside the server
     /// stand-in (WELLAVIO_SERVER, index.php's nim/*; without it the IM stays on the device): a sent message goes there
     /// for the other account or the team's members, and while logged in the account's queue (the server's custom
-    /// notifications, messages sent to it) is fetched every half second and each item handed to the observers.
-    /// Callbacks arrive on the UI thread. There is no chat UI, recorder or player: a session is only recorded as open,
-    /// recording fails and playing completes at once. A picture's file is not uploaded: others get its path.
+    /// notifications, messages sent to it) is fetched every half second and each item handed to the observers; a
+    /// message that arrives while the app is in the background is also posted as a notification.
+    /// Callbacks arrive on the UI thread. There is no chat UI, recorder or player: a session is only recorded as open
+    /// (the device shows it), recording fails and playing completes at once. A picture's file is not uploaded: others get its path.
     /// </summary>
     [Register("com/aimnext/nim/api/NimApi", DoNotGenerateAcw = true)]
     public class NimApi : Java.Lang.Object
@@ -225,7 +227,10 @@ namespace Com.Aimnext.Nim.Api
             foreach (var message in messages)
             {
                 if (message is NimMessage m)
+                {
                     m.FromAccount = Account;
+                    m.FromNick = UserOf(Account).Name;
+                }
                 Add(message);
             }
             try
@@ -264,7 +269,18 @@ namespace Com.Aimnext.Nim.Api
                     if (item.TryGetProperty("notification", out var content))
                         Notify(notificationObservers, new CustomNotification { Content = content.GetString() });
                     else if (item.TryGetProperty("message", out var m))
-                        Add(Received(m));
+                    {
+                        var message = Received(m);
+                        Add(message);
+                        // As the SDK does, a message that arrives while the app is in the background is posted as a
+                        // notification; its tap hands the message to the app's activity.
+                        if (NotificationEnabled && !Activity.AnyStarted)
+                        {
+                            var text = message.MsgType == MsgTypeEnum.Text ? message.Content : message.MsgType == MsgTypeEnum.Image ? "[图片]" : "[语音]";
+                            ((NotificationManager)Application.Context.GetSystemService(Context.NotificationService))
+                                .Notify(message.FromNick + ": " + text, new Intent().PutExtra("com.netease.nim.EXTRA.NOTIFY_CONTENT", message));
+                        }
+                    }
                 }
             }
             catch (Exception e) when (e is HttpRequestException || e is InvalidOperationException)
@@ -282,6 +298,7 @@ namespace Com.Aimnext.Nim.Api
                 m.GetProperty("content").GetString())
             {
                 FromAccount = m.GetProperty("from").GetString(),
+                FromNick = m.GetProperty("nick").GetString(),
                 Time = m.GetProperty("time").GetInt64(),
                 RemoteExtension = ext.ValueKind == JsonValueKind.Object
                     ? ext.EnumerateObject().ToDictionary(x => x.Name, x => (Java.Lang.Object)new Java.Lang.String(x.Value.GetString()))
@@ -317,8 +334,7 @@ namespace Com.Aimnext.Nim.Api
                 if (!sessions.TryGetValue(message.SessionId, out var list))
                     sessions[message.SessionId] = list = new List<IMMessage>();
                 list.Add(message);
-                var from = message.FromAccount;
-                recentContacts[message.SessionId] = new RecentContact(message, from != null && users.TryGetValue(from, out var u) ? u.Name : from);
+                recentContacts[message.SessionId] = new RecentContact(message);
             }
             if (messageFilter == null || !messageFilter.ShouldIgnore(message))
                 Notify(messageObservers, (Java.Lang.Object)message);

@@ -43,7 +43,7 @@ namespace Wellavio.Server
             });
 
             // A message to an account (session_type 0) or to a class's team (1, the class's im_id): queued for the
-            // other members, the session named as they see it (the sender, or the team).
+            // other members, the session named as they see it (the sender, or the team), with the sender's name as its nick.
             On("nim/send", c =>
             {
                 var me = ImAccount(c);
@@ -58,6 +58,7 @@ namespace Wellavio.Server
                     ["msg_type"] = c.Int("msg_type"),
                     ["content"] = c.Str("content"),
                     ["from"] = me.Id,
+                    ["nick"] = me.Name,
                     ["time"] = long.TryParse(c["time"], out var t) ? t : ServerState.Now * 1000,
                     ["ext"] = c.Str("ext").Length > 0 ? JObject.Parse(c.Str("ext")) : null,
                 };

@@ -45,14 +45,9 @@ namespace Wellavio.Tests
             app.Device.LaunchAssembly("Netease.Nim").GetType("Com.Aimnext.Nim.Api.NimApi").GetMethod("ReceiveCustomNotification")
                 .Invoke(null, new object[] { new JObject { ["Type"] = 10, ["SubType"] = subType, ["Data"] = data }.ToString() }));
 
-        /// <summary>The chat the IM shows (NimApi.OpenSessionId and its type), "" when none.</summary>
-        static string OpenChat(AppSession app)
-        {
-            var nim = app.Device.LaunchAssembly("Netease.Nim").GetType("Com.Aimnext.Nim.Api.NimApi");
-            var id = nim.GetProperty("OpenSessionId").GetValue(null);
-            var type = nim.GetProperty("OpenSessionType").GetValue(null);
-            return id == null ? "" : $"{id} {type.GetType().GetProperty("Value").GetValue(type)}";
-        }
+        /// <summary>The chat the IM shows (the screen's "~ chat: p2p|team ID" line, without "~ chat: "), "" when none.</summary>
+        static string OpenChat(AppSession app) =>
+            app.Device.Screen().Split('\n').FirstOrDefault(l => l.StartsWith("~ chat: "))?.Substring(8).TrimEnd() ?? "";
 
         /// <summary>Taps a list row's own tap (the line under the row that shows the text), else the first line showing it.</summary>
         static string TapRow(AppSession app, string text)
@@ -75,20 +70,6 @@ namespace Wellavio.Tests
             }
             throw new Xunit.Sdk.XunitException("no tab shows the message list");
         }
-
-        /// <summary>The launcher activity gets a new intent (a tapped notification) carrying these extras (OnNewIntent), for extras the device cannot type.</summary>
-        static string NewIntent(AppSession app, params (string name, Func<object> value)[] extras) => app.Device.Command(() =>
-        {
-            var intentType = app.Device.LaunchAssembly("Mono.Android").GetType("Android.Content.Intent");
-            var intent = Activator.CreateInstance(intentType);
-            foreach (var (name, value) in extras)
-            {
-                var extra = value();
-                intentType.GetMethods().Single(m => m.Name == "PutExtra" && m.GetParameters()[1].ParameterType.IsInstanceOfType(extra)).Invoke(intent, new[] { name, extra });
-            }
-            var activity = app.Device.LaunchAssembly("Xamarin.Essentials").GetType("Xamarin.Essentials.Platform").GetProperty("CurrentActivity").GetValue(null);
-            activity.GetType().GetMethod("PerformNewIntent").Invoke(activity, new[] { intent });
-        });
 
         /// <summary>Taps the first line showing the text below the first line showing the anchor.</summary>
         static string TapAfter(AppSession app, string anchor, string text)
@@ -153,12 +134,12 @@ namespace Wellavio.Tests
             var screen = app.Tap("班级");
             Assert.Single(screen.Split('\n'), l => l.Contains("label: 一班"));
             TapRow(app, "一班");
-            Assert.Equal(cls.ImId + " 1", OpenChat(app));
+            Assert.Equal("team " + cls.ImId, OpenChat(app));
             TapRow(app, "小明");
-            Assert.Equal(app.State.FindStudent("13900000001").Id + " 0", OpenChat(app));
+            Assert.Equal("p2p " + app.State.FindStudent("13900000001").Id, OpenChat(app));
             app.Back();
             app.Tap("联系教务长");
-            Assert.Equal(app.State.FindAccount(Dean).Id + " 0", OpenChat(app));
+            Assert.Equal("p2p " + app.State.FindAccount(Dean).Id, OpenChat(app));
         }
 
         [Fact]
@@ -271,7 +252,7 @@ namespace Wellavio.Tests
             Assert.Contains("王教务 | (本人)", screen);
             Assert.Contains("一班", screen);
             TapAfter(app, "| 李老师 |", "(Frame)");
-            Assert.Equal(teacher.Id + " 0", OpenChat(app));
+            Assert.Equal("p2p " + teacher.Id, OpenChat(app));
             Assert.Contains("DetailedClassPage", TapAfter(app, "一班", "greenRigthArrow.png"));
         }
 
@@ -429,27 +410,26 @@ namespace Wellavio.Tests
             app.Back();
             app.Tap("联系教务长");
 
-            Assert.Equal(app.State.FindAccount(Dean).Id + " 0", OpenChat(app));
+            Assert.Equal("p2p " + app.State.FindAccount(Dean).Id, OpenChat(app));
         }
 
         [Fact]
         public void TappedNotificationsOpenTheClassesHomeworkAndTheChat()
         {
             using var app = new AppSession();
-            var (_, cls) = Teacher(app);
-            var student = app.State.FindStudent("13900000001");
+            var (teacher, cls) = Teacher(app);
             app.LogIn("13700000002", "pw");
 
             var screen = app.Device.Notify("notify_type=121", $"notify_data=\"{cls.Id}\"");
             Assert.Contains("SuperCheckHomeworkStatusPage", screen);
             Assert.Contains("一班", screen);
-            NewIntent(app, ("com.netease.nim.EXTRA.NOTIFY_CONTENT", () =>
-            {
-                var nim = app.Device.LaunchAssembly("Netease.Nim");
-                var p2p = nim.GetType("Com.Netease.Nimlib.Sdk.Msg.Constant.SessionTypeEnum").GetField("P2p").GetValue(null);
-                return nim.GetType("Com.Netease.Nimlib.Sdk.Msg.MessageBuilder").GetMethod("CreateTextMessage").Invoke(null, new[] { student.Id, p2p, "老师好" });
-            }));
-            Assert.Equal(student.Id + " 0", OpenChat(app));
+            // The dean's message reaches the teacher's IM while the app is in the background: NIM posts a notification.
+            app.Device.Home();
+            var dean = Post(app, Dean, DeanPassword, "account/login", ("account", Dean), ("password", DeanPassword), ("role", "4"));
+            Post(app, Dean, DeanPassword, "nim/send", ("accid", (string)dean["id"]), ("token", (string)dean["token"]),
+                ("session_id", teacher.Id), ("session_type", "0"), ("msg_type", "0"), ("content", "明天见"));
+            app.WaitFor("~ notification: 王教务: 明天见");
+            Assert.Contains("~ chat: p2p " + dean["id"], app.Device.TapNotification());
         }
     }
 }

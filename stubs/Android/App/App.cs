@@ -34,6 +34,7 @@ namespace Android.App
     [Register("android/app/Activity", DoNotGenerateAcw = true)]
     public class Activity : ContextWrapper
     {
+        static readonly HashSet<Activity> startedActivities = new HashSet<Activity>();
         readonly Dictionary<int, View> views = new Dictionary<int, View>();
         Window window;
 
@@ -58,7 +59,11 @@ namespace Android.App
         // Host: the system's side of the lifecycle (the device calls these as Android would: create, start, resume;
         // pause, stop, destroy).
         public void PerformCreate(Bundle savedInstanceState) => OnCreate(savedInstanceState);
-        public void PerformStart() => OnStart();
+        public void PerformStart()
+        {
+            startedActivities.Add(this);
+            OnStart();
+        }
         public void PerformResume()
         {
             IsTaskMovedToBack = false;
@@ -66,7 +71,14 @@ namespace Android.App
         }
 
         public void PerformPause() => OnPause();
-        public void PerformStop() => OnStop();
+        public void PerformStop()
+        {
+            startedActivities.Remove(this);
+            OnStop();
+        }
+
+        /// <summary>Host: an activity is started (from OnStart to OnStop): the app shows, it is not in the background.</summary>
+        public static bool AnyStarted => startedActivities.Count > 0;
         public void PerformDestroy() => OnDestroy();
         public void PerformNewIntent(Intent intent) => OnNewIntent(intent);
         public void DispatchActivityResult(int requestCode, Result resultCode, Intent data) => OnActivityResult(requestCode, resultCode, data);
@@ -160,17 +172,53 @@ namespace Android.App
         public NotificationImportance Importance { get; }
     }
 
-    /// <summary>Notifications of the device: channels by id; nothing is shown.</summary>
+    /// <summary>Notifications of the device: channels by id; the notifications posted show on the device until tapped or cancelled.</summary>
     [Register("android/app/NotificationManager", DoNotGenerateAcw = true)]
     public class NotificationManager : Java.Lang.Object
     {
+        static readonly List<(string text, Intent intent)> posted = new List<(string, Intent)>();
         readonly Dictionary<string, NotificationChannel> channels = new Dictionary<string, NotificationChannel>();
 
         internal NotificationManager() { }
 
         public void CreateNotificationChannel(NotificationChannel channel) => channels[channel.Id] = channel;
         public NotificationChannel GetNotificationChannel(string channelId) => channels.TryGetValue(channelId, out var c) ? c : null;
-        public void CancelAll() { }
+
+        public void CancelAll()
+        {
+            lock (posted)
+                posted.Clear();
+        }
+
+        /// <summary>Android's notify, in short: the notification's text, and the intent its tap hands to the app's activity (its content intent).</summary>
+        public void Notify(string text, Intent contentIntent)
+        {
+            lock (posted)
+                posted.Insert(0, (text, contentIntent));
+        }
+
+        /// <summary>Host: the texts of the notifications shown, newest first.</summary>
+        public static IReadOnlyList<string> Shown
+        {
+            get
+            {
+                lock (posted)
+                    return posted.ConvertAll(p => p.text);
+            }
+        }
+
+        /// <summary>Host: the user taps the newest notification: it goes away, and its intent is answered (null when none shows).</summary>
+        public static Intent TapNewest()
+        {
+            lock (posted)
+            {
+                if (posted.Count == 0)
+                    return null;
+                var intent = posted[0].intent;
+                posted.RemoveAt(0);
+                return intent;
+            }
+        }
     }
 
     public class DialogClickEventArgs : EventArgs

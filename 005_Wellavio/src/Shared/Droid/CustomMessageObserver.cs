@@ -32,6 +32,7 @@ namespace Wellavio.Shared.Droid
             {
                 SessionId = m.SessionId,
                 FromAccount = m.FromAccount,
+                Nick = m.FromNick,
                 MsgType = (MessageType)m.MsgType.Value,
                 Content = m.Content,
                 Time = m.Time,
