@@ -488,7 +488,7 @@ namespace Wellavio.Tests
         {
             lock (app.State)
                 Zip(Path.Combine(app.State.FilesDir, "course", Trial + "_ebook.zip"), new[] { 670, 671 },
-                    u => EBookUnit(u, "你好").Append(("pad.bin", new byte[16 << 20])).ToArray());
+                    u => EBookUnit(u, "你好").Append(("pad.bin", new byte[64 << 20])).ToArray());
             var items = new List<dynamic>();
             Run(app, "StacksManagerViewModel", vm =>
             {
