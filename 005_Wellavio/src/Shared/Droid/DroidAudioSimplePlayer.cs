@@ -144,7 +144,7 @@ namespace Wellavio.Shared.Droid
         /// <summary>
         /// An existing player is Reset, which puts it back in the idle state that SetDataSource
         /// needs. If the path form fails, it retries with the descriptor of an opened stream.
-        /// Returns false only when both fail.
+        /// Returns false when both fail or when the player cannot be prepared.
         /// </summary>
         public bool Load(string fileName)
         {
@@ -281,6 +281,7 @@ namespace Wellavio.Shared.Droid
             }
             catch
             {
+                return false;
             }
             return player != null;
         }
@@ -327,15 +328,15 @@ namespace Wellavio.Shared.Droid
             KeepPlayingAfterLock = false;
             PlaybackEnded?.Invoke(sender, e);
 
-            // Below API 23 the finished player is stopped, rewound and prepared again, since a
+            // Below API 23 the finished player is stopped, prepared again and rewound, since a
             // stopped MediaPlayer must be prepared before Start. A prepare failure is ignored.
             if ((int)Android.OS.Build.VERSION.SdkInt < 23)
             {
                 player.Stop();
-                player.SeekTo(0);
                 try
                 {
                     player.Prepare();
+                    player.SeekTo(0);
                 }
                 catch (Java.Lang.Exception) { }
             }
