@@ -320,6 +320,8 @@ namespace Android.Media
         public int Play(int soundID, float leftVolume, float rightVolume, int priority, int loop, float rate) =>
             soundID > 0 && soundID <= sounds ? ++streams : 0;
 
+        public bool Unload(int soundID) => soundID > 0 && soundID <= sounds;
+
         public void AutoPause() { }
         public void AutoResume() { }
 

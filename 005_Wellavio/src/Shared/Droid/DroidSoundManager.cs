@@ -96,7 +96,14 @@ namespace Wellavio.Shared.Droid
                 {
                     return 0;
                 }
-                _sounds.Add(filename, soundId);
+                if (_sounds.ContainsKey(filename))
+                {
+                    _soundPool.Unload(soundId);
+                }
+                else
+                {
+                    _sounds.Add(filename, soundId);
+                }
             }
             // Uses equal left and right volume, priority 0, no loop and normal rate 1.0.
             // SoundPool.Play returns 0 when the sound cannot start.
