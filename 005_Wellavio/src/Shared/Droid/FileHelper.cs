@@ -481,20 +481,14 @@ namespace Wellavio.Shared.Droid
                 //安卓10以下
                 if (await Permissions.CheckStatusAsync<Permissions.StorageWrite>() != PermissionStatus.Granted)
                 {
-                    await Permissions.RequestAsync<Permissions.StorageWrite>();
-                }
-                else        //Android10以下权限已经申请
-                {
-                    return false;
+                    if (await Permissions.RequestAsync<Permissions.StorageWrite>() != PermissionStatus.Granted)
+                        return false;
                 }
 
                 if (await Permissions.CheckStatusAsync<Permissions.StorageRead>() != PermissionStatus.Granted)
                 {
-                    await Permissions.RequestAsync<Permissions.StorageRead>();
-                }
-                else
-                {
-                    return false;
+                    if (await Permissions.RequestAsync<Permissions.StorageRead>() != PermissionStatus.Granted)
+                        return false;
                 }
             }
             return true;
