@@ -36,7 +36,7 @@ namespace com.only.wellavio.teacher.wxapi
         {
             base.OnNewIntent(intent);
             this.Intent = intent;
-            iwxapi.HandleIntent(intent, this);
+            iwxapi?.HandleIntent(intent, this);
         }
 
         public void OnReq(BaseReq p0)
