@@ -391,6 +391,8 @@ namespace Wellavio.Shared {
                 .Result.ConfigFile;
             var list = fileList.Split(';');
             bool needDownloadResource = false;
+            this._currentData = null;
+            this.CurrentSubtitle = _emptyItem;
 
             foreach (var filename in list) {
                 var data = UnitCdItem.GetUnitCdItemFromXml(DependencyService.Get<IFileHelper>().GetCdResourcePath(this._old.Id.ToString() + "/" + filename));
