@@ -53,7 +53,7 @@ namespace Wellavio.Shared.Control
 
         private Color _normalColor = Color.Default;
 
-        public static readonly BindableProperty PressColorProperty = BindableProperty.Create(nameof(PressColor), typeof(object), typeof(BorderViewButton), Color.Default, BindingMode.TwoWay);
+        public static readonly BindableProperty PressColorProperty = BindableProperty.Create(nameof(PressColor), typeof(Color), typeof(BorderViewButton), Color.Default, BindingMode.TwoWay);
         public Color PressColor
         {
             get { return (Color)GetValue(PressColorProperty); }
