@@ -242,7 +242,7 @@ namespace Wellavio.Shared.Control
                         }
                         //entry 文字是放在返回的最后，和pureResult 用|隔开的
                         string entryResult = "";
-                        if (answerEntryDic.Count > 0 && answerEntryDic[i] != null && answerEntryDic[i].Count > 0)
+                        if (answerEntryDic.ContainsKey(i) && answerEntryDic[i] != null && answerEntryDic[i].Count > 0)
                         {
                             foreach (HomeworkEntry item in answerEntryDic[i])
                             {
@@ -433,14 +433,14 @@ namespace Wellavio.Shared.Control
 
             groupIndex = 0;
 
-            // One dictionary per gap, pre-filled with an empty list for every key. Keys always run
-            // over the second column's item count.
+            // One dictionary per gap, pre-filled with an empty list for every key. Keys run over
+            // the second column's items in two-column mode and over the gap's left column otherwise.
             answerDic = new List<Dictionary<int,List<int>>>();
 
             for (int i = 0; i < ItemCollection.Count - 1; i++)
             {
                 Dictionary<int, List<int>> answerItem = new Dictionary<int, List<int>>();
-                var maxCountCol = originItemCollection[1];
+                var maxCountCol = isTwoCol ? originItemCollection[1] : originItemCollection[i];
 
                 for (int j = 0; j < maxCountCol.Count; j++)
                 {
@@ -478,17 +478,19 @@ namespace Wellavio.Shared.Control
                     if (tmpList[i].Contains("|"))
                     {
                         var samePairs = tmpList[i].Split(new string[] { "|" }, StringSplitOptions.None).ToList();
-                        // When the right column has entries, only the first number is a link and
-                        // the rest fill the entries in order; otherwise every number is a link.
+                        // When the right column has entries, the last values fill this item's
+                        // entries in order and the numbers before them are links; otherwise every
+                        // number is a link.
                         if (answerEntryDic.Count > 0)
                         {
+                            int linkCount = samePairs.Count - (answerEntryDic.ContainsKey(i) ? answerEntryDic[i].Count : 0);
                             for (int j = 0; j < samePairs.Count; j++)
                             {
-                                if (j == 0)
+                                if (j < linkCount)
                                 {
-                                    if (!string.IsNullOrEmpty(samePairs[0]) && samePairs[0] != " " && samePairs[0] != "-1")
+                                    if (!string.IsNullOrEmpty(samePairs[j]) && samePairs[j] != " " && samePairs[j] != "-1")
                                     {
-                                        var leftItem = FindItemCollection(originItemCollection[0][int.Parse(samePairs[0]) - 1]);
+                                        var leftItem = FindItemCollection(originItemCollection[0][int.Parse(samePairs[j]) - 1]);
                                         var rightItem = FindItemCollection(originItemCollection[1][i]);
                                         if (leftItem != null && rightItem != null)
                                         {
@@ -504,7 +506,7 @@ namespace Wellavio.Shared.Control
                                     if (!string.IsNullOrEmpty(samePairs[j]) && samePairs[j] != " ")
                                     {
                                         //使用了entry
-                                        answerEntryDic[i][j - 1].Text = samePairs[j];
+                                        answerEntryDic[i][j - linkCount].Text = samePairs[j];
                                     }
                                 }
                             }
@@ -574,14 +576,15 @@ namespace Wellavio.Shared.Control
                             ConnectTo(leftItem);
                             ConnectTo(rightItem);
                         }
-                        // The third-column link starts from the second-column item just linked,
-                        // not the one CorrectAnswer names.
+                        // The third-column link starts from the second-column item CorrectAnswer
+                        // names for this row, as GetResult reads it.
                         if (tempList[1] != "-1")
                         {
+                            var middleItem = FindItemCollection(originItemCollection[1][tempIndex - 1]);
                             var rightResult = FindItemCollection(originItemCollection[2][int.Parse(tempList[1]) - 1]);
-                            if (rightItem != null && rightResult != null)
+                            if (middleItem != null && rightResult != null)
                             {
-                                ConnectTo(rightItem);
+                                ConnectTo(middleItem);
                                 ConnectTo(rightResult);
                             }
                         }
@@ -712,9 +715,9 @@ namespace Wellavio.Shared.Control
                 item.Position = new Point(groupIndex, currentIndex);
                 currentIndex += 2;
                 
-                // Only the last item of the last group triggers the replay of the saved answer,
-                // once it has been sized.
-                if (item==ItemCollection.Last().Last())
+                // Only the last item of the last non-empty group triggers the replay of the saved
+                // answer, once it has been sized.
+                if (item==ItemCollection.Last(x => x.Count > 0).Last())
                 {
                     view.SizeChanged += childsizeChanged;
                 }
@@ -725,8 +728,9 @@ namespace Wellavio.Shared.Control
         {
             // Unsubscribes before replaying, so setPreAnswer runs once even if the size changes
             // again.
+            (sender as View).SizeChanged -= childsizeChanged;
             Device.BeginInvokeOnMainThread(() =>
-            { (sender as View).SizeChanged -= childsizeChanged;
+            {
                 setPreAnswer();
                 });
             //警告所有子控件的sizeChanged事件都不再那么重要，我么挑选最后一个控件进行绑定，只要有这个控件，前面的控件已经被添加完成了
