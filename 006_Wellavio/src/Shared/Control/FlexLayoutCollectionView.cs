@@ -85,11 +85,13 @@ null, null);
                     // Label. ItemTemplate is not applied here.
                     Children.Add((data as Label));
                 }
-         
-                BatchCommit();
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                BatchCommit();
             }
         }
     }
