@@ -66,8 +66,8 @@ namespace Wellavio.Shared.Control
         private ScrollView _scrollView;
         private StackLayout _stackLayout;
         /// <summary>
-        /// The event is static and shared by every instance. A change in any subscribed collection
-        /// reaches OnItemsChanged of every constructed view.
+        /// The event is static and shared by every instance. Views are not hooked to it; each view
+        /// subscribes OnItemsChanged to its own ItemsSource.
         /// </summary>
         private static event EventHandler<NotifyCollectionChangedEventArgs> _collectionChanged;
         private bool m_MultiSelection;
@@ -95,11 +95,13 @@ namespace Wellavio.Shared.Control
         /// </summary>
         private static void ItemsSourcePropertyChanged(BindableObject obj, object oldValue, object newValue)
         {
+            var hView = obj as HorizontalItemsView;
             if (oldValue != null)
             {
+                hView.ClearItems();
                 try
                 {
-                    ((INotifyCollectionChanged)oldValue).CollectionChanged -= RaiseItemsChanged;
+                    ((INotifyCollectionChanged)oldValue).CollectionChanged -= hView.OnItemsChanged;
                 }
                 catch (Exception ex)
                 {
@@ -111,7 +113,7 @@ namespace Wellavio.Shared.Control
             {
                 try
                 {
-                    ((INotifyCollectionChanged)newValue).CollectionChanged += RaiseItemsChanged;
+                    ((INotifyCollectionChanged)newValue).CollectionChanged += hView.OnItemsChanged;
                 }
                 catch (Exception ex)
                 {
@@ -119,7 +121,13 @@ namespace Wellavio.Shared.Control
                 }
             }
 
-            (obj as HorizontalItemsView).SetItemTemplate();
+            hView.SetItemTemplate();
+        }
+
+        private void ClearItems()
+        {
+            _stackLayout.Children.Clear();
+            _items.Clear();
         }
 
         public DataTemplate ItemTemplate
@@ -182,8 +190,6 @@ namespace Wellavio.Shared.Control
         public HorizontalItemsView()
         {
             InitView();
-            // Hooks this instance to the shared static collection-change event.
-            _collectionChanged += OnItemsChanged;
         }
 
         /// <summary>
@@ -362,10 +368,16 @@ namespace Wellavio.Shared.Control
 
         /// <summary>
         /// Adds are handled before removals, so a Replace adds the new item before removing the old
-        /// one. Reset carries neither list, so clearing the source removes no views here.
+        /// one. Reset carries neither list, so all views are cleared and rebuilt from ItemsSource.
         /// </summary>
         private void OnItemsChanged(object obj, NotifyCollectionChangedEventArgs e)
         {
+            if (e.Action == NotifyCollectionChangedAction.Reset)
+            {
+                ClearItems();
+                SetItemTemplate();
+                return;
+            }
             if (e.NewItems != null)
             {
                 foreach (var item in e.NewItems)
