@@ -48,7 +48,7 @@ namespace Wellavio.Shared.Core
         {
             // Cancel only when the view is finishing and the close task is still pending, so a
             // caller awaiting it stops waiting instead of hanging once the view is gone.
-            if (IsViewFinishing && CloseCompletionSource != null && !CloseCompletionSource.Task.IsCompleted && !CloseCompletionSource.Task.IsFaulted)
+            if ((viewFinishing || IsViewFinishing) && CloseCompletionSource != null && !CloseCompletionSource.Task.IsCompleted && !CloseCompletionSource.Task.IsFaulted)
             {
                 CloseCompletionSource?.TrySetCanceled();
             }
