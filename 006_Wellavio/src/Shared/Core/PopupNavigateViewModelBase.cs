@@ -51,9 +51,9 @@ namespace Wellavio.Shared.Core
         public override void ViewDestroy(bool viewFinishing = true)
         {
             // Cancels a still-pending result when the view goes away after Close marked it
-            // finishing, so the awaiting navigation call doesn't hang. A view destroyed without
-            // Close leaves the source pending.
-            if (IsViewFinishing && CloseCompletionSource != null && !CloseCompletionSource.Task.IsCompleted && !CloseCompletionSource.Task.IsFaulted)
+            // finishing, so the awaiting navigation call doesn't hang. A view dismissed without
+            // Close but reported as finishing also cancels the source.
+            if ((IsViewFinishing || viewFinishing) && CloseCompletionSource != null && !CloseCompletionSource.Task.IsCompleted && !CloseCompletionSource.Task.IsFaulted)
             {
                 CloseCompletionSource?.TrySetCanceled();
             }
