@@ -150,7 +150,7 @@ namespace Wellavio.Shared
                     //双行时必须确定上一行的高度并且把下一行整体下移
                     if(Template == "L2-1-6" && i < 5)
                     {
-                        info.StartYPoint = padding;
+                        info.StartYPoint = (count - 2) * padding + (count - 3) * imageHeight;
                     }
                     if(Template=="L2-1-6"&& i>=5)
                     {
