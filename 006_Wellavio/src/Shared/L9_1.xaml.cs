@@ -349,16 +349,17 @@ namespace Wellavio.Shared
 
         public override TitleResult GetResult(bool isTimeout)
         {
+            Result.Answer = string.Empty;
             if (answerlabels != null)
             {
                 // The answer is built in the order text, then image 0 (only when it is clickable),
-                // then every coloured image. The image 0 branch replaces any text set just above.
+                // then every coloured image. The image 0 entry follows any text set just above.
                 // Uncoloured images other than 0 are left out.
                 Result.Answer = $"{answerlabels.customLabel.GetTextValue(false)}||";
             }
             if (_firstImageClickable)
             {
-                Result.Answer = $"{0}|{_colored[0]}||";
+                Result.Answer += $"{0}|{_colored[0]}||";
             }
             for (var i = 1; i < _colored.Count; i++)
             {
