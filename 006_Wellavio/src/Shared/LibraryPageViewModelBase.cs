@@ -165,7 +165,10 @@ namespace Wellavio.Shared
         public ICommand ClosedCommand => new FreshAwaitCommand((obj, tcs) =>
         {
             SelectedLibraries?.Clear();
-            _libraries?.Clear();
+            lock (_libraries)
+            {
+                _libraries.Clear();
+            }
             ClosePage();
             tcs.SetResult(true);
         });
@@ -201,6 +204,8 @@ namespace Wellavio.Shared
         protected async void LoadData(int refreshId = -1)
         {
             IsLoading = true;
+            // Read once, so a list is stored under the type it was loaded for.
+            var type = SelectBookType;
             // A refreshId other than -1 forces a reload from the database for the current type;
             // otherwise a list built earlier for that type is reused from _libraries.
             if (refreshId != -1)
@@ -211,22 +216,32 @@ namespace Wellavio.Shared
                     // the database reads.
                     var downloadedResource = DbHelper.DB.GetTableDataList<DownloadBookResource>().GetAwaiter().GetResult();
                     var grantedCourse = DbHelper.DB.GetUserGrantedCourse(LoginInfo.Current.Id).GetAwaiter().GetResult();
-                    SelectedLibraries = _libraries[SelectBookType] =
-                        await GetCourseTypeBookInfo(SelectBookType, downloadedResource, grantedCourse);
+                    var loaded = await GetCourseTypeBookInfo(type, downloadedResource, grantedCourse);
+                    lock (_libraries)
+                    {
+                        _libraries[type] = loaded;
+                    }
+                    SelectedLibraries = loaded;
                 });
             }
             else
             {
                 SelectedLibraries = await Task.Run(async () =>
                 {
-                    if (!_libraries.ContainsKey(SelectBookType))
+                    lock (_libraries)
                     {
-                        var downloadedResource = DbHelper.DB.GetTableDataList<DownloadBookResource>().GetAwaiter().GetResult();
-                        var grantedCourse = DbHelper.DB.GetUserGrantedCourse(LoginInfo.Current.Id).GetAwaiter().GetResult();
-                        _libraries[SelectBookType] = await GetCourseTypeBookInfo(SelectBookType, downloadedResource, grantedCourse);
+                        if (_libraries.TryGetValue(type, out var cached))
+                            return cached;
+                    }
+                    var downloadedResource = DbHelper.DB.GetTableDataList<DownloadBookResource>().GetAwaiter().GetResult();
+                    var grantedCourse = DbHelper.DB.GetUserGrantedCourse(LoginInfo.Current.Id).GetAwaiter().GetResult();
+                    var loaded = await GetCourseTypeBookInfo(type, downloadedResource, grantedCourse);
+                    lock (_libraries)
+                    {
+                        _libraries[type] = loaded;
                     }
 
-                    return _libraries[SelectBookType];
+                    return loaded;
                 });
             }
             IsLoading = false;
@@ -476,7 +491,7 @@ namespace Wellavio.Shared
 
             if (book.CurrentState == BookState.NeedUpdate)
             {
-                foreach (var item in book.UnitList)
+                foreach (var item in book.UnitList ?? Enumerable.Empty<UnitInfo>())
                 {
                     if (item.DownloadInfo.DownloadItem != null)
                         library.SetDownloadInfo(item.DownloadInfo);
