@@ -108,8 +108,8 @@ namespace Wellavio.Shared.Model.DB
             this.ModuleOrder = moduleOrder;
             this.UnitName = unitname;
             this.OrderNum = order;
-            this.ShortName = shortName;
             this.OnDeserializedMethod(new StreamingContext());
+            this.ShortName = shortName ?? this.ShortName;
         }
         public override string ToString()
         {
