@@ -23,6 +23,8 @@ namespace Wellavio.Shared.Model.DB
                 if (_wordId != value)
                 {
                     _wordId = value;
+                    _word = null;
+                    _pos = null;
                     // Every member read through WordItem depends on WordId, so bindings are told
                     // to re-read all of them.
                     NotifyPropertyChanged(nameof(WordItem));
@@ -124,7 +126,7 @@ namespace Wellavio.Shared.Model.DB
                 if(string.IsNullOrEmpty(_unitNmae))
                 {
                     var currentUnit = HomeworkCourse.UnitList.FirstOrDefault(y => y.Id == UnitId);
-                    _unitNmae = currentUnit.UnitName;
+                    _unitNmae = currentUnit?.UnitName ?? string.Empty;
                 }    
                 return _unitNmae;                
             }
