@@ -23,6 +23,7 @@ namespace Wellavio.Shared.Model.DB
                 if (_titleId != value)
                 {
                     _titleId = value;
+                    _description = string.Empty;
                     // Description is looked up by TitleId, so bindings are told to re-read it.
                     NotifyPropertyChanged(nameof(Description));
                     NotifyPropertyChanged(nameof(TitleId));
@@ -39,6 +40,7 @@ namespace Wellavio.Shared.Model.DB
                 if (_subTitleId != value)
                 {
                     _subTitleId = value;
+                    _titleItem = null;
                     // TitleItem and ThumbnailImage both depend on SubTitleId, so bindings are told
                     // to re-read them.
                     NotifyPropertyChanged(nameof(TitleItem));
@@ -87,7 +89,7 @@ namespace Wellavio.Shared.Model.DB
             {
                 // Joins the workbook resource path prefix and the subtitle's Thumb file name with
                 // no separator.
-                return CommonConstant.RESOURCE_PATH_WORKBOOK + TitleItem.Thumb;
+                return CommonConstant.RESOURCE_PATH_WORKBOOK + TitleItem?.Thumb;
             }
         }
 
