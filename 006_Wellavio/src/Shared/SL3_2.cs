@@ -205,7 +205,7 @@ namespace Wellavio.Shared
                 if (isHebin)
                 {
                     List<string> tmp = new List<string>();
-                    if (!string.IsNullOrEmpty(Result.Answer) && Result.Answer.Contains("||"))
+                    if (!string.IsNullOrEmpty(Result.Answer) && (Result.Answer.Contains("||") || asklabels.Count == 1))
                     {
                         // The saved answer is indexed by blank position, so it must split into at
                         // least as many slots as there are blanks; a shorter saved string fails on
