@@ -318,14 +318,16 @@ namespace Wellavio.Shared
         /// </summary>
         private void SetLine(CustomShapeView leftPoint, CustomShapeView rightPoint)
         {
+            var leftBounds = AbsoluteLayout.GetLayoutBounds(leftPoint);
+            var rightBounds = AbsoluteLayout.GetLayoutBounds(rightPoint);
             Shapes.Line lin = new Shapes.Line()
             {
                 HorizontalOptions = LayoutOptions.Start,
                 VerticalOptions = LayoutOptions.Start,
-                X1 = leftPoint.X + circleWidth / 2,
-                Y1 = leftPoint.Y + circleWidth / 2,
-                X2 = rightPoint.X + circleWidth / 2,
-                Y2 = rightPoint.Y + circleWidth / 2,
+                X1 = leftBounds.X + circleWidth / 2,
+                Y1 = leftBounds.Y + circleWidth / 2,
+                X2 = rightBounds.X + circleWidth / 2,
+                Y2 = rightBounds.Y + circleWidth / 2,
                 Stroke = Brush.DarkBlue,
                 StrokeThickness = 3
             };
@@ -471,7 +473,7 @@ namespace Wellavio.Shared
         public override TitleResult GetResult(bool isTimeout)
         {
             var resultStr = "";
-            for (int i = 0; i < leftCustomShapeViewList.Count; i++)
+            for (int i = 0; i < Math.Max(leftCustomShapeViewList.Count, rightCustomShapeViewList.Count); i++)
             {
                 var dictionaryItem = linkDictionary.FirstOrDefault(x => x.Value.OriId == i + 1);
                 var leftPoint = dictionaryItem.Key;
@@ -534,13 +536,13 @@ namespace Wellavio.Shared
                     {
                         var currentPoint = (CustomShapeView)obj;
 
-                        // Only a line whose start point is this dot's centre matches. Since X1/Y1
-                        // are always the left end, that is a line drawn from this dot.
-                        var line = Lines.FirstOrDefault(x => x.X1 == currentPoint.X + circleWidth / 2 && x.Y1 == currentPoint.Y + circleWidth / 2);
+                        // A line whose start or end point is this dot's centre matches. Since X1/Y1
+                        // are always the left end, that is a line drawn from or to this dot.
+                        var line = Lines.FirstOrDefault(x => (x.X1 == currentPoint.X + circleWidth / 2 && x.Y1 == currentPoint.Y + circleWidth / 2) || (x.X2 == currentPoint.X + circleWidth / 2 && x.Y2 == currentPoint.Y + circleWidth / 2));
                         if (line != null)
                         {
                             Lines.Remove(line);
-                            var item = linkDictionary.FirstOrDefault(x => x.Value == currentPoint).Key;
+                            var item = linkDictionary.ContainsKey(currentPoint) ? currentPoint : linkDictionary.FirstOrDefault(x => x.Value == currentPoint).Key;
                             if (item != null)
                             {
                                 linkDictionary.Remove(item);
