@@ -252,8 +252,9 @@ namespace Wellavio.Shared
                 var ansList = Result.Answer.Split(new string[] { "||" }, StringSplitOptions.None).ToList();
                 // A two-part answer lists, per column 0 item in order, the OriId it links to in
                 // column 1. The second part does the same from column 1 to column 2, with " "
-                // marking an item with no link. For example, "2| |1||3|1|2".
-                if (ansList.Count == 2)
+                // marking an item with no link. For example, "2| |1||3|1|2". Only this form has
+                // unlinked items, so only it contains " ".
+                if (ansList.Count == 2 && Result.Answer.Contains(" "))
                 {
                     var leftAnswer = ansList[0].Split(new string[] { "|" }, StringSplitOptions.None).ToList();
                     var rightAnswer = ansList[1].Split(new string[] { "|" }, StringSplitOptions.None).ToList();
@@ -304,14 +305,16 @@ namespace Wellavio.Shared
         /// </summary>
         private void SetLine(CustomShapeView leftPoint, CustomShapeView rightPoint)
         {
+            var leftBounds = AbsoluteLayout.GetLayoutBounds(leftPoint);
+            var rightBounds = AbsoluteLayout.GetLayoutBounds(rightPoint);
             Line line = new Line()
             {
                 HorizontalOptions = LayoutOptions.Start,
                 VerticalOptions = LayoutOptions.Start,
-                X1 = leftPoint.X + circleWidth / 2,
-                Y1 = leftPoint.Y + circleWidth / 2,
-                X2 = rightPoint.X + circleWidth / 2,
-                Y2 = rightPoint.Y + circleWidth / 2,
+                X1 = leftBounds.X + circleWidth / 2,
+                Y1 = leftBounds.Y + circleWidth / 2,
+                X2 = rightBounds.X + circleWidth / 2,
+                Y2 = rightBounds.Y + circleWidth / 2,
                 Stroke = Brush.DarkBlue,
                 StrokeThickness = 3
             };
@@ -503,6 +506,7 @@ namespace Wellavio.Shared
                         // selection is kept.
                         if (Math.Abs(LastSelectObject.ColumNum - oitem.ColumNum) > 1)
                         {
+                            tcs.SetResult(true);
                             return;
                         }
 
@@ -629,17 +633,17 @@ namespace Wellavio.Shared
         }
 
         /// <summary>
-        /// Removes only a line whose start (X1/Y1) is at this dot's centre, so it clears links
-        /// where currentPoint is the left end.
+        /// Removes a line whose start (X1/Y1) or end (X2/Y2) is at this dot's centre, so it clears
+        /// links where currentPoint is either end.
         /// </summary>
         private void DeleteLine(CustomShapeView currentPoint)
         {
-            var item = Lines.FirstOrDefault(x => x.X1 == currentPoint.X + circleWidth / 2 && x.Y1 == currentPoint.Y + circleWidth / 2);
+            var item = Lines.FirstOrDefault(x => (x.X1 == currentPoint.X + circleWidth / 2 && x.Y1 == currentPoint.Y + circleWidth / 2) || (x.X2 == currentPoint.X + circleWidth / 2 && x.Y2 == currentPoint.Y + circleWidth / 2));
             if (item != null)
             {
                 Lines.Remove(item);
-                // The entry is looked up by its value, the right end.
-                var leftPoint = this.linkDictionary.FirstOrDefault(x => x.Value == currentPoint).Key;
+                // The entry is keyed by the left end, or looked up by its value, the right end.
+                var leftPoint = this.linkDictionary.ContainsKey(currentPoint) ? currentPoint : this.linkDictionary.FirstOrDefault(x => x.Value == currentPoint).Key;
                 if (leftPoint != null)
                 {
                     this.linkDictionary.Remove(leftPoint);
