@@ -306,14 +306,16 @@ namespace Wellavio.Shared
 			if (leftPoint == null || rightPoint == null)
 				return;
 			//線段左邊起始座標
+			var leftBounds = AbsoluteLayout.GetLayoutBounds(leftPoint);
+			var rightBounds = AbsoluteLayout.GetLayoutBounds(rightPoint);
 			Line line = new Line
 			{
 				HorizontalOptions = LayoutOptions.Start,
 				VerticalOptions = LayoutOptions.Start,
-				X1 = leftPoint.X + circleWidth / 2,
-				Y1 = leftPoint.Y + circleWidth / 2,
-				X2 = rightPoint.X + circleWidth / 2,
-				Y2 = rightPoint.Y + circleWidth / 2,
+				X1 = leftBounds.X + circleWidth / 2,
+				Y1 = leftBounds.Y + circleWidth / 2,
+				X2 = rightBounds.X + circleWidth / 2,
+				Y2 = rightBounds.Y + circleWidth / 2,
 				Stroke = Brush.DarkBlue,
 				StrokeThickness = 3
 			};
