@@ -317,14 +317,14 @@ namespace Wellavio.Shared
 
         private void RefreshAnswer()
         {
-            // Two formats are read. With exactly two "||" parts, the first part lists, for each
-            // left item, the middle OriId it links to. The second part lists, for each middle
-            // item, the right OriId. A single space means no link. Otherwise each "||" part is a
-            // "middle|right" pair for left item j+1.
+            // Two formats are read. With exactly two "||" parts and a " ", the first part lists,
+            // for each left item, the middle OriId it links to. The second part lists, for each
+            // middle item, the right OriId. A single space means no link, and only this form has
+            // one. Otherwise each "||" part is a "middle|right" pair for left item j+1.
             if (!string.IsNullOrEmpty(Result.Answer))
             {
                 var answer = Result.Answer.Split(new[] { "||" }, StringSplitOptions.None).ToList();
-                if (answer.Count == 2)
+                if (answer.Count == 2 && Result.Answer.Contains(" "))
                 {
                     var leftAnswer = answer[0].Split(new[] { "|" }, StringSplitOptions.None).ToList();
                     var rightAnswer = answer[1].Split(new[] { "|" }, StringSplitOptions.None).ToList();
@@ -603,8 +603,9 @@ namespace Wellavio.Shared
 
         /// <summary>
         /// Each row circle keeps at most one line per side. An older line that shares this line's
-        /// start row or end row is removed first. Lines are matched by Y alone, because circles in
-        /// the same row share a Y.
+        /// start circle or end circle is removed first, except at the yes/no circles of L7-3-7,
+        /// which take a line from every middle item. Lines are matched by the X and Y of that
+        /// end, because circles in the same row share a Y.
         /// </summary>
         private void LineToObject(CustomShapeView leftPoint, CustomShapeView rightPoint)
         {
@@ -619,27 +620,34 @@ namespace Wellavio.Shared
                 Stroke = Brush.DarkBlue,
                 StrokeThickness = 3
             };
-            var line1 = Lines.FirstOrDefault(x => x.Y2 == line.Y2 || x.Y1 == line.Y1);
+            var sharedEnd = !(Template.Contains("L7-3-7") && rightPoint.ColumNum == 2);
+            var line1 = Lines.FirstOrDefault(x => (sharedEnd && x.X2 == line.X2 && x.Y2 == line.Y2) || (x.X1 == line.X1 && x.Y1 == line.Y1));
             if (line1 != null)
             {
                 Lines.Remove(line1);
                 this.absoluteLayout.Children.Remove(line1);
-                linkDictionary.Remove(leftPoint);
+                var oldKey = line1.X1 == line.X1 && line1.Y1 == line.Y1 ? leftPoint : linkDictionary.FirstOrDefault(x => x.Value == rightPoint).Key;
+                if (oldKey != null)
+                {
+                    linkDictionary.Remove(oldKey);
+                }
             }
 
-            // Here only the first matching line is replaced, so a second line on the same row can
-            // stay.
-            if (!Template.Contains("L7-3-7"))
+            // A second older line, sharing the other end, is removed as well.
+            if (sharedEnd)
             {
-                var line2 = Lines.FirstOrDefault(x => x.Y1 == line.Y1 || x.Y2 == line.Y2);
+                var line2 = Lines.FirstOrDefault(x => (x.X1 == line.X1 && x.Y1 == line.Y1) || (x.X2 == line.X2 && x.Y2 == line.Y2));
                 if (line2 != null)
                 {
                     Lines.Remove(line2);
                     this.absoluteLayout.Children.Remove(line2);
                     // The link map is keyed by the left circle, so the old link into rightPoint
                     // has to be found by its value.
-                    var keyPoint = linkDictionary.FirstOrDefault(x => x.Value == rightPoint).Key;
-                    linkDictionary.Remove(keyPoint);
+                    var keyPoint = line2.X1 == line.X1 && line2.Y1 == line.Y1 ? leftPoint : linkDictionary.FirstOrDefault(x => x.Value == rightPoint).Key;
+                    if (keyPoint != null)
+                    {
+                        linkDictionary.Remove(keyPoint);
+                    }
                 }
             }
 
@@ -690,16 +698,21 @@ namespace Wellavio.Shared
 
         private void DeleteLine(CustomShapeView currentPoint)
         {
-            // The line is found by the circle's centre Y matching either end. Any line touching
-            // that row can match, not only one ending on this exact circle.
-            var line = Lines.FirstOrDefault(x => x.Y2 == currentPoint.Y + circleWidth / 2 || x.Y1 == currentPoint.Y + circleWidth / 2);
+            // The line is found by the circle's centre X and Y matching either end, so only a line
+            // on this exact circle matches.
+            var line = Lines.FirstOrDefault(x => (x.X2 == currentPoint.X + circleWidth / 2 && x.Y2 == currentPoint.Y + circleWidth / 2) || (x.X1 == currentPoint.X + circleWidth / 2 && x.Y1 == currentPoint.Y + circleWidth / 2));
             if (line != null)
             {
                 Lines.Remove(line);
-                var rightPoint = linkDictionary.FirstOrDefault(x => x.Value == currentPoint).Key;
+                // A yes/no circle of L7-3-7 may end several links, so the key is the line's start.
+                var rightPoint = linkDictionary.FirstOrDefault(x => x.Value == currentPoint && x.Key.X + circleWidth / 2 == line.X1 && x.Key.Y + circleWidth / 2 == line.Y1).Key;
                 if (rightPoint != null)
                 {
                     linkDictionary.Remove(rightPoint);
+                }
+                else
+                {
+                    linkDictionary.Remove(currentPoint);
                 }
 
                 this.absoluteLayout.Children.Remove(line);
@@ -707,13 +720,13 @@ namespace Wellavio.Shared
         }
 
         /// <summary>
-        /// Builds the answer string that RefreshAnswer reads back. It assumes three columns of
-        /// equal length, so 12 items give 12 / 3 * 2 = 8 expected links.
+        /// Builds the answer string that RefreshAnswer reads back. It expects one link into and
+        /// one out of each middle item, so 4 middle items give 8 expected links.
         /// </summary>
         public override TitleResult GetResult(bool isTimeout)
         {
             string answer = string.Empty;
-            int count = ObjectDetailList.Count / 3 * 2;
+            int count = ObjectDetailList.Count(x => x.ColumNum == 1) * 2;
             // When every link is present, the output is "middle|right" for each left row in order,
             // such as "2|1||1|3||3|2", after the trailing bars are trimmed.
             if (linkDictionary.Count == count)
