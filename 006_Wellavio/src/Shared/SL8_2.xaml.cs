@@ -290,6 +290,7 @@ namespace Wellavio.Shared
                                         if (label != null)
                                         {
                                             label.TextColor = Color.Blue;
+                                            lastSelectLabel = label;
                                         }
                                     }
 
