@@ -394,7 +394,7 @@ namespace Wellavio.Shared
 
             if (_firstImageClickable)
             {
-                res = string.Format("{0}|{1}||", 0, _colored[0]);
+                res += string.Format("{0}|{1}||", 0, _colored[0]);
             }
 
             // The loop starts at 1 because image 0 is written only when it is clickable.
