@@ -70,6 +70,7 @@ namespace Wellavio.Teacher.Core
     public class CodeScanPopupViewModel : PopupNavigateViewModelBase<QRCodeType, CodeScanResult>
     {
         private QRCodeType _scanningType;
+        private int _scanHandled;
         private string _tipMessage = "请将用户二维码置于扫描框内";
         public string TipMessage
         {
@@ -151,6 +152,9 @@ namespace Wellavio.Teacher.Core
 
         public ICommand ScanResultCommand => new Command<Result>(result =>
         {
+            // Only the first decoded result closes the popup.
+            if (System.Threading.Interlocked.Exchange(ref _scanHandled, 1) == 1)
+                return;
             // Close is posted to the main thread because navigation changes the UI.
             Device.BeginInvokeOnMainThread(async () =>
             {
