@@ -180,10 +180,11 @@ namespace Wellavio.Teacher.Core
                 if (course == null)
                 {
                     int selType = BookTypeList[TypeSelected].Id;
-                    // When the joined name matches no course, the book index is used as a position
-                    // in that type's courses ordered by Order; this assumes one course per
-                    // distinct code.
-                    course = HomeworkCourse.CourseList.Where(x => x.TypeId == selType).OrderBy(x => x.Order).ElementAt(BookSelected);
+                    // When the joined name matches no course, the first course of that type with
+                    // the chosen book code, ordered by Order, is used.
+                    string selCode = BookList[BookSelected];
+                    course = HomeworkCourse.CourseList.Where(x => x.TypeId == selType && x.Code == selCode).OrderBy(x => x.Order).First();
+                    courseName = course.CourseName;
                 }
                 CourseID = course.Id;
                 if (await DisplayAlert("", $"确定要创建课程为【{courseName}】的班级【{ClassName}】吗？", "确定", "取消"))
