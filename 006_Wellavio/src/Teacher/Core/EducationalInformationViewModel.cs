@@ -281,7 +281,7 @@ namespace Wellavio.Teacher.Core
             });
             // Skips a request that is already listed, for example one from the initial load or a
             // repeated push.
-            if (msg != null && !ClassAdminMessages.Any(x => x.Id == msg.Id))
+            if (msg != null && ClassAdminMessages != null && !ClassAdminMessages.Any(x => x.Id == msg.Id))
             {
                 ClassAdminMessages.Insert(0, msg);
             }
