@@ -292,6 +292,10 @@ namespace Wellavio.Teacher.Core
 		/// </summary>
 		private void UpdateCustomState()
 		{
+			if (ExercisesList == null)
+			{
+				return;
+			}
 			var info = SendData.SendHomeworkData.Workbook;
 			info.data.Clear();
 			info.data.AddRange(
