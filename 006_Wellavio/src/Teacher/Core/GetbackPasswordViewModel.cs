@@ -311,7 +311,7 @@ namespace Wellavio.Teacher.Core
                 var param = new Dictionary<string, string>
                 {
                      { "role", "4" },
-                    {"account",PhoneNumber},
+                    {"account",_verifiedName},
                     {"password",NewPassword }
                 };
                 RequestResult requestResult = await RestService.SendRequest(param, "account", "reset_password");
