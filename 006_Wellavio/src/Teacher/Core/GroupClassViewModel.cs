@@ -269,7 +269,7 @@ namespace Wellavio.Teacher.Core
         {
             // Closing is ignored while a load is in progress, but the command's completion is
             // still signalled.
-            if (!IsLoading)
+            if (!IsLoading && ClassInfo != null)
             {
                 if (CanEdit)
                 {
@@ -386,9 +386,10 @@ namespace Wellavio.Teacher.Core
             {
                 _isDoCommand = true;
 
-                // This early return leaves _isDoCommand set to true.
+                // This early return clears _isDoCommand before leaving.
                 if (!info.Hintable)
                 {
+                    _isDoCommand = false;
                     return;
                 }
                 var result = await RestService.SendRequest(new Dictionary<string, string> 
@@ -421,7 +422,7 @@ namespace Wellavio.Teacher.Core
         public ICommand StudentTransferCommand => new FreshAwaitCommand(async (obj, tcs) =>
         {
             // Runs only in read-only mode, which is the opposite of the other editing commands.
-            if (!CanEdit)
+            if (!CanEdit && ClassInfo != null)
             {
                 var result = await NavigationService.Navigate<TransferStudentViewModel, object[], bool?>(new object[]{
                 ClassInfo.Id, obj
