@@ -226,8 +226,8 @@ namespace Wellavio.Teacher.Core
 
         public override Task Initialize()
         {
-            // This request's .Result blocks the calling thread until get_school_order_detail
-            // returns. The background task starts only afterwards.
+            // This request is awaited without blocking the calling thread. The background task
+            // starts once get_school_order_detail has been sent.
             LoadData();
             loadInfoTask.Start();
             return base.Initialize();
@@ -240,7 +240,7 @@ namespace Wellavio.Teacher.Core
             {
                 {"daynum", "90" }
             };
-            RequestResult requestResult = RestService.SendRequest(param, "batch_vip", "get_school_order_detail").Result;
+            RequestResult requestResult = await RestService.SendRequest(param, "batch_vip", "get_school_order_detail");
             if (requestResult.Code==RequestResultCode.Success)
             {
                 var orderInfoList = JsonConvert.DeserializeObject<List<VIPCardNews>>(requestResult.Data.ToString());
