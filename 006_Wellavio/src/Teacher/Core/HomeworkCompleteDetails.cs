@@ -137,7 +137,10 @@ namespace Wellavio.Teacher.Core
             IsLoading = true;
             // The request is blocked on with .Result inside Task.Run, so the wait ties up a pool
             // thread rather than the caller's thread.
-            var data = await Task.Run(() =>
+            List<ClassHomeworkCompleteItem> data;
+            try
+            {
+            data = await Task.Run(() =>
             {
                 var requestResult = RestService.SendRequest(
                     new Dictionary<string, string>()
@@ -157,6 +160,11 @@ namespace Wellavio.Teacher.Core
                     return new List<ClassHomeworkCompleteItem>();
                 }
             });
+            }
+            catch (Exception)
+            {
+                data = new List<ClassHomeworkCompleteItem>();
+            }
 
             // These assignments run after the await on the caller's captured context, which is the
             // UI thread when LoadData starts there.
