@@ -68,6 +68,8 @@ namespace Wellavio.Teacher.Core
                 var player = obj as ImagesPlayer;
                 if ((bool)newVal)
                 {
+                    if (player._imageList == null)
+                        return;
                     if (player._animation == null)
                         player.InitAnimation();
                     // Each frame gets 200 ms, so 4 images make an 800 ms cycle. The repeat
@@ -79,6 +81,7 @@ namespace Wellavio.Teacher.Core
                 {
                     // Stopping returns to the resting frame instead of leaving the last animated
                     // one.
+                    player.AbortAnimation("ImagesPlayerAnimation");
                     player.Source = player.DefaultSource;
                 }
             });
