@@ -261,7 +261,7 @@ namespace Wellavio.Teacher.Core
             {
                 Userheader = CommonConstant.DecodeBase64(head.head_url.ToString());
             }
-            UserName = CommonConstant.DecodeBase64(head.name.ToString());
+            UserName = CommonConstant.DecodeBase64(head.name?.ToString());
         }
 
         private void OnSelectCourseChanged()
