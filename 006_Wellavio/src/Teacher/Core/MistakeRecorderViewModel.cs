@@ -387,8 +387,8 @@ namespace Wellavio.Teacher.Core
                     {
                         WorkbookItems = new ObservableCollection<WorkbookMistake>();
                         // A failed request leaves an empty list and then shows the server's Data
-                        // text as the error. This throws if Data is null.
-                        await DisplayAlert("错误", r.Data.ToString(), "确定");
+                        // text as the error. An empty message is shown if Data is null.
+                        await DisplayAlert("错误", r.Data?.ToString() ?? string.Empty, "确定");
                     }
                 }
             });
@@ -433,7 +433,7 @@ namespace Wellavio.Teacher.Core
                     else
                     {
                         WorkbookItems = new ObservableCollection<WorkbookMistake>();
-                        await DisplayAlert("错误", r.Data.ToString(), "确定");
+                        await DisplayAlert("错误", r.Data?.ToString() ?? string.Empty, "确定");
                     }
                 }
             });
