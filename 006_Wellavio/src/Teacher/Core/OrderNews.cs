@@ -282,7 +282,7 @@ namespace Wellavio.Teacher.Core
                 // Both phones are trimmed, so surrounding whitespace never affects the match, but
                 // the comparison is otherwise exact. PersonInfo is returned only when the dean of
                 // this order is the current user.
-                if (DeanPhone.Trim() == GlobalData.Current.CurrentUserPhone.Trim())
+                if (DeanPhone?.Trim() == GlobalData.Current.CurrentUserPhone.Trim())
                 {
                     return ShowSatuts.PersonInfo;
                 }
