@@ -229,6 +229,8 @@ namespace Wellavio.Teacher.Core
             tapRecognizer = new TapGestureRecognizer();
             tapRecognizer.Tapped += OnTapRecognizerTapped;
             GestureRecognizers.Add(tapRecognizer);
+            // A new button has no GroupName yet, so it starts in the shared default group.
+            defaultGroup.Add(this);
         }
 
         protected override void OnSizeAllocated(double width, double height)
