@@ -319,6 +319,7 @@ namespace Wellavio.Teacher.Core
                         }
 
                         DetailsType++;
+                        tcs.SetResult(true);
                         break;
                     }
                 //设置本名并注册；
