@@ -248,14 +248,17 @@ namespace Wellavio.Teacher.Core
 
             _playList.Clear();
 
-            string[] audios = item.Audio.Split(PreviewTaskTemplateBase.MultiAudioSplitter, StringSplitOptions.RemoveEmptyEntries);
+            string[] audios = (item.Audio ?? string.Empty).Split(PreviewTaskTemplateBase.MultiAudioSplitter, StringSplitOptions.RemoveEmptyEntries);
             foreach (string audio in audios)
             {
                 _playList.Enqueue(this.ResourcePath + audio);
             }
             // Only the first clip starts here. Current_PlaybackEnded plays the rest of the queue
             // one at a time, in the order they appear in item.Audio.
-            AudioPlayerManager.PlayLocalAudio(_playList.Dequeue(), false, false, false, false);
+            if (_playList.Count > 0)
+            {
+                AudioPlayerManager.PlayLocalAudio(_playList.Dequeue(), false, false, false, false);
+            }
 
             // The sentence counts as heard as soon as playback starts, not when its last clip
             // finishes.
@@ -286,7 +289,10 @@ namespace Wellavio.Teacher.Core
                 // started from the main thread.
                 Device.BeginInvokeOnMainThread(() =>
                 {
-                    AudioPlayerManager.PlayLocalAudio(_playList.Dequeue(), false, false, false, false);
+                    if (_playList.Count > 0)
+                    {
+                        AudioPlayerManager.PlayLocalAudio(_playList.Dequeue(), false, false, false, false);
+                    }
                 });
             }
         }
