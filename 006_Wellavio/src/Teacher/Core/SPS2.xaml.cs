@@ -97,7 +97,17 @@ namespace Wellavio.Teacher.Core
         /// <summary>
         /// A sentence counts only when its item is Checked. An empty list gives true.
         /// </summary>
-        public override bool IsComplete => IndexList.All(x => x.Checked);
+        public override bool IsComplete
+        {
+            get
+            {
+                if (_oldIndex != null && IndexList.Contains(_oldIndex))
+                {
+                    SetCurrentComplete();
+                }
+                return IndexList.All(x => x.Checked);
+            }
+        }
         private SelectableListItem _oldIndex = null;
 
         public SPS2()
@@ -144,7 +154,7 @@ namespace Wellavio.Teacher.Core
             base.InitOralEvaRecords();
             for (var i = 0; i < OralEvaluationRecords.Count; i++)
             {
-                if (OralEvaluationRecords[i].Content.Contains("<"))
+                if (OralEvaluationRecords[i].Content != null && OralEvaluationRecords[i].Content.Contains("<"))
                 {
                     OralEvaluationRecords.RemoveAt(i);
                     // Steps back after RemoveAt so the element that shifted into slot i is still
