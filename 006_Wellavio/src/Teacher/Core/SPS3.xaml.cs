@@ -411,9 +411,9 @@ namespace Wellavio.Teacher.Core
 			washList.AddRange(copyList);
 			//洗的牌临时序列
 			var cardList = new List<T>();
-			// The seed is the current millisecond, 0 to 999, so calls made in the same millisecond
-			// shuffle the same way.
-			var random = new Random(DateTime.Now.Millisecond);
+			// Each call takes its own seed, so calls made in the same millisecond shuffle
+			// independently.
+			var random = new Random(Guid.NewGuid().GetHashCode());
 			while (washList.Count > 0)
 			{
 				var index = random.Next(0, washList.Count);
@@ -463,6 +463,7 @@ namespace Wellavio.Teacher.Core
 							AnswerSelectedItem.IsSelected = false;
 						}
 						AnswerSelectedItem = current;
+						RefreshAnswer();
 					}
 				};
 				Options.Add(item);
