@@ -164,9 +164,9 @@ namespace Wellavio.Teacher.Core
             var inputBackup = new List<T>();
             inputBackup.AddRange(inputArray);
             var outputList = new List<T>();
-            // The seed is only the current millisecond (0-999), so two calls within the same
-            // millisecond produce the same order.
-            var radom = new Random(DateTime.Now.Millisecond);
+            // Each call takes its own seed, so calls made in the same millisecond shuffle
+            // independently.
+            var radom = new Random(Guid.NewGuid().GetHashCode());
             while (inputBackup.Count > 0)
             {
                 // Random.Next has an exclusive upper bound, so every remaining element can be
@@ -242,6 +242,7 @@ namespace Wellavio.Teacher.Core
                         if (AnswerSelectedItem != null && !_sItem.Equals(AnswerSelectedItem))
                             AnswerSelectedItem.IsSelected = false;
                         AnswerSelectedItem = _sItem;
+                        RefreshAnswer();
                     }
                 };
                 Options.Add(_sView);
