@@ -453,10 +453,12 @@ namespace Wellavio.Teacher.Core
                 return;
             }
             SelectItem.IsPlaying = false;
-            // The index is changed without bounds checks here. RefreshData relies on _currentIndex
+            // The index is changed through SelectedIndex and only within bounds here. RefreshData relies on _currentIndex
             // staying within MissionResources.
-            _currentIndex--;
-            RefreshData();
+            if (_currentIndex > 0)
+            {
+                SelectedIndex = IndexList[_currentIndex - 1];
+            }
         }
 
         void TapGestureRecognizer_Tapped_2(object sender, EventArgs e)
@@ -467,8 +469,10 @@ namespace Wellavio.Teacher.Core
                 return;
             }
             SelectItem.IsPlaying = false;
-            _currentIndex++;
-            RefreshData();
+            if (_currentIndex < IndexList.Count - 1)
+            {
+                SelectedIndex = IndexList[_currentIndex + 1];
+            }
         }
 
         public ICommand PlayCommand => new Command(() => {
