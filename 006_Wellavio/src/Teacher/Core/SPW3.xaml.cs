@@ -34,8 +34,16 @@ namespace Wellavio.Teacher.Core
         public override bool IsComplete
         {
             // The quiz counts as complete only when every question holds a non-empty Answer;
-            // answers reach _tests only when the user moves to another question.
-            get { return !_tests.Any(x => string.IsNullOrEmpty(x.Answer)); }
+            // the answer on the question being shown is saved to _tests before the check.
+            get
+            {
+                if (_tests.Count > 0)
+                {
+                    RefreshAnswer();
+                }
+
+                return !_tests.Any(x => string.IsNullOrEmpty(x.Answer));
+            }
         }
 
         public override string CompleteRules
@@ -221,17 +229,16 @@ namespace Wellavio.Teacher.Core
             var index2 = CommonConstant.GetRandomNumber(0, _selectedB.Count - 1);
             _tests.Add(_selectedB[index2]);
 
-            // Exactly three spelling questions are drawn without repetition, so a word list with
-            // fewer than three entries leaves _spells empty partway and the random pick has no
-            // valid index.
-            for (var i = 0; i < 3; i++)
+            // Up to three spelling questions are drawn without repetition, and fewer when the
+            // word list has under three entries.
+            for (var i = 0; i < 3 && _spells.Count > 0; i++)
             {
                 var index = CommonConstant.GetRandomNumber(0, _spells.Count - 1);
                 _tests.Add(_spells[index]);
                 _spells.RemoveAt(index);
             }
 
-            // The five questions are shuffled so the two choice questions don't always come first
+            // The questions are shuffled so the two choice questions don't always come first
             // in the strip.
             _tests = GetRandomList(_tests);
 
@@ -271,9 +278,9 @@ namespace Wellavio.Teacher.Core
             var tmpList = new List<T>();
             tmpList.AddRange(array);
             var returnList = new List<T>();
-            // Seeding with the current millisecond means two calls in the same millisecond give
-            // the same order.
-            var rnd = new Random(System.DateTime.Now.Millisecond);
+            // Each call takes its own seed, so calls made in the same millisecond shuffle
+            // independently.
+            var rnd = new Random(Guid.NewGuid().GetHashCode());
 
             while (tmpList.Count > 0)
             {
