@@ -159,9 +159,9 @@ namespace Wellavio.Teacher.Core
             List<T> newList1 = new List<T>();
             newList1.AddRange(randoms);
             List<T> newList2 = new List<T>();
-            // Seeded from the current millisecond; two calls in the same millisecond produce the
-            // same order.
-            Random ro = new Random(DateTime.Now.Millisecond);
+            // Each call takes its own seed, so calls made in the same millisecond shuffle
+            // independently.
+            Random ro = new Random(Guid.NewGuid().GetHashCode());
             while (newList1.Count > 0)
             {
                 // The upper bound of Next is exclusive, so Index stays within newList1.
@@ -230,7 +230,7 @@ namespace Wellavio.Teacher.Core
                     // them as image sources.
                     if (test.TemplateForm == default(PreviewTestForm) || test.TemplateForm == PreviewTestForm.AudioToText)
                     {
-                        Label1.Text = test.Selected[i];
+                        Label1.Text = test.Selected[i].Substring(ResourcePath?.Length ?? 0);
                         Label1.IsVisible= true;
                     }
                     else if (test.TemplateForm == PreviewTestForm.AudioToImage || test.TemplateForm == PreviewTestForm.TextToImage)
@@ -244,7 +244,7 @@ namespace Wellavio.Teacher.Core
                     _gird2.IsVisible = true;
                     if (test.TemplateForm == default(PreviewTestForm) || test.TemplateForm == PreviewTestForm.AudioToText)
                     {
-                        Label2.Text = test.Selected[i];
+                        Label2.Text = test.Selected[i].Substring(ResourcePath?.Length ?? 0);
                         Label2.IsVisible = true;
                     }
                     else if (test.TemplateForm == PreviewTestForm.AudioToImage || test.TemplateForm == PreviewTestForm.TextToImage)
@@ -258,7 +258,7 @@ namespace Wellavio.Teacher.Core
                     _gird3.IsVisible = true;
                     if (test.TemplateForm == default(PreviewTestForm) || test.TemplateForm == PreviewTestForm.AudioToText)
                     {
-                        Label3.Text = test.Selected[i];
+                        Label3.Text = test.Selected[i].Substring(ResourcePath?.Length ?? 0);
                         Label3.IsVisible = true;
                     }
                     else if (test.TemplateForm == PreviewTestForm.AudioToImage || test.TemplateForm == PreviewTestForm.TextToImage)
@@ -272,7 +272,7 @@ namespace Wellavio.Teacher.Core
                     _gird4.IsVisible = true;
                     if (test.TemplateForm == default(PreviewTestForm) || test.TemplateForm == PreviewTestForm.AudioToText)
                     {
-                        Label4.Text = test.Selected[i];
+                        Label4.Text = test.Selected[i].Substring(ResourcePath?.Length ?? 0);
                         Label4.IsVisible = true;
                     }
                     else if (test.TemplateForm == PreviewTestForm.AudioToImage || test.TemplateForm == PreviewTestForm.TextToImage)
@@ -373,9 +373,12 @@ namespace Wellavio.Teacher.Core
 
         private void OnBehaviorPropertyChanged(Object sender, Object args)
         {
-            // Keeps the most recently checked radio. It is saved only when the user moves to
-            // another question.
+            // Keeps the most recently checked radio and saves it to the current question at once.
             _recordRadio = sender as RadioBehavior;
+            if (_tests.Count > 0)
+            {
+                RefreshAnswer();
+            }
         }
 
 
