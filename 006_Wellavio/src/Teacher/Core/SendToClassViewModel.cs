@@ -189,8 +189,8 @@ namespace Wellavio.Teacher.Core
             if (IsLoading == false)
             {
                 await Close();
-                b.SetResult(true);
             }
+            b.SetResult(true);
         });
 
         /// <summary>
@@ -470,6 +470,7 @@ namespace Wellavio.Teacher.Core
                  {
                      // Adds the id of the chosen speaking item; its Value is passed into the
                      // default name.
+                     homework.data.Clear();
                      homework.data.Add(homework.AttachData.ListItems1[homework.AttachData.SelectedIndex1].Id);
                      if (string.IsNullOrEmpty(homework.AttachData.Name))
                      {
