@@ -367,6 +367,8 @@ namespace Wellavio.Teacher.Core
             // The file and database work runs on a worker thread, and each async ClearTable is
             // blocked on there, so the UI thread never waits on it. The selection flags are read
             // on that worker thread, so they should not change while it runs.
+            try
+            {
             await Task.Run(() =>
             {
                 // Downloads are cancelled first so that no running transfer writes into a folder
@@ -432,8 +434,15 @@ namespace Wellavio.Teacher.Core
 
             });
                         
-            // No try/finally wraps the Task.Run, so an exception in the clearing work leaves
-            // IsLoading true and the task completion source never set.
+            }
+            catch (Exception)
+            {
+                IsLoading = false;
+                tcs.SetResult(true);
+                return;
+            }
+
+            // Reached only when the clearing work completed without an exception.
             IsLoading = false;
 
             
