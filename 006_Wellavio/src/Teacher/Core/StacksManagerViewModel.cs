@@ -72,10 +72,13 @@ namespace Wellavio.Teacher.Core
 							db.DeleteData<HomeworkWorkbookResource>(x => x.CourseId == id);
 							db.DeleteData<HomeworkWord>(x => x.CourseId == id);
 							var titles = db.GetTableDataList<HomeworkWorkbookTitle>().Result.Where(x => x.CourseId == id).Select(x => x.Id);
-							var minTitle = titles.Min();
-							var maxTitle = titles.Max();
-							db.DeleteData<HomeworkWorkbookTitle>(x => x.CourseId == id);
-							db.DeleteData<HomeworkWorkbookSubTitle>(x => x.TitleId >= minTitle && x.TitleId <= maxTitle);
+							if (titles.Any())
+							{
+								var minTitle = titles.Min();
+								var maxTitle = titles.Max();
+								db.DeleteData<HomeworkWorkbookTitle>(x => x.CourseId == id);
+								db.DeleteData<HomeworkWorkbookSubTitle>(x => x.TitleId >= minTitle && x.TitleId <= maxTitle);
+							}
 							var cd = db.GetCourseCd(id).Result;
 							foreach (var unit in units.Where(x => x.HasCd))
 							{
