@@ -303,12 +303,12 @@ namespace Wellavio.Teacher.Core
                     // tap shows the "no report" alert.
                     if (_reportId > 0)
                     {
-                        // Blocks on .Result inside the async handler.
-                        var rr = RestService.SendRequest(new Dictionary<string, string>()
+                        // Awaits the request inside the async handler.
+                        var rr = await RestService.SendRequest(new Dictionary<string, string>()
                         {
                             {"id",_reportId.ToString() },
                             {"name",Student.Name }
-                        }, "share", "share_report", false).Result;
+                        }, "share", "share_report", false);
                         if (rr.Code == RequestResultCode.Success)
                         {
                             var dat = new { url = string.Empty, message = string.Empty };
@@ -327,8 +327,8 @@ namespace Wellavio.Teacher.Core
 
         public Command ConfirmCommand => new Command(async () =>
         {
-            // Throws if StudentOtherName is null, for example when the server returned no remark.
-            var name = StudentOtherName.Trim();
+            // A null StudentOtherName, for example when the server returned no remark, counts as empty.
+            var name = StudentOtherName?.Trim();
             if (string.IsNullOrEmpty(name) || !CommonConstant.CheckName(name))
             {
                 await DisplayAlert("错误", "修改的学生名不正确！", "确定");
