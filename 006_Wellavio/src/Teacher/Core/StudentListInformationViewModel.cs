@@ -147,10 +147,10 @@ namespace Wellavio.Teacher.Core
             // fails.
             GlobalData.Current.RaiseReadMessage(item.SessionId, false);
             //加载订单
-            var rr = RestService.SendRequest(new Dictionary<string, string>()
+            var rr = await RestService.SendRequest(new Dictionary<string, string>()
             {
                 {"id",item.AttachData },
-            }, "batch_vip", "get_one_key_batch_order_by_id", false).Result;
+            }, "batch_vip", "get_one_key_batch_order_by_id", false);
             if (rr.Code == RequestResultCode.Success && !string.IsNullOrEmpty(rr.Data.ToString()))
             {
                 OrderInformation = JsonConvert.DeserializeObject<OrderFormItem>(rr.Data.ToString());
