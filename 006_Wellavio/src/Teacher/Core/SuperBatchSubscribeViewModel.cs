@@ -178,13 +178,13 @@ namespace Wellavio.Teacher.Core
             // LoadData is async void and is not awaited, so the goods list may still be loading
             // when LoadSchoolGoods and base.Initialize run.
             LoadData(_studentInfos);
-            LoadSchoolGoods();
+            await LoadSchoolGoods();
             await base.Initialize();
         }
-        void LoadSchoolGoods()
+        async Task LoadSchoolGoods()
         {
-            // Blocks on .Result, so Initialize waits here until the request completes.
-            var res = RestService.SendRequest(null, "batch_vip", "get_fictitious_card_num").Result;
+            // Awaits the request, so Initialize waits until it completes without blocking the thread.
+            var res = await RestService.SendRequest(null, "batch_vip", "get_fictitious_card_num");
             if (res.Code == RequestResultCode.Success && !string.IsNullOrEmpty(res.Data.ToString()))
             {
                 SchoolGoodsList = JsonConvert.DeserializeObject<List<SchoolGoodsItem>>(res.Data.ToString());
