@@ -287,9 +287,9 @@ namespace Wellavio.Teacher.Core
 
         public override void Prepare(SuperClassDetail parameter)
         {
-            // Thistime is the last login time as a local date, truncated to midnight by formatting
-            // it as "yy/MM/dd" and parsing it back, so date comparisons ignore the time of day.
-            Thistime = Convert.ToDateTime(LoginInfo.Current.LastLoginTime.ServerTimeToLocal().ToString("yy/MM/dd"));
+            // Thistime is the last login time as a local date, truncated to midnight, so date
+            // comparisons ignore the time of day.
+            Thistime = LoginInfo.Current.LastLoginTime.ServerTimeToLocal().Date;
             StartDay = Thistime;
             ClassInfo = parameter;
             // A course whose TypeId in HomeworkCourse.CourseList is 8 counts as Super. That
@@ -346,6 +346,7 @@ namespace Wellavio.Teacher.Core
                                 ClassInfo = model;
                                 IsSuper = HomeworkCourse.CourseList.FirstOrDefault(x => x.Id == ClassInfo.CourseId)?.TypeId == 8;
                                 IsLoading = false;
+                                Task.Run(LoadGroupBook).Wait();
                LoadModuleData();
                             }
                         }
@@ -447,7 +448,7 @@ namespace Wellavio.Teacher.Core
                 var newfirstday = oddata.first_day.ServerTimeToLocal();
                 // StartDay is the plan's first day truncated to a date. It is passed on to the
                 // send screen only when MessageStatus is -1.
-                StartDay = Convert.ToDateTime(newfirstday.ToString("yy/MM/dd"));
+                StartDay = newfirstday.Date;
                 // NoHomework means today falls outside the seven-day window starting at first_day.
                 // For example, with a first day of Monday 00:00, Monday up to the following Sunday
                 // 00:00 counts as inside.
@@ -468,9 +469,9 @@ namespace Wellavio.Teacher.Core
                 StartDay = Thistime;
                 NoHomework = true;
             }
-            // Thistime is replaced by the full login timestamp, not a date, so later comparisons
-            // on other units include the time of day.
-            Thistime = LoginInfo.Current.LastLoginTime.ServerTimeToLocal();
+            // Thistime is reset to the login date, truncated to midnight, so later comparisons
+            // on other units ignore the time of day.
+            Thistime = LoginInfo.Current.LastLoginTime.ServerTimeToLocal().Date;
             LoadLayout?.Invoke();
         }
 
@@ -491,9 +492,8 @@ namespace Wellavio.Teacher.Core
             // out-of-range index throws here and in the request.
             ShowUName = ModulesList[ShowIndex].UnitName.ToString();
             ShowMName = ModulesList[ShowIndex].ModuleName?.ToString();
-            // Throws KeyNotFoundException if the suite response had no entry for this unit, and
-            // NullReferenceException if the suite request failed.
-            ShowAdditionalWorks = AdditionalWorks[ModulesList[ShowIndex].UnitId.ToString()];
+            // Falls back to an empty set if the suite request failed or had no entry for this unit.
+            ShowAdditionalWorks = AdditionalWorks != null && AdditionalWorks.TryGetValue(ModulesList[ShowIndex].UnitId.ToString(), out var works) ? works : new Dictionary<SuperCourseType, List<GroupBook>>();
         }
         /// <summary>
         /// 布置任务
@@ -762,10 +762,9 @@ namespace Wellavio.Teacher.Core
                 {
                     SetDownLoad();
                 }
-                // The task completes only when the guard passes. While loading, or without a
-                // library item, awaiting callers are never released.
-                tcs.SetResult(true);
             }
+            // The task completes whether or not the guard passes, so awaiting callers are released.
+            tcs.SetResult(true);
         });
 
         private async void SetDownLoad()
@@ -884,9 +883,8 @@ namespace Wellavio.Teacher.Core
                 // Unlike the class view, StartDay keeps the server time without truncating it to a
                 // date.
                 StartDay = newfirstday;
-                // NoHomework is true only when the day of month of first_day is one more than
-                // today's day of month.
-                NoHomework = newfirstday.Day - 1 == Thistime.Day;
+                // NoHomework means today falls outside the seven-day window starting at first_day.
+                NoHomework = Thistime < newfirstday || newfirstday.AddDays(6) < Thistime;
                 HomeworkStatusList = oddata.homework;
                 MessageStatus = -1;
             }
@@ -905,7 +903,7 @@ namespace Wellavio.Teacher.Core
                 StartDay = Thistime;
                 NoHomework = true;
             }
-            Thistime = LoginInfo.Current.LastLoginTime.ServerTimeToLocal();
+            Thistime = LoginInfo.Current.LastLoginTime.ServerTimeToLocal().Date;
             LoadLayout?.Invoke();
         }
 
