@@ -917,7 +917,8 @@ namespace Wellavio.Teacher.Core
             // are left as they are.
             foreach (var title in _titleAnswer)
             {
-                var answer = _userAnswers.FirstOrDefault(x => x.TitleId == title.Key);
+                var firstSubTitle = displaySubTitleList.First(x => x.TitleId == title.Key);
+                var answer = _userAnswers.FirstOrDefault(x => x.SubTitleId == firstSubTitle.Id);
                 var tmpResults = _userAnswers.FindAll(x => x.TitleId == title.Key);
                 var answerstr = answer.Answer;
                 if (!string.IsNullOrEmpty(answerstr) && answerstr.Contains("||"))
@@ -959,7 +960,7 @@ namespace Wellavio.Teacher.Core
 
             var obj = new
             {
-                total = _titleList.Count,
+                total = _userAnswers.Count,
                 doneCount = completeCount,
                 courseId = _titleList[0].CourseId,
                 unit_id = _titleList[0].UnitId
@@ -967,9 +968,9 @@ namespace Wellavio.Teacher.Core
 
             var jsonstr = JsonConvert.SerializeObject(obj);
             // The payload is JSON, UTF-8 encoded, sent as Base64 in the "data" field. The request
-            // is blocked on and its result is not read.
+            // is awaited and its result is not read.
             var data = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(jsonstr));
-            var result = RestService.SendRequest(new Dictionary<string, string> { { "data", data } }, "homework", "teacher_submit_pre_unit", false, null).Result;
+            var result = await RestService.SendRequest(new Dictionary<string, string> { { "data", data } }, "homework", "teacher_submit_pre_unit", false, null);
             await DisplayAlert("提示", sep, "确认");
             await Close();
         }
