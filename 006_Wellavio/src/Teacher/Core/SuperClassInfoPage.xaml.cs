@@ -70,9 +70,9 @@ namespace Wellavio.Teacher.Core
         void SfListView_SwipeStarted(object sender, Syncfusion.ListView.XForms.SwipeStartedEventArgs e)
         {
             // Swiping is refused for the entry flagged IsAdd and whenever CanEdit is set;
-            // e.ItemIndex is used as an index into StudentList, so the two must stay in the same
-            // order.
-            if (this.ViewModel.StudentList[e.ItemIndex].IsAdd || this.ViewModel.CanEdit)
+            // e.ItemIndex is the row among the shown (filtered) items, so the swiped item is taken
+            // from the data source's shown items.
+            if (((StudentInfo)this._listview.DataSource.Items[e.ItemIndex]).IsAdd || this.ViewModel.CanEdit)
             {
                 e.Cancel = true;
             }
