@@ -57,6 +57,7 @@ namespace Wellavio.Teacher.Core
         private ObservableCollection<StudentInfo> _studentList;
         private bool _canEdit = true;
         private bool _isLoading;
+        private int _loadingCount;
         private LibraryItem? _currentLibraryItem;
         /// <summary>
         /// 班级信息
@@ -141,7 +142,7 @@ namespace Wellavio.Teacher.Core
         {
             // Subscribes to the static event, so any code that invokes RefurbishClassList reloads
             // this screen's student list. The handler stays attached until the close command
-            // removes it.
+            // or the destruction of the view removes it.
             RefurbishClassList += LoadStudentList;
         }
 
@@ -172,11 +173,19 @@ namespace Wellavio.Teacher.Core
             return base.Initialize();
         }
 
+        public override void ViewDestroy(bool viewFinishing = true)
+        {
+            if (viewFinishing)
+                RefurbishClassList -= LoadStudentList;
+            base.ViewDestroy(viewFinishing);
+        }
+
         /// <summary>
         /// 读取班级信息
         /// </summary>
         private async void LoadClassInfo()
         {
+            _loadingCount++;
             IsLoading = true;
             ClassInfo = await Task.Run(() => 
             {
@@ -213,7 +222,7 @@ namespace Wellavio.Teacher.Core
             // Needs ClassInfo.CourseId, so it runs only after the class info has arrived. It is
             // not awaited, so CurrentLibraryItem may still be null when IsLoading turns false.
             LoadDownloadInfo();
-            IsLoading = false;
+            IsLoading = --_loadingCount > 0;
         }
 
         private async void LoadDownloadInfo()
@@ -226,6 +235,7 @@ namespace Wellavio.Teacher.Core
         /// </summary>
         private async void LoadStudentList()
         {
+            _loadingCount++;
             IsLoading = true;
             StudentList = await Task.Run(() =>
             {
@@ -253,7 +263,7 @@ namespace Wellavio.Teacher.Core
             });
             // The count is kept in _editInfo so it goes back to the caller on close.
             _editInfo.StudentCount = StudentList.Count;
-            IsLoading = false;
+            IsLoading = --_loadingCount > 0;
             // Pushes the fresh list to the operations screen's handler when one is set.
             SuperClassOperationsViewModel.UpdataList?.Invoke(StudentList);
         }
@@ -324,7 +334,7 @@ namespace Wellavio.Teacher.Core
         public ICommand StudentTransferCommand => new FreshAwaitCommand(async (obj, tcs) =>
         {
             // Transfer is offered only when the screen is not editable.
-            if (!CanEdit)
+            if (!CanEdit && ClassInfo != null)
             {
                 var result = await NavigationService.Navigate<SuperTransferStudentViewModel, object[],bool?>(new object[]{ ClassInfo.Id,obj});
                 // The list is reloaded only on an explicit true. Null or false leaves it as it is.
@@ -420,6 +430,7 @@ namespace Wellavio.Teacher.Core
         public IMvxCommand SharedCommnand=>new MvxCommand(async() => 
         {
             // With no students the report flow stops before the selection screen opens.
+            if (StudentList == null) return;
             if (StudentList.Count <= 0)
             {
                 await DisplayAlert("提示", "班级中没有任何学生，无法订阅", "确定");
