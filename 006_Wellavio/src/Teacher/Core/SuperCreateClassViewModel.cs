@@ -207,13 +207,13 @@ namespace Wellavio.Teacher.Core
         {
             // BookSelected is used as a position in this type's course list, taken in the same
             // position as BookList.
-            var list = HomeworkCourse.CourseList.Where(x => x.TypeId == BookTypeList[TypeSelected].Id).ToList();
+            var list = HomeworkCourse.CourseList.Where(x => x.TypeId == BookTypeList[TypeSelected].Id).OrderBy(x => x.Order).ToList();
 
-            CourseID = list[BookSelected].Id;
+            CourseID = list.First(x => x.Code == BookList[BookSelected]).Id;
             CourseName = BookTypeList[TypeSelected]?.ToString() + BookList[BookSelected];
-            // Libraries must already be loaded for this type Id. FirstOrDefault leaves
+            // SelectLibraryItem stays null while Libraries is not loaded yet. FirstOrDefault leaves
             // SelectLibraryItem null when no library item has this CourseID.
-            SelectLibraryItem = Libraries[BookTypeList[TypeSelected].Id].FirstOrDefault(x => x.ItemId == CourseID);
+            SelectLibraryItem = Libraries?[BookTypeList[TypeSelected].Id].FirstOrDefault(x => x.ItemId == CourseID);
 
             // The cover file name comes from the course id, so course 12 gives
             // "studentbook_12.png".
@@ -257,7 +257,9 @@ namespace Wellavio.Teacher.Core
             // LoadData.
             Libraries = GetAllLibraries(BookTypeList);
             // Resets the book choice to the first book of the current type, using the new lists.
-            OnTypeSelectedChanged();
+            if (BookTypeList.Count == 0) return;
+            if (TypeSelected >= BookTypeList.Count) TypeSelected = 0;
+            else OnTypeSelectedChanged();
         }
 
         protected override async Task<bool> CheckDownloadAuth(LibraryItem library)
@@ -312,7 +314,7 @@ namespace Wellavio.Teacher.Core
                 if (res.Code == RequestResultCode.Success)
                 {
                     // 默认将课程一起下载
-                    if (DownLoadAsSoon && SelectLibraryItem.DownloadInfo.Progress == 0)
+                    if (DownLoadAsSoon && SelectLibraryItem?.DownloadInfo.Progress == 0)
                     {
                         // The download starts only if the option is on and no progress has been
                         // made yet. It runs on the thread pool so the page can close.
