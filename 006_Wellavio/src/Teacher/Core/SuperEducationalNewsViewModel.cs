@@ -344,7 +344,7 @@ namespace Wellavio.Teacher.Core
             });
             // Skips an id already in the list so a repeated push does not create a duplicate.
             // ClassAdminMessages must already be loaded, because a null list here throws.
-            if (result != null && (!ClassAdminMessages.Any(x => x.Id == result.Id)))
+            if (result != null && ClassAdminMessages != null && (!ClassAdminMessages.Any(x => x.Id == result.Id)))
                 ClassAdminMessages.Insert(0, result);
         }
 
@@ -422,12 +422,12 @@ namespace Wellavio.Teacher.Core
             // Resets the tab titles; index 0, "all", is never reached by the tab buttons, which
             // cycle only through 1 to 4.
             TitleValue = new string[] { "全部信息", "班级处理记录", "学校订阅记录", "订阅审核记录", "订单记录" };
-            // Blocks on .Result for the subscription history, so when called from the UI thread,
-            // as after navigation, it waits synchronously.
-            var result = RestService.SendRequest(new Dictionary<string, string>
+            // Awaits the subscription history, so when called from the UI thread, as after
+            // navigation, it does not wait synchronously.
+            var result = await RestService.SendRequest(new Dictionary<string, string>
                 {
                     { "daynum", "90" },
-                }, "batch_vip", "get_school_order_detail").Result;
+                }, "batch_vip", "get_school_order_detail");
             List<VIPCardNews> list = null;
             if (result.Code == RequestResultCode.Success)
             {
@@ -437,7 +437,7 @@ namespace Wellavio.Teacher.Core
             }
             else
             {
-                await DisplayAlert("错误", result.Data.ToString(), "确定");
+                Device.BeginInvokeOnMainThread(async () => await DisplayAlert("错误", result.Data.ToString(), "确定"));
                 VipCardList = new List<VIPCardNews>();
             }
 
