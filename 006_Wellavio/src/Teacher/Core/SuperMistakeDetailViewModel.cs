@@ -106,9 +106,15 @@ namespace Wellavio.Teacher.Core
 
         public SuperMistakeDetailViewModel(IMvxNavigationService service) : base(service)
         {
-            // The subscription is removed only by ClosedCommand; leaving the page another way
-            // keeps this handler attached.
+            // The subscription is removed by ClosedCommand or when the view is destroyed.
             AudioPlayerManager.Current.PlaybackEnded += Current_PlaybackEnded;
+        }
+
+        public override void ViewDestroy(bool viewFinishing = true)
+        {
+            if (viewFinishing)
+                AudioPlayerManager.Current.PlaybackEnded -= Current_PlaybackEnded;
+            base.ViewDestroy(viewFinishing);
         }
 
         public override async Task Initialize()
