@@ -171,13 +171,18 @@ namespace Wellavio.Teacher.Core
             new FreshAwaitCommand(async (obj, tcs) =>
             {
                 List<int> ids = new List<int>();
+                if (SelectUnitIndex < 0 || SelectUnitIndex >= SuperHomeworkUnits.Count)
+                {
+                    tcs.SetResult(true);
+                    return;
+                }
                 // The chosen label is matched by its text, so the case labels below must match the
                 // entries of OpenTypes exactly; any other entry does nothing.
                 switch (OpenTypes[SelectTypeIndex])
                 {
                     case "习题":
-                        // SelectUnitIndex indexes SuperHomeworkUnits directly, so it has to stay
-                        // within that list; an empty unit list throws here.
+                        // SelectUnitIndex indexes SuperHomeworkUnits directly; the check above
+                        // keeps it within that list, so an empty unit list does nothing.
                         int unitId = SuperHomeworkUnits[SelectUnitIndex].Id;
                         // Blocks on .Result for each query; collects the ids of every sub-title
                         // under every title of the unit, in title order.
@@ -211,7 +216,7 @@ namespace Wellavio.Teacher.Core
                     default:
                         break;
                 }
-
+                tcs.SetResult(true);
             });
     }
 }
