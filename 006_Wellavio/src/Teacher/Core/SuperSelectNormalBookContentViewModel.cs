@@ -98,9 +98,9 @@ namespace Wellavio.Teacher.Core
 					if (item.Id == id)
 					{
 						item.IsSelected = true;
-						// This changes the Id of the current item in place, so the SelectedContent
-						// setter does not run here.
-						SelectedContent.Id = id;
+						// This selects the tapped item, so the SelectedContent setter reloads the
+						// unit list.
+						SelectedContent = item;
 					}
 					else
 						item.IsSelected = false;
