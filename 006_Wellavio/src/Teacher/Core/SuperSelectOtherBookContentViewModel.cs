@@ -96,6 +96,11 @@ namespace Wellavio.Teacher.Core
                 return new FreshAwaitCommand(async (obj, tcs) =>
                 {
                     var result = new List<int>();
+                    if (SelectUnitIndex < 0 || SelectUnitIndex >= SuperHomeworkUnits.Count)
+                    {
+                        tcs.SetResult(true);
+                        return;
+                    }
                     var unitId = SuperHomeworkUnits[SelectUnitIndex].Id;
                     var titleIdList = (DbHelper.DB as TeacherDbHelper).GetTitleListFromUnit(unitId, -1).Result
                         .Select(x => x.Id).ToList();
@@ -109,6 +114,7 @@ namespace Wellavio.Teacher.Core
 
                     await NavigationService.Navigate<SuperCheckMistakeViewModel, CheckHomeworkStruct>(
                         new CheckHomeworkStruct(ResourceType.OtherBook,result));
+                    tcs.SetResult(true);
                 });
             }
         }
