@@ -122,10 +122,10 @@ namespace Wellavio.Teacher.Core
             if (ViewModel.IsCustom || ViewModel.IsSendStudentStatus)
             {
                 int remainNum = ViewModel.CustomDaySelectCount.Count(x => x < 3);
-                int selectNum = ViewModel.SendCustomHomeworkList.Count(x => x.IsSelect && x.Type == _clickHomeworkItem.Type);
+                int selectNum = ViewModel.SendCustomHomeworkList.Count(x => x.IsSelect && x.Type == _clickHomeworkItem.Type && ViewModel.CustomDaySelectCount[x.Day] >= 3);
                 // Days already holding this type are reused, so only the extra picks need a day
-                // with room. With 4 picks and 2 days of this type already selected, 2 days under
-                // three items are enough.
+                // with room. With 4 picks and 2 full days of this type already selected, 2 other
+                // days under three items are enough.
                 if (remainNum >= selectAdditionalWorks.Count() - selectNum)
                 {
                     int it = 0;
@@ -170,7 +170,7 @@ namespace Wellavio.Teacher.Core
             else
             {
                 int remainNum = ViewModel.CommonDaySelectCount.Count(x => x < 3);
-                int selectNum = ViewModel.SendCommonHomeworkList.Count(x => x.IsSelect && x.Type == _clickHomeworkItem.Type);
+                int selectNum = ViewModel.SendCommonHomeworkList.Count(x => x.IsSelect && x.Type == _clickHomeworkItem.Type && ViewModel.CommonDaySelectCount[x.Day] >= 3);
                 if (remainNum >= selectAdditionalWorks.Count() - selectNum)
                 {
                     int it = 0;
