@@ -242,9 +242,9 @@ namespace Wellavio.Teacher.Core
                         status.IsSelect = !status.IsSelect;
                         if (status.IsSelect)
                         {
-                            // The custom grid stores the first work's Id as OrderNum, while the
-                            // common grid stores its OrderNum.
-                            status.OrderNum = ViewModel.AdditionalWorks[unitId][status.Type][0].Id;
+                            // The custom grid stores the first work's OrderNum, as the common
+                            // grid does.
+                            status.OrderNum = ViewModel.AdditionalWorks[unitId][status.Type][0].OrderNum;
                             ViewModel.CustomDaySelectCount[statusDay]++;
                         }
                         else

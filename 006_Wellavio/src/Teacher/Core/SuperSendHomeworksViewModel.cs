@@ -388,8 +388,8 @@ namespace Wellavio.Teacher.Core
         }
 
         /// <summary>
-        /// The custom grid keeps the Id of the first work of a type, the common grid and the
-        /// popup keep its order number.
+        /// Both grids and the popup keep the order number of the chosen work; the lookup by Id
+        /// is only a fallback.
         /// </summary>
         private GroupBook FindWork(SuperSendHomeworkStatus status)
         {
