@@ -490,6 +490,8 @@ namespace Wellavio.Teacher.Core
                         // blocked on one after another, so each finishes before the next step
                         // starts. Pending downloads are cancelled and loaded resources released
                         // first, so nothing writes to or holds the folders being deleted.
+                        try
+                        {
                         await Task.Run(() =>
                         {
                             //取消正在下载的文件
@@ -569,6 +571,13 @@ namespace Wellavio.Teacher.Core
                                 fileHelper.Delete(fileHelper.GetScreenShotPath());
                             }
                         });
+                        }
+                        catch (Exception)
+                        {
+                            IsLoading = false;
+                            tcs.SetResult(true);
+                            return;
+                        }
                         // This is the only place IsClear is set. Once true, it stays true for the
                         // life of this view model.
                         IsLoading = false;
@@ -708,7 +717,7 @@ namespace Wellavio.Teacher.Core
                         }
                         else
                         {
-                            await DisplayAlert("错误", jsonResult.Data.ToString(), "确定");
+                            await DisplayAlert("错误", jsonResult.Data?.ToString() ?? string.Empty, "确定");
                         }
                         IsLoading = false;
                         tcs.SetResult(true);
