@@ -326,6 +326,10 @@ namespace Wellavio.Teacher.Core
 				LastReadWordStatus[0] = detail.reading.before_last_week.student_info.word_ave;
 				LastReadWordStatus[1] = detail.reading.before_last_week.class_info.word_ave;
 				LastReadWordStatus[2] = detail.reading.before_last_week.country_info.word_ave;
+				ThisReadBookStatus = (int[])ThisReadBookStatus.Clone();
+				LastReadBookStatus = (int[])LastReadBookStatus.Clone();
+				ThisReadWordStatus = (int[])ThisReadWordStatus.Clone();
+				LastReadWordStatus = (int[])LastReadWordStatus.Clone();
 				// The labels contain a line break so the chart axis shows them on two lines. The
 				// three student points and the three class points must keep the same order so the
 				// categories line up.
@@ -442,9 +446,9 @@ namespace Wellavio.Teacher.Core
 			{
 				return new MvxCommand(async () =>
 				{
-					// Throws if Remark is null. The trimmed value is what the returned name is
+					// A null Remark counts as empty. The trimmed value is what the returned name is
 					// compared against to detect no change.
-					var remark_name = Student.Remark.Trim();
+					var remark_name = Student.Remark?.Trim() ?? string.Empty;
 					string result = await NavigationService.Navigate<SuperResetStudentNameViewModel, string[], string>(new string[] { Student.Name, remark_name });
 					// An unchanged name skips the request; an empty result, such as a cancelled
 					// dialog, is caught by the next check.
