@@ -87,10 +87,10 @@ namespace Wellavio.Teacher.Core
 			return base.Initialize();
 		}
 
-		private void LoadGoodsData()
+		private async void LoadGoodsData()
 		{
-			// .Result blocks the calling thread until the request finishes.
-			var requestResult = RestService.SendRequest(null, "batch_vip", "get_fictitious_card_num", false).Result;
+			// Awaits the request, so the calling thread is not blocked while it runs.
+			var requestResult = await RestService.SendRequest(null, "batch_vip", "get_fictitious_card_num", false);
 			if (requestResult.Code == RequestResultCode.Success && !string.IsNullOrEmpty(requestResult.Data.ToString()))
 			{
 				var list = JsonConvert.DeserializeObject<List<SchoolGoodsItem>>(requestResult.Data.ToString());
@@ -125,10 +125,10 @@ namespace Wellavio.Teacher.Core
 			// The message is marked as read before the order is fetched, so it stays read even if
 			// the fetch fails.
 			GlobalData.Current.RaiseReadMessage(item.SessionId, false);
-			var requestResult = RestService.SendRequest(new Dictionary<string, string>
+			var requestResult = await RestService.SendRequest(new Dictionary<string, string>
 			{
 				{"id",item.AttachData }
-			}, "batch_vip", "get_one_key_batch_order_by_id", false).Result;
+			}, "batch_vip", "get_one_key_batch_order_by_id", false);
 			if (requestResult.Code == RequestResultCode.Success && !string.IsNullOrEmpty(requestResult.Data.ToString()))
 			{
 				OrderInformation = JsonConvert.DeserializeObject<OrderFormItem>(requestResult.Data.ToString());
