@@ -223,9 +223,13 @@ namespace Wellavio.Teacher.Core
             {
                 foreach (var id in _ids)
                 {
-                    // Find returns null when a saved Id is not in the reloaded class, and setting
-                    // IsSelected on it then throws.
-                    StudentList.ToList().Find(x => x.Id.Equals(id)).IsSelected = true;
+                    // Find returns null when a saved Id is not in the reloaded class, and that Id
+                    // is skipped.
+                    StudentInfo student = StudentList.ToList().Find(x => x.Id.Equals(id));
+                    if (student != null)
+                    {
+                        student.IsSelected = true;
+                    }
                 }
                 // Select-all is derived from the marks, e.g. 3 of 3 picked gives true, 2 of 3
                 // gives false.
