@@ -327,11 +327,11 @@ namespace Wellavio.Teacher.Core
                     OutMistakeList.Where(x => x.IsSelect).ForEach(x => { _checklist.AddRange(x.MistakeDatas); });
                     if (_checklist.Count() > 0)
                     {
-                        var setMistake = RestService.SendRequest(new Dictionary<string, string>
+                        var setMistake = await RestService.SendRequest(new Dictionary<string, string>
                         {
                             {"class_id", _cid},
                             {"num", _checklist.Count().ToString()},
-                        }, "super_homework", "set_mistake_view").Result;
+                        }, "super_homework", "set_mistake_view");
                         // Review pages are addressed by SubTitleId, one entry per question.
                         var HomeWorkChecklist = _checklist.Select(x => x.SubTitleId).ToList();
                         await NavigationService.Navigate<SuperCheckMistakeViewModel, CheckHomeworkStruct>(new CheckHomeworkStruct(ResourceType.Workbook, HomeWorkChecklist));
