@@ -429,6 +429,11 @@ namespace Wellavio.Teacher.Core
                     {
                         // Steps back with wrap-around: with 5 entries, going back from position 0
                         // lands on position 4.
+                        if (this.IndexList.Count == 0)
+                        {
+                            return Task.CompletedTask;
+                        }
+
                         var curIdx = this.IndexList.IndexOf(this.SelectedIndex) - 1;
                         if (curIdx < 0)
                         {
@@ -448,6 +453,11 @@ namespace Wellavio.Teacher.Core
                 () =>
                     {
                         // Steps forward with wrap-around: from the last position it returns to 0.
+                        if (this.IndexList.Count == 0)
+                        {
+                            return Task.CompletedTask;
+                        }
+
                         var curIdx = this.IndexList.IndexOf(this.SelectedIndex) + 1;
                         if (curIdx >= this.IndexList.Count)
                         {
