@@ -98,9 +98,18 @@ namespace Wellavio.Teacher.Core
 
         public SuperViewTeacherViewModel(IMvxNavigationService navigationService) : base(navigationService)
         {
-            // The handler is attached in the constructor and never detached here, so GlobalData
-            // keeps each instance alive and reloads it on every change.
+            // The handler is attached in the constructor and detached in ViewDestroy once the
+            // view is finishing.
             GlobalData.Current.ClassListChanged += LoadClassList;
+        }
+
+        public override void ViewDestroy(bool viewFinishing = true)
+        {
+            if (viewFinishing)
+            {
+                GlobalData.Current.ClassListChanged -= LoadClassList;
+            }
+            base.ViewDestroy(viewFinishing);
         }
 
         public override void Prepare(SimpleTeacherInfo parameter)
@@ -151,7 +160,7 @@ namespace Wellavio.Teacher.Core
                         list = JsonConvert.DeserializeObject<List<SuperClassDetail>>(jsonObj.Data.ToString());
                         // Sorted by Ranking, with Id as the tie-break so equal rankings keep a
                         // stable order.
-                        list = list.OrderBy(x => x.Ranking).ThenBy(x => x.Id).ToList();
+                        list = list?.OrderBy(x => x.Ranking).ThenBy(x => x.Id).ToList();
                     }
                     if (list == null)
                     {
