@@ -119,9 +119,10 @@ namespace Wellavio.Teacher.Core
             {
                 database.ExecuteAsync("DELETE FROM [HomeworkWorkbookSubTitle] WHERE TitleId = ?", item.Id).Wait();
             }
-            // The chained deletes run in order but are not awaited, so they may still be running
-            // when this method returns.
-            database.ExecuteAsync("DELETE FROM [HomeworkWorkbookTitle] WHERE UnitId = ?", unitId).ContinueWith(x => database.ExecuteAsync("DELETE FROM [HomeworkWord] WHERE UnitId = ?", unitId)).ContinueWith(x => database.ExecuteAsync("DELETE FROM [HomeworkWorkbookResource] WHERE UnitId = ?", unitId));
+            // The remaining deletes run in order and finish before this method returns.
+            database.ExecuteAsync("DELETE FROM [HomeworkWorkbookTitle] WHERE UnitId = ?", unitId).Wait();
+            database.ExecuteAsync("DELETE FROM [HomeworkWord] WHERE UnitId = ?", unitId).Wait();
+            database.ExecuteAsync("DELETE FROM [HomeworkWorkbookResource] WHERE UnitId = ?", unitId).Wait();
         }
 
         #endregion
