@@ -135,7 +135,7 @@ namespace Wellavio.Teacher.Core
         public ICommand ClosedCommand => new FreshAwaitCommand(async (a, b) =>
         {
             // Clearing first empties the bound list before the reference is dropped.
-            TeacherItems.Clear();
+            TeacherItems?.Clear();
             // Any later read of TeacherItems is null after this, so tapping an item once the
             // pop-up has closed would throw.
             TeacherItems = null;
