@@ -116,9 +116,9 @@ namespace Wellavio.Teacher.Core
                         }).ToList();
                 }
             });
-            // First throws when the unit passed in is not in the filtered list, for example a unit
+            // Nothing is selected when the unit passed in is not in the filtered list, for example a unit
             // without disc or workbook material.
-            SelectedUnit = UnitList.First(x => x.Id == _initData.UnitId);
+            SelectedUnit = UnitList.FirstOrDefault(x => x.Id == _initData.UnitId);
         }
         #endregion
     }
