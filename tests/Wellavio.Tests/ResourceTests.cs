@@ -155,6 +155,20 @@ namespace Wellavio.Tests
         }
 
         [Fact]
+        public void CdPlayerShowsNoCaptionsForAUnitWithoutItsCaptionFile()
+        {
+            using var app = new AppSession();
+            DownloadTrialBook(app);
+            File.Delete(DeviceResource("cd/671/cd.xml"));
+            Assert.Contains("Unit 670 song", OpenUnit(app, "U1", "课本CD音频"));
+
+            // The next unit has no caption file: the unit before's captions go.
+            var screen = app.Tap("blueRight.png");
+            Assert.DoesNotContain("Unit 670 song", screen);
+            Assert.Contains("(无文字内容)", screen);
+        }
+
+        [Fact]
         public void ContentPickerTakesTheReaderFromTheBookToTheCd()
         {
             using var app = new AppSession();
