@@ -46,9 +46,8 @@ namespace Wellavio.Shared.Model.DB
 
         protected string _unitNmae = string.Empty;
         /// <summary>
-        /// Not a column. Looked up once in HomeworkCourse.UnitList and cached; First throws if no
-        /// unit has this UnitId, so the lists must be loaded first. An empty name is looked up
-        /// again on every read.
+        /// Not a column. Looked up once in HomeworkCourse.UnitList and cached; a UnitId that no
+        /// unit has gives an empty name. An empty name is looked up again on every read.
         /// </summary>
         [SQLite.Ignore]
         public virtual string UnitName
@@ -57,8 +56,8 @@ namespace Wellavio.Shared.Model.DB
             {
                 if (string.IsNullOrEmpty(_unitNmae))
                 {
-                    var temp = HomeworkCourse.UnitList.First(y => y.Id == this.UnitId);
-                    _unitNmae = temp.UnitName;
+                    var temp = HomeworkCourse.UnitList.FirstOrDefault(y => y.Id == this.UnitId);
+                    _unitNmae = temp?.UnitName ?? string.Empty;
                 }
                 return _unitNmae;
             }
