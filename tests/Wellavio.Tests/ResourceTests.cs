@@ -603,7 +603,7 @@ namespace Wellavio.Tests
 
         internal static byte[] Text(string s) => Encoding.UTF8.GetBytes(s);
 
-        static byte[] Png()
+        internal static byte[] Png()
         {
             using var bitmap = new SKBitmap(40, 30);
             bitmap.Erase(SKColors.White);

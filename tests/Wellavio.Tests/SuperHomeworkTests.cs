@@ -222,6 +222,35 @@ namespace Wellavio.Tests
         }
 
         [Fact]
+        public void TheCheckShowsTheAnswersGivenWhenItComesBackToATitle()
+        {
+            using var app = new AppSession();
+            var s = Arrange(app);
+            // After u1's first title: a choice for one blank, and a word to write beside one picture to colour.
+            BookOnDevice(s, new HomeworkWorkbookTitle { Id = 502, CourseId = 231, UnitId = 1201, Template = "L3-2-1", Description = "选词填空", Title = "I ____ apples.", ClassHour = -1, Order = 2 },
+                new HomeworkWorkbookSubTitle { Id = 602, CourseId = 231, TitleId = 502, Title = "like||likes", Answer = "1", Order = 1 },
+                new HomeworkWorkbookTitle { Id = 503, CourseId = 231, UnitId = 1201, Template = "L9-3", Description = "涂色写词", Title = "Colour it", ClassHour = -1, Order = 3 },
+                new HomeworkWorkbookSubTitle { Id = 603, CourseId = 231, TitleId = 503, Title = "It is ____.", Image = "apple:0,0,40,30", Answer = "red||0|2", Order = 1 });
+            var pictures = Path.Combine(Environment.GetEnvironmentVariable("WELLAVIO_DEVICE_DIR"), "sdcard/Android/data/wellavio.teacher.droid/files/resources/workbook/1201");
+            Directory.CreateDirectory(pictures);
+            File.WriteAllBytes(Path.Combine(pictures, "apple.png"), ResourceTests.Png());
+            OpenClass(s);
+            app.Tap("u1");
+            app.Tap("tap: 练习");
+
+            app.Tap("super_backward_btn.png");
+            app.Tap("tap: ____");
+            app.Tap("likes");
+            app.Tap("super_backward_btn.png");
+            app.Type("entry: ()", "red");
+
+            var screen = app.Tap("super_foreward_btn.png");
+            Assert.Contains("tap: likes\n", screen.Replace("\r", ""));
+            screen = app.Tap("super_backward_btn.png");
+            Assert.Contains("entry: red\n", screen.Replace("\r", ""));
+        }
+
+        [Fact]
         public void DictationGoesThroughTheUnitsWords()
         {
             using var app = new AppSession();
