@@ -210,7 +210,7 @@ namespace Wellavio.Teacher.Core
                     // On failure the list is still reset to empty before the alert, and the screen
                     // then closes; result.Data carries the server's message text.
                     WorkbookItems = new ObservableCollection<SuperWorkbookMistake>();
-                    await DisplayAlert("错误", result.Data.ToString(), "确定");
+                    await DisplayAlert("错误", result.Data?.ToString() ?? string.Empty, "确定");
                 
                     ClosedCommand.Execute(null);
                 }
