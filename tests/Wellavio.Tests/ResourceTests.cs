@@ -49,6 +49,23 @@ namespace Wellavio.Tests
         }
 
         [Fact]
+        public void LibraryDeletesABookWhoseWorkbookHasNoTitles()
+        {
+            using var app = new AppSession();
+            Publish(app.State, Trial, 670, 671);
+            Zip(Path.Combine(app.State.FilesDir, "course", Trial + "_workbook.zip"), new[] { 670, 671 }, u => new[] { ("data.json", Text("{\"word\":[],\"title\":[],\"subtitle\":[]}")) });
+            OpenLibrary(app);
+            app.Tap("体验课低段");
+            app.WaitFor("[open.png]");
+
+            app.Hold("体验课低段");
+            var screen = app.Tap("确定");
+
+            Assert.Contains("[download.png] | 体验课低段", screen);
+            Assert.False(Directory.Exists(DeviceResource("cd/670")));
+        }
+
+        [Fact]
         public void TheWorkbookDownloadedInTheLibraryGivesTheHomeworkTabItsUnits()
         {
             using var app = new AppSession();
