@@ -332,5 +332,30 @@ namespace Wellavio.Tests
             Assert.Single(Directory.GetFiles(Environment.GetEnvironmentVariable("WELLAVIO_DEVICE_DIR"), "hello.mp4", SearchOption.AllDirectories),
                 f => f.EndsWith(Path.Combine("resources", "preview", "1202", "hello.mp4")));
         }
+
+        [Fact]
+        public void AWordTestOfTwoWordsOpensItsQuestions()
+        {
+            using var app = new AppSession();
+            var s = Arrange(app);
+            BookOnDevice(s);
+            // A word test (PW3) of two words: two choice questions and a spelling question for each word.
+            ResourceTests.Zip(Path.Combine(app.State.FilesDir, "preview_231.zip"), new[] { 1202 }, u => new[]
+            {
+                ("data.json", ResourceTests.Text("{\"mission\":[{\"Id\":902,\"Name\":\"任务2\",\"Title\":\"Words\",\"course_id\":231,\"unit_id\":1202,\"order_num\":1,\"Template\":\"PW3\"}]," +
+                    "\"resource\":[{\"Id\":961,\"course_id\":231,\"unit_id\":1202,\"mission_id\":902,\"Content\":\"apple\",\"Translation\":\"苹果\",\"order_num\":1}," +
+                    "{\"Id\":962,\"course_id\":231,\"unit_id\":1202,\"mission_id\":902,\"Content\":\"pear\",\"Translation\":\"梨\",\"order_num\":2}]}")),
+            });
+            OpenClass(s);
+            app.Tap("u1");
+            app.Tap("预习");
+            app.Tap("下载");
+
+            var screen = TapInItem(app, "任务2");
+
+            Assert.Contains("> SuperPreviewTaskPage", screen);
+            Assert.Contains("tap: 4", screen);
+            Assert.DoesNotContain("tap: 5", screen);
+        }
     }
 }
