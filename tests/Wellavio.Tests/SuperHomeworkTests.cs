@@ -160,6 +160,42 @@ namespace Wellavio.Tests
         }
 
         [Fact]
+        public void TodaysHomeworkOpensOnTheWeeksLastDayAfterSwitchingUnits()
+        {
+            using var app = new AppSession();
+            var s = Arrange(app);
+            // u1's week began six days ago, so today is its last day; u2 was sent to last, so the page opens on it.
+            Sent(s, 0, DateTime.Today.AddDays(-6));
+            Sent(s, 0, DateTime.Today, s.Ming);
+            var u2 = Sent(s, 0, DateTime.Today);
+            lock (app.State)
+                u2.UnitId = 1202;
+            OpenClass(s);
+            app.Tap("u1");
+
+            var screen = app.Tap("当日学生练习情况");
+            Assert.DoesNotContain("当日无练习", screen);
+            Assert.Contains("nav: SuperMainPage > SuperCheckHomeworkStatusPage > SuperTodayHomeworkPage", screen);
+        }
+
+        [Fact]
+        public void AStudentsWeekThatHasEndedHasNoHomeworkToday()
+        {
+            using var app = new AppSession();
+            var s = Arrange(app);
+            // The week began seven days ago, on today's weekday, and ended yesterday.
+            Sent(s, 0, DateTime.Today.AddDays(-7), s.Ming);
+            OpenClass(s);
+            app.Tap("选择学生");
+            TapInItem(app, "13900000001");
+            app.Tap("确 定");
+
+            var screen = app.Tap("当日学生练习情况");
+            Assert.Contains("~ toast: 当日无练习", screen);
+            Assert.DoesNotContain("SuperTodayHomeworkPage", screen);
+        }
+
+        [Fact]
         public void TheTalkieOfTheUnitShowsItsTitlesOneAfterAnother()
         {
             using var app = new AppSession();
