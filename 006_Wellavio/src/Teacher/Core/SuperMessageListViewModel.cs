@@ -52,9 +52,18 @@ namespace Wellavio.Teacher.Core
 
         public SuperMessageListViewModel(IMvxNavigationService navigationService) : base(navigationService)
         {
-            // The handler is attached in the constructor and never detached here, so the static
-            // GlobalData keeps this view model reachable for as long as it lives.
+            // The handler is attached in the constructor and detached in ViewDestroy once the
+            // view is finishing.
             GlobalData.Current.ClassListChanged += LoadClassList;
+        }
+
+        public override void ViewDestroy(bool viewFinishing = true)
+        {
+            if (viewFinishing)
+            {
+                GlobalData.Current.ClassListChanged -= LoadClassList;
+            }
+            base.ViewDestroy(viewFinishing);
         }
 
         List<TeacherList> _expandedItems;
