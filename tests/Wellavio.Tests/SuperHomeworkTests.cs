@@ -218,6 +218,22 @@ namespace Wellavio.Tests
         }
 
         [Fact]
+        public void TheTalkieOfAUnitWithoutTitlesStaysOpenWhenSteppedThrough()
+        {
+            using var app = new AppSession();
+            var s = Arrange(app);
+            OpenClass(s);
+            app.Tap("u1");
+            app.Tap("晨读");
+
+            var screen = app.Tap("super_backward_btn.png");
+            screen += app.Tap("super_foreward_btn.png");
+
+            Assert.Contains("nav: SuperMainPage > SuperCheckHomeworkStatusPage > SuperTalkiePage", screen);
+            Assert.DoesNotContain("crash", screen);
+        }
+
+        [Fact]
         public void ClassMistakesListTheTitlesWrongAndWhoGotThemWrong()
         {
             using var app = new AppSession();
