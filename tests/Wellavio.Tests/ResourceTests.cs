@@ -49,6 +49,23 @@ namespace Wellavio.Tests
         }
 
         [Fact]
+        public void LibraryDeletesABookWhoseWorkbookHasNoTitles()
+        {
+            using var app = new AppSession();
+            Publish(app.State, Trial, 670, 671);
+            Zip(Path.Combine(app.State.FilesDir, "course", Trial + "_workbook.zip"), new[] { 670, 671 }, u => new[] { ("data.json", Text("{\"word\":[],\"title\":[],\"subtitle\":[]}")) });
+            OpenLibrary(app);
+            app.Tap("体验课低段");
+            app.WaitFor("[open.png]");
+
+            app.Hold("体验课低段");
+            var screen = app.Tap("确定");
+
+            Assert.Contains("[download.png] | 体验课低段", screen);
+            Assert.False(Directory.Exists(DeviceResource("cd/670")));
+        }
+
+        [Fact]
         public void TheWorkbookDownloadedInTheLibraryGivesTheHomeworkTabItsUnits()
         {
             using var app = new AppSession();
@@ -152,6 +169,20 @@ namespace Wellavio.Tests
             app.Tap("Unit 2");
             app.Tap("U1");
             Assert.Contains("Unit 670 song", app.Tap("确定"));
+        }
+
+        [Fact]
+        public void CdPlayerShowsNoCaptionsForAUnitWithoutItsCaptionFile()
+        {
+            using var app = new AppSession();
+            DownloadTrialBook(app);
+            File.Delete(DeviceResource("cd/671/cd.xml"));
+            Assert.Contains("Unit 670 song", OpenUnit(app, "U1", "课本CD音频"));
+
+            // The next unit has no caption file: the unit before's captions go.
+            var screen = app.Tap("blueRight.png");
+            Assert.DoesNotContain("Unit 670 song", screen);
+            Assert.Contains("(无文字内容)", screen);
         }
 
         [Fact]
@@ -589,7 +620,7 @@ namespace Wellavio.Tests
 
         internal static byte[] Text(string s) => Encoding.UTF8.GetBytes(s);
 
-        static byte[] Png()
+        internal static byte[] Png()
         {
             using var bitmap = new SKBitmap(40, 30);
             bitmap.Erase(SKColors.White);

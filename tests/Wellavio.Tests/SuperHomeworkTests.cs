@@ -160,6 +160,42 @@ namespace Wellavio.Tests
         }
 
         [Fact]
+        public void TodaysHomeworkOpensOnTheWeeksLastDayAfterSwitchingUnits()
+        {
+            using var app = new AppSession();
+            var s = Arrange(app);
+            // u1's week began six days ago, so today is its last day; u2 was sent to last, so the page opens on it.
+            Sent(s, 0, DateTime.Today.AddDays(-6));
+            Sent(s, 0, DateTime.Today, s.Ming);
+            var u2 = Sent(s, 0, DateTime.Today);
+            lock (app.State)
+                u2.UnitId = 1202;
+            OpenClass(s);
+            app.Tap("u1");
+
+            var screen = app.Tap("当日学生练习情况");
+            Assert.DoesNotContain("当日无练习", screen);
+            Assert.Contains("nav: SuperMainPage > SuperCheckHomeworkStatusPage > SuperTodayHomeworkPage", screen);
+        }
+
+        [Fact]
+        public void AStudentsWeekThatHasEndedHasNoHomeworkToday()
+        {
+            using var app = new AppSession();
+            var s = Arrange(app);
+            // The week began seven days ago, on today's weekday, and ended yesterday.
+            Sent(s, 0, DateTime.Today.AddDays(-7), s.Ming);
+            OpenClass(s);
+            app.Tap("选择学生");
+            TapInItem(app, "13900000001");
+            app.Tap("确 定");
+
+            var screen = app.Tap("当日学生练习情况");
+            Assert.Contains("~ toast: 当日无练习", screen);
+            Assert.DoesNotContain("SuperTodayHomeworkPage", screen);
+        }
+
+        [Fact]
         public void TheTalkieOfTheUnitShowsItsTitlesOneAfterAnother()
         {
             using var app = new AppSession();
@@ -179,6 +215,22 @@ namespace Wellavio.Tests
 
             screen = app.Tap("super_backward_btn.png");
             Assert.Contains("How are you?", screen);
+        }
+
+        [Fact]
+        public void TheTalkieOfAUnitWithoutTitlesStaysOpenWhenSteppedThrough()
+        {
+            using var app = new AppSession();
+            var s = Arrange(app);
+            OpenClass(s);
+            app.Tap("u1");
+            app.Tap("晨读");
+
+            var screen = app.Tap("super_backward_btn.png");
+            screen += app.Tap("super_foreward_btn.png");
+
+            Assert.Contains("nav: SuperMainPage > SuperCheckHomeworkStatusPage > SuperTalkiePage", screen);
+            Assert.DoesNotContain("crash", screen);
         }
 
         [Fact]
@@ -219,6 +271,35 @@ namespace Wellavio.Tests
             screen = app.Tap("super_backward_btn.png");
             Assert.Contains("label: banana", screen);
             Assert.DoesNotContain("label: apple", screen);
+        }
+
+        [Fact]
+        public void TheCheckShowsTheAnswersGivenWhenItComesBackToATitle()
+        {
+            using var app = new AppSession();
+            var s = Arrange(app);
+            // After u1's first title: a choice for one blank, and a word to write beside one picture to colour.
+            BookOnDevice(s, new HomeworkWorkbookTitle { Id = 502, CourseId = 231, UnitId = 1201, Template = "L3-2-1", Description = "选词填空", Title = "I ____ apples.", ClassHour = -1, Order = 2 },
+                new HomeworkWorkbookSubTitle { Id = 602, CourseId = 231, TitleId = 502, Title = "like||likes", Answer = "1", Order = 1 },
+                new HomeworkWorkbookTitle { Id = 503, CourseId = 231, UnitId = 1201, Template = "L9-3", Description = "涂色写词", Title = "Colour it", ClassHour = -1, Order = 3 },
+                new HomeworkWorkbookSubTitle { Id = 603, CourseId = 231, TitleId = 503, Title = "It is ____.", Image = "apple:0,0,40,30", Answer = "red||0|2", Order = 1 });
+            var pictures = Path.Combine(Environment.GetEnvironmentVariable("WELLAVIO_DEVICE_DIR"), "sdcard/Android/data/wellavio.teacher.droid/files/resources/workbook/1201");
+            Directory.CreateDirectory(pictures);
+            File.WriteAllBytes(Path.Combine(pictures, "apple.png"), ResourceTests.Png());
+            OpenClass(s);
+            app.Tap("u1");
+            app.Tap("tap: 练习");
+
+            app.Tap("super_backward_btn.png");
+            app.Tap("tap: ____");
+            app.Tap("likes");
+            app.Tap("super_backward_btn.png");
+            app.Type("entry: ()", "red");
+
+            var screen = app.Tap("super_foreward_btn.png");
+            Assert.Contains("tap: likes\n", screen.Replace("\r", ""));
+            screen = app.Tap("super_backward_btn.png");
+            Assert.Contains("entry: red\n", screen.Replace("\r", ""));
         }
 
         [Fact]
@@ -302,6 +383,31 @@ namespace Wellavio.Tests
             Assert.Single(Regex.Matches(screen, "ColorChangableButton"));
             Assert.Single(Directory.GetFiles(Environment.GetEnvironmentVariable("WELLAVIO_DEVICE_DIR"), "hello.mp4", SearchOption.AllDirectories),
                 f => f.EndsWith(Path.Combine("resources", "preview", "1202", "hello.mp4")));
+        }
+
+        [Fact]
+        public void AWordTestOfTwoWordsOpensItsQuestions()
+        {
+            using var app = new AppSession();
+            var s = Arrange(app);
+            BookOnDevice(s);
+            // A word test (PW3) of two words: two choice questions and a spelling question for each word.
+            ResourceTests.Zip(Path.Combine(app.State.FilesDir, "preview_231.zip"), new[] { 1202 }, u => new[]
+            {
+                ("data.json", ResourceTests.Text("{\"mission\":[{\"Id\":902,\"Name\":\"任务2\",\"Title\":\"Words\",\"course_id\":231,\"unit_id\":1202,\"order_num\":1,\"Template\":\"PW3\"}]," +
+                    "\"resource\":[{\"Id\":961,\"course_id\":231,\"unit_id\":1202,\"mission_id\":902,\"Content\":\"apple\",\"Translation\":\"苹果\",\"order_num\":1}," +
+                    "{\"Id\":962,\"course_id\":231,\"unit_id\":1202,\"mission_id\":902,\"Content\":\"pear\",\"Translation\":\"梨\",\"order_num\":2}]}")),
+            });
+            OpenClass(s);
+            app.Tap("u1");
+            app.Tap("预习");
+            app.Tap("下载");
+
+            var screen = TapInItem(app, "任务2");
+
+            Assert.Contains("> SuperPreviewTaskPage", screen);
+            Assert.Contains("tap: 4", screen);
+            Assert.DoesNotContain("tap: 5", screen);
         }
     }
 }
