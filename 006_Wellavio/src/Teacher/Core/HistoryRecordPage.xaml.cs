@@ -14,7 +14,7 @@ namespace Wellavio.Teacher.Core
         public HistoryRecordPage()
         {
             InitializeComponent();
-            // The details rows are the templates built in code (HistoryRecordPage.3 and .4).
+            // The details rows are the templates built in code (its DetailTemplates and MessageTemplates pieces).
             var selector = (HomeworkDetailsItemTemplateSelector)Resources["_templateSelector"];
             selector.WorkbookTitleTemplate = CreateTitleTemplate();
             selector.WordTemplate = CreateDescriptionTemplate();
