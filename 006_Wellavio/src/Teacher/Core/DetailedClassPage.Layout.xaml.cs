@@ -48,12 +48,12 @@ namespace Wellavio.Teacher.Core
             menuItemContentStyle.Setters.Add(new Setter { Property = Label.HorizontalTextAlignmentProperty, Value = TextAlignment.Center });
             resources.Add("menuItemContentStyle", menuItemContentStyle);
 
-            var studentTemplateLoader = new akl { root = this };
+            var studentTemplateLoader = new StudentTemplateLoader { root = this };
             var studentTemplate = new DataTemplate(studentTemplateLoader.LoadDataTemplate);
             studentTemplateLoader.parentValues = new object[] { studentTemplate, resources, this };
             resources.Add("_studentTemplate", studentTemplate);
 
-            var addButtonTemplateLoader = new akm { root = this };
+            var addButtonTemplateLoader = new AddButtonTemplateLoader { root = this };
             var addButtonTemplate = new DataTemplate(addButtonTemplateLoader.LoadDataTemplate);
             addButtonTemplateLoader.parentValues = new object[] { addButtonTemplate, resources, this };
             resources.Add("_addButtonTemplate", addButtonTemplate);
@@ -196,7 +196,7 @@ namespace Wellavio.Teacher.Core
             itemTappedBehavior.SetBinding(EventToCommandBehavior.CommandProperty, "ItemTappedCommand");
             listView.Behaviors.Add(itemTappedBehavior);
 
-            var rightSwipeTemplateLoader = new akn { root = this };
+            var rightSwipeTemplateLoader = new RightSwipeTemplateLoader { root = this };
             RightSwipeTemplate = new DataTemplate(rightSwipeTemplateLoader.LoadDataTemplate);
             rightSwipeTemplateLoader.parentValues = new object[] { RightSwipeTemplate, listView, listContainer, _main, this };
             listView.RightSwipeTemplate = RightSwipeTemplate;

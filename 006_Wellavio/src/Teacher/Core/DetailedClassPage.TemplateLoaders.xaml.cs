@@ -5,7 +5,7 @@ namespace Wellavio.Teacher.Core
         /// <summary>
         /// A student tile of the class list.
         /// </summary>
-        private sealed class akl
+        private sealed class StudentTemplateLoader
         {
             internal object[] parentValues;
             internal DetailedClassPage root;
@@ -19,7 +19,7 @@ namespace Wellavio.Teacher.Core
         /// <summary>
         /// The "add a student" tile at the end of the class list.
         /// </summary>
-        private sealed class akm
+        private sealed class AddButtonTemplateLoader
         {
             internal object[] parentValues;
             internal DetailedClassPage root;
@@ -33,7 +33,7 @@ namespace Wellavio.Teacher.Core
         /// <summary>
         /// The buttons a student tile shows when swiped (delete, remind, transfer).
         /// </summary>
-        private sealed class akn
+        private sealed class RightSwipeTemplateLoader
         {
             internal object[] parentValues;
             internal DetailedClassPage root;
