@@ -193,14 +193,14 @@ namespace Wellavio.Teacher.Core
         }
 
         /// <summary>
-        /// A card order of the history: number, item, used/total count and time (the row aou builds).
+        /// A card order of the history: number, item, used/total count and time (the row OrderRowTemplate builds).
         /// </summary>
         private sealed class VipCardTemplate
         {
             internal object[] parentValues;
             internal SuperEducationalNewsPage root;
 
-            internal object LoadDataTemplate() => new aou().LoadDataTemplate();
+            internal object LoadDataTemplate() => new OrderRowTemplate().LoadDataTemplate();
         }
 
         /// <summary>

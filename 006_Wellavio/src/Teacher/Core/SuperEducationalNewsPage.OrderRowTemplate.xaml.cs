@@ -1,6 +1,6 @@
 namespace Wellavio.Teacher.Core {
     public partial class SuperEducationalNewsPage : Wellavio.Shared.Core.ContentPageBase<SuperEducationalNewsViewModel> {
-        private sealed partial class aou {
+        private sealed partial class OrderRowTemplate {
             /// <summary>
             /// Builds one list row as a three-row, two-column grid: captions sit in column 0 and
             /// bound values in column 1. Bindings use the row's binding context, so each item must
