@@ -9,10 +9,10 @@ namespace Wellavio.Teacher.Core
     [MvxContentPagePresentationAttribute(WrapInNavigationPage = true)]
     public partial class SuperSendHomeworksPage : Shared.Core.ContentPageBase<SuperSendHomeworksViewModel>
     {
-        private sealed partial class aqc
+        private sealed partial class UnitPickerItemTemplate
         {
             object[] parentValues;
-            internal aqc(params object[] parentValues) => this.parentValues = parentValues;
+            internal UnitPickerItemTemplate(params object[] parentValues) => this.parentValues = parentValues;
             /// <summary>
             /// Builds one list row: module and unit labels shown in super mode, a centred unit
             /// label otherwise.

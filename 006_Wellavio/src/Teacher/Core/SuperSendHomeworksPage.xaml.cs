@@ -88,7 +88,7 @@ namespace Wellavio.Teacher.Core
         public SuperSendHomeworksPage()
         {
             InitializeComponent();
-            _sfPicker.ItemTemplate = new DataTemplate(new aqc(this).LoadDataTemplate);
+            _sfPicker.ItemTemplate = new DataTemplate(new UnitPickerItemTemplate(this).LoadDataTemplate);
         }
         /// <summary>
         /// With a ViewModel present, back goes through CloseCommand and the event is consumed, so
