@@ -12,18 +12,18 @@ namespace Wellavio.Teacher.Core
 {
     public partial class SuperSendHomeworksPage : ContentPageBase<SuperSendHomeworksViewModel>
     {
-        SuperCourseType jrw;
+        SuperCourseType _selectType;
         private SuperCourseType selectType
         {
-            get { return jrw; }
+            get { return _selectType; }
             set
             {
                 // Skips the change notice when the same type is tapped again.
-                if (jrw == value)
+                if (_selectType == value)
                 {
                     return;
                 }
-                jrw = value;
+                _selectType = value;
                 OnPropertyChanged(nameof(selectType));
             }
         }
