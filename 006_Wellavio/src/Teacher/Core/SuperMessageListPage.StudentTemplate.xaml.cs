@@ -24,7 +24,7 @@ namespace Wellavio.Teacher.Core
 			{
 				// Loading runs on a background task so OnAppearing returns without waiting for it.
 				// The null check skips loading while no view model is attached.
-				Task.Run(() => ((SuperMessageListViewModel)ViewModel).LoadDataCommand.TryExecute());
+				Task.Run(() => ViewModel.LoadDataCommand.TryExecute());
 			}
         }
 
