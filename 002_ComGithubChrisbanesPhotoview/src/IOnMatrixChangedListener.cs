@@ -17,7 +17,7 @@ namespace Com.Github.Chrisbanes.Photoview {
 		/// <java-name>
 		/// onMatrixChanged
 		/// </java-name>
-		[global::Android.Runtime.Register ("onMatrixChanged", "(Landroid/graphics/RectF;)V", "GetOnMatrixChanged_Landroid_graphics_RectF_Handler:Com.Github.Chrisbanes.Photoview.IOnMatrixChangedListenerInvoker, Com.Ixnotec.PhotoView.Android")]
+		[global::Android.Runtime.Register ("onMatrixChanged", "(Landroid/graphics/RectF;)V", "GetOnMatrixChanged_Landroid_graphics_RectF_Handler:Com.Github.Chrisbanes.Photoview.IOnMatrixChangedListenerInvoker, Com.Github.Chrisbanes.Photoview")]
     		void OnMatrixChanged (global::Android.Graphics.RectF rect);
 	}
 }

@@ -14,7 +14,7 @@ namespace Com.Github.Chrisbanes.Photoview {
 		/// <java-name>
 		/// onOutsidePhotoTap
 		/// </java-name>
-		[global::Android.Runtime.Register ("onOutsidePhotoTap", "(Landroid/widget/ImageView;)V", "GetOnOutsidePhotoTap_Landroid_widget_ImageView_Handler:Com.Github.Chrisbanes.Photoview.IOnOutsidePhotoTapListenerInvoker, Com.Ixnotec.PhotoView.Android")]
+		[global::Android.Runtime.Register ("onOutsidePhotoTap", "(Landroid/widget/ImageView;)V", "GetOnOutsidePhotoTap_Landroid_widget_ImageView_Handler:Com.Github.Chrisbanes.Photoview.IOnOutsidePhotoTapListenerInvoker, Com.Github.Chrisbanes.Photoview")]
     		void OnOutsidePhotoTap (global::Android.Widget.ImageView imageView);
 	}
 }

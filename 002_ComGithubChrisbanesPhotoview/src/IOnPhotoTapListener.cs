@@ -21,7 +21,7 @@ namespace Com.Github.Chrisbanes.Photoview {
 		/// <java-name>
 		/// onPhotoTap
 		/// </java-name>
-		[global::Android.Runtime.Register ("onPhotoTap", "(Landroid/widget/ImageView;FF)V", "GetOnPhotoTap_Landroid_widget_ImageView_FFHandler:Com.Github.Chrisbanes.Photoview.IOnPhotoTapListenerInvoker, Com.Ixnotec.PhotoView.Android")]
+		[global::Android.Runtime.Register ("onPhotoTap", "(Landroid/widget/ImageView;FF)V", "GetOnPhotoTap_Landroid_widget_ImageView_FFHandler:Com.Github.Chrisbanes.Photoview.IOnPhotoTapListenerInvoker, Com.Github.Chrisbanes.Photoview")]
     		void OnPhotoTap (global::Android.Widget.ImageView view, float x, float y);
 	}
 }

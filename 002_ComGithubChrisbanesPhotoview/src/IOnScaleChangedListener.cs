@@ -19,7 +19,7 @@ namespace Com.Github.Chrisbanes.Photoview {
 		/// <java-name>
 		/// onScaleChange
 		/// </java-name>
-		[global::Android.Runtime.Register ("onScaleChange", "(FFF)V", "GetOnScaleChange_FFFHandler:Com.Github.Chrisbanes.Photoview.IOnScaleChangedListenerInvoker, Com.Ixnotec.PhotoView.Android")]
+		[global::Android.Runtime.Register ("onScaleChange", "(FFF)V", "GetOnScaleChange_FFFHandler:Com.Github.Chrisbanes.Photoview.IOnScaleChangedListenerInvoker, Com.Github.Chrisbanes.Photoview")]
     		void OnScaleChange (float scaleFactor, float focusX, float focusY);
 	}
 }

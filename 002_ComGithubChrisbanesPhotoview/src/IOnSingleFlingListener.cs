@@ -23,7 +23,7 @@ namespace Com.Github.Chrisbanes.Photoview {
 		/// <java-name>
 		/// onFling
 		/// </java-name>
-		[global::Android.Runtime.Register ("onFling", "(Landroid/view/MotionEvent;Landroid/view/MotionEvent;FF)Z", "GetOnFling_Landroid_view_MotionEvent_Landroid_view_MotionEvent_FFHandler:Com.Github.Chrisbanes.Photoview.IOnSingleFlingListenerInvoker, Com.Ixnotec.PhotoView.Android")]
+		[global::Android.Runtime.Register ("onFling", "(Landroid/view/MotionEvent;Landroid/view/MotionEvent;FF)Z", "GetOnFling_Landroid_view_MotionEvent_Landroid_view_MotionEvent_FFHandler:Com.Github.Chrisbanes.Photoview.IOnSingleFlingListenerInvoker, Com.Github.Chrisbanes.Photoview")]
     		bool OnFling (global::Android.Views.MotionEvent e1, global::Android.Views.MotionEvent e2, float velocityX, float velocityY);
 	}
 }

@@ -18,7 +18,7 @@ namespace Com.Github.Chrisbanes.Photoview {
 		/// <java-name>
 		/// onDrag
 		/// </java-name>
-		[global::Android.Runtime.Register ("onDrag", "(FF)V", "GetOnDrag_FFHandler:Com.Github.Chrisbanes.Photoview.IOnViewDragListenerInvoker, Com.Ixnotec.PhotoView.Android")]
+		[global::Android.Runtime.Register ("onDrag", "(FF)V", "GetOnDrag_FFHandler:Com.Github.Chrisbanes.Photoview.IOnViewDragListenerInvoker, Com.Github.Chrisbanes.Photoview")]
     		void OnDrag (float dx, float dy);
 	}
 }

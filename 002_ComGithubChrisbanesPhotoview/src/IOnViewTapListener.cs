@@ -19,7 +19,7 @@ namespace Com.Github.Chrisbanes.Photoview {
 		/// <java-name>
 		/// onViewTap
 		/// </java-name>
-		[global::Android.Runtime.Register ("onViewTap", "(Landroid/view/View;FF)V", "GetOnViewTap_Landroid_view_View_FFHandler:Com.Github.Chrisbanes.Photoview.IOnViewTapListenerInvoker, Com.Ixnotec.PhotoView.Android")]
+		[global::Android.Runtime.Register ("onViewTap", "(Landroid/view/View;FF)V", "GetOnViewTap_Landroid_view_View_FFHandler:Com.Github.Chrisbanes.Photoview.IOnViewTapListenerInvoker, Com.Github.Chrisbanes.Photoview")]
     		void OnViewTap (global::Android.Views.View view, float x, float y);
 	}
 }

@@ -263,11 +263,11 @@ namespace Com.Fennenor.Okdownload {
 	[Register ("com/fennenor/okdownload/DownloadContextListener", "", "Com.Fennenor.Okdownload.IDownloadContextListenerInvoker")]
 	public interface IDownloadContextListener : IJavaObject, IJavaPeerable {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/interface[@name='DownloadContextListener']/method[@name='queueEnd' and count(parameter)=1 and parameter[1][@type='com.fennenor.okdownload.DownloadContext']]"
-		[Register ("queueEnd", "(Lcom/fennenor/okdownload/DownloadContext;)V", "GetQueueEnd_Lcom_fennenor_okdownload_DownloadContext_Handler:Com.Fennenor.Okdownload.IDownloadContextListenerInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("queueEnd", "(Lcom/fennenor/okdownload/DownloadContext;)V", "GetQueueEnd_Lcom_fennenor_okdownload_DownloadContext_Handler:Com.Fennenor.Okdownload.IDownloadContextListenerInvoker, Com.Fennenor.Okdownload")]
 		void QueueEnd (global::Com.Fennenor.Okdownload.DownloadContext p0);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/interface[@name='DownloadContextListener']/method[@name='taskEnd' and count(parameter)=5 and parameter[1][@type='com.fennenor.okdownload.DownloadContext'] and parameter[2][@type='com.fennenor.okdownload.DownloadTask'] and parameter[3][@type='com.fennenor.okdownload.core.cause.EndCause'] and parameter[4][@type='java.lang.Exception'] and parameter[5][@type='int']]"
-		[Register ("taskEnd", "(Lcom/fennenor/okdownload/DownloadContext;Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/cause/EndCause;Ljava/lang/Exception;I)V", "GetTaskEnd_Lcom_fennenor_okdownload_DownloadContext_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_cause_EndCause_Ljava_lang_Exception_IHandler:Com.Fennenor.Okdownload.IDownloadContextListenerInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("taskEnd", "(Lcom/fennenor/okdownload/DownloadContext;Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/cause/EndCause;Ljava/lang/Exception;I)V", "GetTaskEnd_Lcom_fennenor_okdownload_DownloadContext_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_cause_EndCause_Ljava_lang_Exception_IHandler:Com.Fennenor.Okdownload.IDownloadContextListenerInvoker, Com.Fennenor.Okdownload")]
 		void TaskEnd (global::Com.Fennenor.Okdownload.DownloadContext p0, global::Com.Fennenor.Okdownload.DownloadTask p1, global::Com.Fennenor.Okdownload.Core.Cause.EndCause p2, global::Java.Lang.Exception p3, int p4);
 
 	}
@@ -276,47 +276,47 @@ namespace Com.Fennenor.Okdownload {
 	[Register ("com/fennenor/okdownload/DownloadListener", "", "Com.Fennenor.Okdownload.IDownloadListenerInvoker")]
 	public interface IDownloadListener : IJavaObject, IJavaPeerable {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/interface[@name='DownloadListener']/method[@name='connectEnd' and count(parameter)=4 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='java.util.Map&lt;java.lang.String, java.util.List&lt;java.lang.String&gt;&gt;']]"
-		[Register ("connectEnd", "(Lcom/fennenor/okdownload/DownloadTask;IILjava/util/Map;)V", "GetConnectEnd_Lcom_fennenor_okdownload_DownloadTask_IILjava_util_Map_Handler:Com.Fennenor.Okdownload.IDownloadListenerInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("connectEnd", "(Lcom/fennenor/okdownload/DownloadTask;IILjava/util/Map;)V", "GetConnectEnd_Lcom_fennenor_okdownload_DownloadTask_IILjava_util_Map_Handler:Com.Fennenor.Okdownload.IDownloadListenerInvoker, Com.Fennenor.Okdownload")]
 		void ConnectEnd (global::Com.Fennenor.Okdownload.DownloadTask p0, int p1, int p2, global::System.Collections.Generic.IDictionary<string, global::System.Collections.Generic.IList<string>> p3);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/interface[@name='DownloadListener']/method[@name='connectStart' and count(parameter)=3 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='int'] and parameter[3][@type='java.util.Map&lt;java.lang.String, java.util.List&lt;java.lang.String&gt;&gt;']]"
-		[Register ("connectStart", "(Lcom/fennenor/okdownload/DownloadTask;ILjava/util/Map;)V", "GetConnectStart_Lcom_fennenor_okdownload_DownloadTask_ILjava_util_Map_Handler:Com.Fennenor.Okdownload.IDownloadListenerInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("connectStart", "(Lcom/fennenor/okdownload/DownloadTask;ILjava/util/Map;)V", "GetConnectStart_Lcom_fennenor_okdownload_DownloadTask_ILjava_util_Map_Handler:Com.Fennenor.Okdownload.IDownloadListenerInvoker, Com.Fennenor.Okdownload")]
 		void ConnectStart (global::Com.Fennenor.Okdownload.DownloadTask p0, int p1, global::System.Collections.Generic.IDictionary<string, global::System.Collections.Generic.IList<string>> p2);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/interface[@name='DownloadListener']/method[@name='connectTrialEnd' and count(parameter)=3 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='int'] and parameter[3][@type='java.util.Map&lt;java.lang.String, java.util.List&lt;java.lang.String&gt;&gt;']]"
-		[Register ("connectTrialEnd", "(Lcom/fennenor/okdownload/DownloadTask;ILjava/util/Map;)V", "GetConnectTrialEnd_Lcom_fennenor_okdownload_DownloadTask_ILjava_util_Map_Handler:Com.Fennenor.Okdownload.IDownloadListenerInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("connectTrialEnd", "(Lcom/fennenor/okdownload/DownloadTask;ILjava/util/Map;)V", "GetConnectTrialEnd_Lcom_fennenor_okdownload_DownloadTask_ILjava_util_Map_Handler:Com.Fennenor.Okdownload.IDownloadListenerInvoker, Com.Fennenor.Okdownload")]
 		void ConnectTrialEnd (global::Com.Fennenor.Okdownload.DownloadTask p0, int p1, global::System.Collections.Generic.IDictionary<string, global::System.Collections.Generic.IList<string>> p2);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/interface[@name='DownloadListener']/method[@name='connectTrialStart' and count(parameter)=2 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='java.util.Map&lt;java.lang.String, java.util.List&lt;java.lang.String&gt;&gt;']]"
-		[Register ("connectTrialStart", "(Lcom/fennenor/okdownload/DownloadTask;Ljava/util/Map;)V", "GetConnectTrialStart_Lcom_fennenor_okdownload_DownloadTask_Ljava_util_Map_Handler:Com.Fennenor.Okdownload.IDownloadListenerInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("connectTrialStart", "(Lcom/fennenor/okdownload/DownloadTask;Ljava/util/Map;)V", "GetConnectTrialStart_Lcom_fennenor_okdownload_DownloadTask_Ljava_util_Map_Handler:Com.Fennenor.Okdownload.IDownloadListenerInvoker, Com.Fennenor.Okdownload")]
 		void ConnectTrialStart (global::Com.Fennenor.Okdownload.DownloadTask p0, global::System.Collections.Generic.IDictionary<string, global::System.Collections.Generic.IList<string>> p1);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/interface[@name='DownloadListener']/method[@name='downloadFromBeginning' and count(parameter)=3 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='com.fennenor.okdownload.core.breakpoint.BreakpointInfo'] and parameter[3][@type='com.fennenor.okdownload.core.cause.ResumeFailedCause']]"
-		[Register ("downloadFromBeginning", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;Lcom/fennenor/okdownload/core/cause/ResumeFailedCause;)V", "GetDownloadFromBeginning_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_Lcom_fennenor_okdownload_core_cause_ResumeFailedCause_Handler:Com.Fennenor.Okdownload.IDownloadListenerInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("downloadFromBeginning", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;Lcom/fennenor/okdownload/core/cause/ResumeFailedCause;)V", "GetDownloadFromBeginning_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_Lcom_fennenor_okdownload_core_cause_ResumeFailedCause_Handler:Com.Fennenor.Okdownload.IDownloadListenerInvoker, Com.Fennenor.Okdownload")]
 		void DownloadFromBeginning (global::Com.Fennenor.Okdownload.DownloadTask p0, global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo p1, global::Com.Fennenor.Okdownload.Core.Cause.ResumeFailedCause p2);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/interface[@name='DownloadListener']/method[@name='downloadFromBreakpoint' and count(parameter)=2 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='com.fennenor.okdownload.core.breakpoint.BreakpointInfo']]"
-		[Register ("downloadFromBreakpoint", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;)V", "GetDownloadFromBreakpoint_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_Handler:Com.Fennenor.Okdownload.IDownloadListenerInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("downloadFromBreakpoint", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;)V", "GetDownloadFromBreakpoint_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_Handler:Com.Fennenor.Okdownload.IDownloadListenerInvoker, Com.Fennenor.Okdownload")]
 		void DownloadFromBreakpoint (global::Com.Fennenor.Okdownload.DownloadTask p0, global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo p1);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/interface[@name='DownloadListener']/method[@name='fetchEnd' and count(parameter)=3 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='int'] and parameter[3][@type='long']]"
-		[Register ("fetchEnd", "(Lcom/fennenor/okdownload/DownloadTask;IJ)V", "GetFetchEnd_Lcom_fennenor_okdownload_DownloadTask_IJHandler:Com.Fennenor.Okdownload.IDownloadListenerInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("fetchEnd", "(Lcom/fennenor/okdownload/DownloadTask;IJ)V", "GetFetchEnd_Lcom_fennenor_okdownload_DownloadTask_IJHandler:Com.Fennenor.Okdownload.IDownloadListenerInvoker, Com.Fennenor.Okdownload")]
 		void FetchEnd (global::Com.Fennenor.Okdownload.DownloadTask p0, int p1, long p2);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/interface[@name='DownloadListener']/method[@name='fetchProgress' and count(parameter)=3 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='int'] and parameter[3][@type='long']]"
-		[Register ("fetchProgress", "(Lcom/fennenor/okdownload/DownloadTask;IJ)V", "GetFetchProgress_Lcom_fennenor_okdownload_DownloadTask_IJHandler:Com.Fennenor.Okdownload.IDownloadListenerInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("fetchProgress", "(Lcom/fennenor/okdownload/DownloadTask;IJ)V", "GetFetchProgress_Lcom_fennenor_okdownload_DownloadTask_IJHandler:Com.Fennenor.Okdownload.IDownloadListenerInvoker, Com.Fennenor.Okdownload")]
 		void FetchProgress (global::Com.Fennenor.Okdownload.DownloadTask p0, int p1, long p2);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/interface[@name='DownloadListener']/method[@name='fetchStart' and count(parameter)=3 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='int'] and parameter[3][@type='long']]"
-		[Register ("fetchStart", "(Lcom/fennenor/okdownload/DownloadTask;IJ)V", "GetFetchStart_Lcom_fennenor_okdownload_DownloadTask_IJHandler:Com.Fennenor.Okdownload.IDownloadListenerInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("fetchStart", "(Lcom/fennenor/okdownload/DownloadTask;IJ)V", "GetFetchStart_Lcom_fennenor_okdownload_DownloadTask_IJHandler:Com.Fennenor.Okdownload.IDownloadListenerInvoker, Com.Fennenor.Okdownload")]
 		void FetchStart (global::Com.Fennenor.Okdownload.DownloadTask p0, int p1, long p2);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/interface[@name='DownloadListener']/method[@name='taskEnd' and count(parameter)=3 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='com.fennenor.okdownload.core.cause.EndCause'] and parameter[3][@type='java.lang.Exception']]"
-		[Register ("taskEnd", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/cause/EndCause;Ljava/lang/Exception;)V", "GetTaskEnd_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_cause_EndCause_Ljava_lang_Exception_Handler:Com.Fennenor.Okdownload.IDownloadListenerInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("taskEnd", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/cause/EndCause;Ljava/lang/Exception;)V", "GetTaskEnd_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_cause_EndCause_Ljava_lang_Exception_Handler:Com.Fennenor.Okdownload.IDownloadListenerInvoker, Com.Fennenor.Okdownload")]
 		void TaskEnd (global::Com.Fennenor.Okdownload.DownloadTask p0, global::Com.Fennenor.Okdownload.Core.Cause.EndCause p1, global::Java.Lang.Exception p2);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/interface[@name='DownloadListener']/method[@name='taskStart' and count(parameter)=1 and parameter[1][@type='com.fennenor.okdownload.DownloadTask']]"
-		[Register ("taskStart", "(Lcom/fennenor/okdownload/DownloadTask;)V", "GetTaskStart_Lcom_fennenor_okdownload_DownloadTask_Handler:Com.Fennenor.Okdownload.IDownloadListenerInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("taskStart", "(Lcom/fennenor/okdownload/DownloadTask;)V", "GetTaskStart_Lcom_fennenor_okdownload_DownloadTask_Handler:Com.Fennenor.Okdownload.IDownloadListenerInvoker, Com.Fennenor.Okdownload")]
 		void TaskStart (global::Com.Fennenor.Okdownload.DownloadTask p0);
 
 	}
@@ -325,19 +325,19 @@ namespace Com.Fennenor.Okdownload {
 	[Register ("com/fennenor/okdownload/DownloadMonitor", "", "Com.Fennenor.Okdownload.IDownloadMonitorInvoker")]
 	public interface IDownloadMonitor : IJavaObject, IJavaPeerable {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/interface[@name='DownloadMonitor']/method[@name='taskDownloadFromBeginning' and count(parameter)=3 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='com.fennenor.okdownload.core.breakpoint.BreakpointInfo'] and parameter[3][@type='com.fennenor.okdownload.core.cause.ResumeFailedCause']]"
-		[Register ("taskDownloadFromBeginning", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;Lcom/fennenor/okdownload/core/cause/ResumeFailedCause;)V", "GetTaskDownloadFromBeginning_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_Lcom_fennenor_okdownload_core_cause_ResumeFailedCause_Handler:Com.Fennenor.Okdownload.IDownloadMonitorInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("taskDownloadFromBeginning", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;Lcom/fennenor/okdownload/core/cause/ResumeFailedCause;)V", "GetTaskDownloadFromBeginning_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_Lcom_fennenor_okdownload_core_cause_ResumeFailedCause_Handler:Com.Fennenor.Okdownload.IDownloadMonitorInvoker, Com.Fennenor.Okdownload")]
 		void TaskDownloadFromBeginning (global::Com.Fennenor.Okdownload.DownloadTask p0, global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo p1, global::Com.Fennenor.Okdownload.Core.Cause.ResumeFailedCause p2);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/interface[@name='DownloadMonitor']/method[@name='taskDownloadFromBreakpoint' and count(parameter)=2 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='com.fennenor.okdownload.core.breakpoint.BreakpointInfo']]"
-		[Register ("taskDownloadFromBreakpoint", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;)V", "GetTaskDownloadFromBreakpoint_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_Handler:Com.Fennenor.Okdownload.IDownloadMonitorInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("taskDownloadFromBreakpoint", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;)V", "GetTaskDownloadFromBreakpoint_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_Handler:Com.Fennenor.Okdownload.IDownloadMonitorInvoker, Com.Fennenor.Okdownload")]
 		void TaskDownloadFromBreakpoint (global::Com.Fennenor.Okdownload.DownloadTask p0, global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo p1);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/interface[@name='DownloadMonitor']/method[@name='taskEnd' and count(parameter)=3 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='com.fennenor.okdownload.core.cause.EndCause'] and parameter[3][@type='java.lang.Exception']]"
-		[Register ("taskEnd", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/cause/EndCause;Ljava/lang/Exception;)V", "GetTaskEnd_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_cause_EndCause_Ljava_lang_Exception_Handler:Com.Fennenor.Okdownload.IDownloadMonitorInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("taskEnd", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/cause/EndCause;Ljava/lang/Exception;)V", "GetTaskEnd_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_cause_EndCause_Ljava_lang_Exception_Handler:Com.Fennenor.Okdownload.IDownloadMonitorInvoker, Com.Fennenor.Okdownload")]
 		void TaskEnd (global::Com.Fennenor.Okdownload.DownloadTask p0, global::Com.Fennenor.Okdownload.Core.Cause.EndCause p1, global::Java.Lang.Exception p2);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/interface[@name='DownloadMonitor']/method[@name='taskStart' and count(parameter)=1 and parameter[1][@type='com.fennenor.okdownload.DownloadTask']]"
-		[Register ("taskStart", "(Lcom/fennenor/okdownload/DownloadTask;)V", "GetTaskStart_Lcom_fennenor_okdownload_DownloadTask_Handler:Com.Fennenor.Okdownload.IDownloadMonitorInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("taskStart", "(Lcom/fennenor/okdownload/DownloadTask;)V", "GetTaskStart_Lcom_fennenor_okdownload_DownloadTask_Handler:Com.Fennenor.Okdownload.IDownloadMonitorInvoker, Com.Fennenor.Okdownload")]
 		void TaskStart (global::Com.Fennenor.Okdownload.DownloadTask p0);
 
 	}
@@ -351,12 +351,12 @@ namespace Com.Fennenor.Okdownload {
 		/// </summary>
 		string RedirectLocation {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/interface[@name='RedirectHandler']/method[@name='getRedirectLocation' and count(parameter)=0]"
-			[Register ("getRedirectLocation", "()Ljava/lang/String;", "GetGetRedirectLocationHandler:Com.Fennenor.Okdownload.IRedirectHandlerInvoker, Synolor.Native.Downloader.Android")]
+			[Register ("getRedirectLocation", "()Ljava/lang/String;", "GetGetRedirectLocationHandler:Com.Fennenor.Okdownload.IRedirectHandlerInvoker, Com.Fennenor.Okdownload")]
 			get;
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload']/interface[@name='RedirectHandler']/method[@name='handleRedirect' and count(parameter)=3 and parameter[1][@type='com.fennenor.okdownload.core.connection.DownloadConnection'] and parameter[2][@type='com.fennenor.okdownload.core.connection.DownloadConnection.Connected'] and parameter[3][@type='java.util.Map&lt;java.lang.String, java.util.List&lt;java.lang.String&gt;&gt;']]"
-		[Register ("handleRedirect", "(Lcom/fennenor/okdownload/core/connection/DownloadConnection;Lcom/fennenor/okdownload/core/connection/DownloadConnection$Connected;Ljava/util/Map;)V", "GetHandleRedirect_Lcom_fennenor_okdownload_core_connection_DownloadConnection_Lcom_fennenor_okdownload_core_connection_DownloadConnection_Connected_Ljava_util_Map_Handler:Com.Fennenor.Okdownload.IRedirectHandlerInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("handleRedirect", "(Lcom/fennenor/okdownload/core/connection/DownloadConnection;Lcom/fennenor/okdownload/core/connection/DownloadConnection$Connected;Ljava/util/Map;)V", "GetHandleRedirect_Lcom_fennenor_okdownload_core_connection_DownloadConnection_Lcom_fennenor_okdownload_core_connection_DownloadConnection_Connected_Ljava_util_Map_Handler:Com.Fennenor.Okdownload.IRedirectHandlerInvoker, Com.Fennenor.Okdownload")]
 		void HandleRedirect (global::Com.Fennenor.Okdownload.Core.Connection.IDownloadConnection p0, global::Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionConnected p1, global::System.Collections.Generic.IDictionary<string, global::System.Collections.Generic.IList<string>> p2);
 
 	}
@@ -371,40 +371,40 @@ namespace Com.Fennenor.Okdownload.Core.Breakpoint {
 		/// </summary>
 		bool IsOnlyMemoryCache {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.breakpoint']/interface[@name='BreakpointStore']/method[@name='isOnlyMemoryCache' and count(parameter)=0]"
-			[Register ("isOnlyMemoryCache", "()Z", "GetIsOnlyMemoryCacheHandler:Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStoreInvoker, Synolor.Native.Downloader.Android")]
+			[Register ("isOnlyMemoryCache", "()Z", "GetIsOnlyMemoryCacheHandler:Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStoreInvoker, Com.Fennenor.Okdownload")]
 			get;
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.breakpoint']/interface[@name='BreakpointStore']/method[@name='createAndInsert' and count(parameter)=1 and parameter[1][@type='com.fennenor.okdownload.DownloadTask']]"
-		[Register ("createAndInsert", "(Lcom/fennenor/okdownload/DownloadTask;)Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;", "GetCreateAndInsert_Lcom_fennenor_okdownload_DownloadTask_Handler:Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStoreInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("createAndInsert", "(Lcom/fennenor/okdownload/DownloadTask;)Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;", "GetCreateAndInsert_Lcom_fennenor_okdownload_DownloadTask_Handler:Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStoreInvoker, Com.Fennenor.Okdownload")]
 		global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo CreateAndInsert (global::Com.Fennenor.Okdownload.DownloadTask p0);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.breakpoint']/interface[@name='BreakpointStore']/method[@name='findAnotherInfoFromCompare' and count(parameter)=2 and parameter[1][@type='com.fennenor.okdownload.DownloadTask'] and parameter[2][@type='com.fennenor.okdownload.core.breakpoint.BreakpointInfo']]"
-		[Register ("findAnotherInfoFromCompare", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;)Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;", "GetFindAnotherInfoFromCompare_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_Handler:Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStoreInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("findAnotherInfoFromCompare", "(Lcom/fennenor/okdownload/DownloadTask;Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;)Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;", "GetFindAnotherInfoFromCompare_Lcom_fennenor_okdownload_DownloadTask_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_Handler:Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStoreInvoker, Com.Fennenor.Okdownload")]
 		global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo FindAnotherInfoFromCompare (global::Com.Fennenor.Okdownload.DownloadTask p0, global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo p1);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.breakpoint']/interface[@name='BreakpointStore']/method[@name='findOrCreateId' and count(parameter)=1 and parameter[1][@type='com.fennenor.okdownload.DownloadTask']]"
-		[Register ("findOrCreateId", "(Lcom/fennenor/okdownload/DownloadTask;)I", "GetFindOrCreateId_Lcom_fennenor_okdownload_DownloadTask_Handler:Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStoreInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("findOrCreateId", "(Lcom/fennenor/okdownload/DownloadTask;)I", "GetFindOrCreateId_Lcom_fennenor_okdownload_DownloadTask_Handler:Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStoreInvoker, Com.Fennenor.Okdownload")]
 		int FindOrCreateId (global::Com.Fennenor.Okdownload.DownloadTask p0);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.breakpoint']/interface[@name='BreakpointStore']/method[@name='get' and count(parameter)=1 and parameter[1][@type='int']]"
-		[Register ("get", "(I)Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;", "GetGet_IHandler:Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStoreInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("get", "(I)Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;", "GetGet_IHandler:Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStoreInvoker, Com.Fennenor.Okdownload")]
 		global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo Get (int p0);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.breakpoint']/interface[@name='BreakpointStore']/method[@name='getResponseFilename' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-		[Register ("getResponseFilename", "(Ljava/lang/String;)Ljava/lang/String;", "GetGetResponseFilename_Ljava_lang_String_Handler:Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStoreInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("getResponseFilename", "(Ljava/lang/String;)Ljava/lang/String;", "GetGetResponseFilename_Ljava_lang_String_Handler:Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStoreInvoker, Com.Fennenor.Okdownload")]
 		string GetResponseFilename (string p0);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.breakpoint']/interface[@name='BreakpointStore']/method[@name='isFileDirty' and count(parameter)=1 and parameter[1][@type='int']]"
-		[Register ("isFileDirty", "(I)Z", "GetIsFileDirty_IHandler:Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStoreInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("isFileDirty", "(I)Z", "GetIsFileDirty_IHandler:Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStoreInvoker, Com.Fennenor.Okdownload")]
 		bool IsFileDirty (int p0);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.breakpoint']/interface[@name='BreakpointStore']/method[@name='remove' and count(parameter)=1 and parameter[1][@type='int']]"
-		[Register ("remove", "(I)V", "GetRemove_IHandler:Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStoreInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("remove", "(I)V", "GetRemove_IHandler:Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStoreInvoker, Com.Fennenor.Okdownload")]
 		void Remove (int p0);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.breakpoint']/interface[@name='BreakpointStore']/method[@name='update' and count(parameter)=1 and parameter[1][@type='com.fennenor.okdownload.core.breakpoint.BreakpointInfo']]"
-		[Register ("update", "(Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;)Z", "GetUpdate_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_Handler:Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStoreInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("update", "(Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;)Z", "GetUpdate_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_Handler:Com.Fennenor.Okdownload.Core.Breakpoint.IBreakpointStoreInvoker, Com.Fennenor.Okdownload")]
 		bool Update (global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo p0);
 
 	}
@@ -413,27 +413,27 @@ namespace Com.Fennenor.Okdownload.Core.Breakpoint {
 	[Register ("com/fennenor/okdownload/core/breakpoint/DownloadStore", "", "Com.Fennenor.Okdownload.Core.Breakpoint.IDownloadStoreInvoker")]
 	public interface IDownloadStore : IBreakpointStore {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.breakpoint']/interface[@name='DownloadStore']/method[@name='getAfterCompleted' and count(parameter)=1 and parameter[1][@type='int']]"
-		[Register ("getAfterCompleted", "(I)Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;", "GetGetAfterCompleted_IHandler:Com.Fennenor.Okdownload.Core.Breakpoint.IDownloadStoreInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("getAfterCompleted", "(I)Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;", "GetGetAfterCompleted_IHandler:Com.Fennenor.Okdownload.Core.Breakpoint.IDownloadStoreInvoker, Com.Fennenor.Okdownload")]
 		global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo GetAfterCompleted (int p0);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.breakpoint']/interface[@name='DownloadStore']/method[@name='markFileClear' and count(parameter)=1 and parameter[1][@type='int']]"
-		[Register ("markFileClear", "(I)Z", "GetMarkFileClear_IHandler:Com.Fennenor.Okdownload.Core.Breakpoint.IDownloadStoreInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("markFileClear", "(I)Z", "GetMarkFileClear_IHandler:Com.Fennenor.Okdownload.Core.Breakpoint.IDownloadStoreInvoker, Com.Fennenor.Okdownload")]
 		bool MarkFileClear (int p0);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.breakpoint']/interface[@name='DownloadStore']/method[@name='markFileDirty' and count(parameter)=1 and parameter[1][@type='int']]"
-		[Register ("markFileDirty", "(I)Z", "GetMarkFileDirty_IHandler:Com.Fennenor.Okdownload.Core.Breakpoint.IDownloadStoreInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("markFileDirty", "(I)Z", "GetMarkFileDirty_IHandler:Com.Fennenor.Okdownload.Core.Breakpoint.IDownloadStoreInvoker, Com.Fennenor.Okdownload")]
 		bool MarkFileDirty (int p0);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.breakpoint']/interface[@name='DownloadStore']/method[@name='onSyncToFilesystemSuccess' and count(parameter)=3 and parameter[1][@type='com.fennenor.okdownload.core.breakpoint.BreakpointInfo'] and parameter[2][@type='int'] and parameter[3][@type='long']]"
-		[Register ("onSyncToFilesystemSuccess", "(Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;IJ)V", "GetOnSyncToFilesystemSuccess_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_IJHandler:Com.Fennenor.Okdownload.Core.Breakpoint.IDownloadStoreInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("onSyncToFilesystemSuccess", "(Lcom/fennenor/okdownload/core/breakpoint/BreakpointInfo;IJ)V", "GetOnSyncToFilesystemSuccess_Lcom_fennenor_okdownload_core_breakpoint_BreakpointInfo_IJHandler:Com.Fennenor.Okdownload.Core.Breakpoint.IDownloadStoreInvoker, Com.Fennenor.Okdownload")]
 		void OnSyncToFilesystemSuccess (global::Com.Fennenor.Okdownload.Core.Breakpoint.BreakpointInfo p0, int p1, long p2);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.breakpoint']/interface[@name='DownloadStore']/method[@name='onTaskEnd' and count(parameter)=3 and parameter[1][@type='int'] and parameter[2][@type='com.fennenor.okdownload.core.cause.EndCause'] and parameter[3][@type='java.lang.Exception']]"
-		[Register ("onTaskEnd", "(ILcom/fennenor/okdownload/core/cause/EndCause;Ljava/lang/Exception;)V", "GetOnTaskEnd_ILcom_fennenor_okdownload_core_cause_EndCause_Ljava_lang_Exception_Handler:Com.Fennenor.Okdownload.Core.Breakpoint.IDownloadStoreInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("onTaskEnd", "(ILcom/fennenor/okdownload/core/cause/EndCause;Ljava/lang/Exception;)V", "GetOnTaskEnd_ILcom_fennenor_okdownload_core_cause_EndCause_Ljava_lang_Exception_Handler:Com.Fennenor.Okdownload.Core.Breakpoint.IDownloadStoreInvoker, Com.Fennenor.Okdownload")]
 		void OnTaskEnd (int p0, global::Com.Fennenor.Okdownload.Core.Cause.EndCause p1, global::Java.Lang.Exception p2);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.breakpoint']/interface[@name='DownloadStore']/method[@name='onTaskStart' and count(parameter)=1 and parameter[1][@type='int']]"
-		[Register ("onTaskStart", "(I)V", "GetOnTaskStart_IHandler:Com.Fennenor.Okdownload.Core.Breakpoint.IDownloadStoreInvoker, Synolor.Native.Downloader.Android")]
+		[Register ("onTaskStart", "(I)V", "GetOnTaskStart_IHandler:Com.Fennenor.Okdownload.Core.Breakpoint.IDownloadStoreInvoker, Com.Fennenor.Okdownload")]
 		void OnTaskStart (int p0);
 
 	}

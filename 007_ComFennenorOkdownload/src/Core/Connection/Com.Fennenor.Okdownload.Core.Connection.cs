@@ -9,26 +9,26 @@ namespace Com.Fennenor.Okdownload.Core.Connection {
 	{
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.connection']/interface[@name='DownloadConnection']/method[@name='addHeader' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='java.lang.String']]"
-		[Register ("addHeader", "(Ljava/lang/String;Ljava/lang/String;)V", "GetAddHeader_Ljava_lang_String_Ljava_lang_String_Handler:Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionInvoker, Synolor.Native.Downloader.Android")] void AddHeader (string p0, string p1);
+		[Register ("addHeader", "(Ljava/lang/String;Ljava/lang/String;)V", "GetAddHeader_Ljava_lang_String_Ljava_lang_String_Handler:Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionInvoker, Com.Fennenor.Okdownload")] void AddHeader (string p0, string p1);
 	
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.connection']/interface[@name='DownloadConnection']/method[@name='execute' and count(parameter)=0]"
-		[Register ("execute", "()Lcom/fennenor/okdownload/core/connection/DownloadConnection$Connected;", "GetExecuteHandler:Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionInvoker, Synolor.Native.Downloader.Android")] global::Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionConnected Execute ();
+		[Register ("execute", "()Lcom/fennenor/okdownload/core/connection/DownloadConnection$Connected;", "GetExecuteHandler:Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionInvoker, Com.Fennenor.Okdownload")] global::Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionConnected Execute ();
 	
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.connection']/interface[@name='DownloadConnection']/method[@name='getRequestProperties' and count(parameter)=0]"
 		System.Collections.Generic.IDictionary<string, System.Collections.Generic.IList<string>> RequestProperties {
 			// The Java side returns a java.util.Map; the binding surfaces it as a .NET dictionary
 			// of header name to value list, so one header may carry several values.
-			[Register ("getRequestProperties", "()Ljava/util/Map;", "GetGetRequestPropertiesHandler:Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionInvoker, Synolor.Native.Downloader.Android")] get;
+			[Register ("getRequestProperties", "()Ljava/util/Map;", "GetGetRequestPropertiesHandler:Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionInvoker, Com.Fennenor.Okdownload")] get;
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.connection']/interface[@name='DownloadConnection']/method[@name='getRequestProperty' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-		[Register ("getRequestProperty", "(Ljava/lang/String;)Ljava/lang/String;", "GetGetRequestProperty_Ljava_lang_String_Handler:Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionInvoker, Synolor.Native.Downloader.Android")] string GetRequestProperty (string p0);
+		[Register ("getRequestProperty", "(Ljava/lang/String;)Ljava/lang/String;", "GetGetRequestProperty_Ljava_lang_String_Handler:Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionInvoker, Com.Fennenor.Okdownload")] string GetRequestProperty (string p0);
 	
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.connection']/interface[@name='DownloadConnection']/method[@name='release' and count(parameter)=0]"
-		[Register ("release", "()V", "GetReleaseHandler:Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionInvoker, Synolor.Native.Downloader.Android")] void Release ();
+		[Register ("release", "()V", "GetReleaseHandler:Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionInvoker, Com.Fennenor.Okdownload")] void Release ();
 	
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.connection']/interface[@name='DownloadConnection']/method[@name='setRequestMethod' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-		[Register ("setRequestMethod", "(Ljava/lang/String;)Z", "GetSetRequestMethod_Ljava_lang_String_Handler:Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionInvoker, Synolor.Native.Downloader.Android")] bool SetRequestMethod (string p0);
+		[Register ("setRequestMethod", "(Ljava/lang/String;)Z", "GetSetRequestMethod_Ljava_lang_String_Handler:Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionInvoker, Com.Fennenor.Okdownload")] bool SetRequestMethod (string p0);
 	
 	}
 
@@ -44,31 +44,31 @@ namespace Com.Fennenor.Okdownload.Core.Connection {
 		global::System.IO.Stream InputStream {
 			// The Java InputStream is surfaced as a System.IO.Stream, so .NET callers read the
 			// response body through the usual Stream API rather than Java calls.
-			[Register ("getInputStream", "()Ljava/io/InputStream;", "GetGetInputStreamHandler:Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionConnectedInvoker, Synolor.Native.Downloader.Android")] get;
+			[Register ("getInputStream", "()Ljava/io/InputStream;", "GetGetInputStreamHandler:Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionConnectedInvoker, Com.Fennenor.Okdownload")] get;
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.connection']/interface[@name='DownloadConnection.Connected']/method[@name='getRedirectLocation' and count(parameter)=0]"
 		string RedirectLocation {
 			// Declared as a nullable Java String, so the binding can hand back null and callers
 			// should check before using it.
-			[Register ("getRedirectLocation", "()Ljava/lang/String;", "GetGetRedirectLocationHandler:Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionConnectedInvoker, Synolor.Native.Downloader.Android")] get;
+			[Register ("getRedirectLocation", "()Ljava/lang/String;", "GetGetRedirectLocationHandler:Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionConnectedInvoker, Com.Fennenor.Okdownload")] get;
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.connection']/interface[@name='DownloadConnection.Connected']/method[@name='getResponseCode' and count(parameter)=0]"
 		int ResponseCode {
 			// The JNI signature "()I" ties this to a 32-bit Java int, which matches the C# int
 			// exactly.
-			[Register ("getResponseCode", "()I", "GetGetResponseCodeHandler:Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionConnectedInvoker, Synolor.Native.Downloader.Android")] get;
+			[Register ("getResponseCode", "()I", "GetGetResponseCodeHandler:Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionConnectedInvoker, Com.Fennenor.Okdownload")] get;
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.connection']/interface[@name='DownloadConnection.Connected']/method[@name='getResponseHeaderField' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-		[Register ("getResponseHeaderField", "(Ljava/lang/String;)Ljava/lang/String;", "GetGetResponseHeaderField_Ljava_lang_String_Handler:Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionConnectedInvoker, Synolor.Native.Downloader.Android")] string GetResponseHeaderField (string p0);
+		[Register ("getResponseHeaderField", "(Ljava/lang/String;)Ljava/lang/String;", "GetGetResponseHeaderField_Ljava_lang_String_Handler:Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionConnectedInvoker, Com.Fennenor.Okdownload")] string GetResponseHeaderField (string p0);
 	
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.connection']/interface[@name='DownloadConnection.Connected']/method[@name='getResponseHeaderFields' and count(parameter)=0]"
 		System.Collections.Generic.IDictionary<string, System.Collections.Generic.IList<string>> ResponseHeaderFields {
 			// All response headers, keyed by header name with a list of values each, in the same
 			// shape as RequestProperties on the request side.
-			[Register ("getResponseHeaderFields", "()Ljava/util/Map;", "GetGetResponseHeaderFieldsHandler:Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionConnectedInvoker, Synolor.Native.Downloader.Android")] get;
+			[Register ("getResponseHeaderFields", "()Ljava/util/Map;", "GetGetResponseHeaderFieldsHandler:Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionConnectedInvoker, Com.Fennenor.Okdownload")] get;
 		}
 
 	}
@@ -82,7 +82,7 @@ namespace Com.Fennenor.Okdownload.Core.Connection {
 	{
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.connection']/interface[@name='DownloadConnection.Factory']/method[@name='create' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-		[Register ("create", "(Ljava/lang/String;)Lcom/fennenor/okdownload/core/connection/DownloadConnection;", "GetCreate_Ljava_lang_String_Handler:Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionFactoryInvoker, Synolor.Native.Downloader.Android")] global::Com.Fennenor.Okdownload.Core.Connection.IDownloadConnection Create (string p0);
+		[Register ("create", "(Ljava/lang/String;)Lcom/fennenor/okdownload/core/connection/DownloadConnection;", "GetCreate_Ljava_lang_String_Handler:Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionFactoryInvoker, Com.Fennenor.Okdownload")] global::Com.Fennenor.Okdownload.Core.Connection.IDownloadConnection Create (string p0);
 	
 	}
 }

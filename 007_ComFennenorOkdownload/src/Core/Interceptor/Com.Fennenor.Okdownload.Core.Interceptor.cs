@@ -8,7 +8,7 @@ namespace Com.Fennenor.Okdownload.Core.Interceptor {
 	{
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.interceptor']/interface[@name='Interceptor.Connect']/method[@name='interceptConnect' and count(parameter)=1 and parameter[1][@type='com.fennenor.okdownload.core.download.DownloadChain']]"
-		[Register ("interceptConnect", "(Lcom/fennenor/okdownload/core/download/DownloadChain;)Lcom/fennenor/okdownload/core/connection/DownloadConnection$Connected;", "GetInterceptConnect_Lcom_fennenor_okdownload_core_download_DownloadChain_Handler:Com.Fennenor.Okdownload.Core.Interceptor.IInterceptorConnectInvoker, Synolor.Native.Downloader.Android")] global::Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionConnected InterceptConnect (global::Com.Fennenor.Okdownload.Core.Download.DownloadChain p0);
+		[Register ("interceptConnect", "(Lcom/fennenor/okdownload/core/download/DownloadChain;)Lcom/fennenor/okdownload/core/connection/DownloadConnection$Connected;", "GetInterceptConnect_Lcom_fennenor_okdownload_core_download_DownloadChain_Handler:Com.Fennenor.Okdownload.Core.Interceptor.IInterceptorConnectInvoker, Com.Fennenor.Okdownload")] global::Com.Fennenor.Okdownload.Core.Connection.IDownloadConnectionConnected InterceptConnect (global::Com.Fennenor.Okdownload.Core.Download.DownloadChain p0);
 	
 	}
 
@@ -21,7 +21,7 @@ namespace Com.Fennenor.Okdownload.Core.Interceptor {
 	{
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.interceptor']/interface[@name='Interceptor.Fetch']/method[@name='interceptFetch' and count(parameter)=1 and parameter[1][@type='com.fennenor.okdownload.core.download.DownloadChain']]"
-		[Register ("interceptFetch", "(Lcom/fennenor/okdownload/core/download/DownloadChain;)J", "GetInterceptFetch_Lcom_fennenor_okdownload_core_download_DownloadChain_Handler:Com.Fennenor.Okdownload.Core.Interceptor.IInterceptorFetchInvoker, Synolor.Native.Downloader.Android")] long InterceptFetch (global::Com.Fennenor.Okdownload.Core.Download.DownloadChain p0);
+		[Register ("interceptFetch", "(Lcom/fennenor/okdownload/core/download/DownloadChain;)J", "GetInterceptFetch_Lcom_fennenor_okdownload_core_download_DownloadChain_Handler:Com.Fennenor.Okdownload.Core.Interceptor.IInterceptorFetchInvoker, Com.Fennenor.Okdownload")] long InterceptFetch (global::Com.Fennenor.Okdownload.Core.Download.DownloadChain p0);
 	
 	}
 }

@@ -12,14 +12,14 @@ namespace Com.Fennenor.Okdownload.Core.Listener.Assist {
 			// Java's boolean getter "isAlwaysRecoverAssistModel" and the setter
 			// "setAlwaysRecoverAssistModel" are merged into one C# property. Each accessor keeps
 			// its own Register attribute so that it binds to its own Java method.
-			[Register ("isAlwaysRecoverAssistModel", "()Z", "GetIsAlwaysRecoverAssistModelHandler:Com.Fennenor.Okdownload.Core.Listener.Assist.IListenerAssistInvoker, Synolor.Native.Downloader.Android")] get;
+			[Register ("isAlwaysRecoverAssistModel", "()Z", "GetIsAlwaysRecoverAssistModelHandler:Com.Fennenor.Okdownload.Core.Listener.Assist.IListenerAssistInvoker, Com.Fennenor.Okdownload")] get;
 			// This is a plain setter, unlike SetAlwaysRecoverAssistModelIfNotSet below, which is a
 			// separate Java method and is bound on its own.
-			[Register ("setAlwaysRecoverAssistModel", "(Z)V", "GetSetAlwaysRecoverAssistModel_ZHandler:Com.Fennenor.Okdownload.Core.Listener.Assist.IListenerAssistInvoker, Synolor.Native.Downloader.Android")] set;
+			[Register ("setAlwaysRecoverAssistModel", "(Z)V", "GetSetAlwaysRecoverAssistModel_ZHandler:Com.Fennenor.Okdownload.Core.Listener.Assist.IListenerAssistInvoker, Com.Fennenor.Okdownload")] set;
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.fennenor.okdownload.core.listener.assist']/interface[@name='ListenerAssist']/method[@name='setAlwaysRecoverAssistModelIfNotSet' and count(parameter)=1 and parameter[1][@type='boolean']]"
-		[Register ("setAlwaysRecoverAssistModelIfNotSet", "(Z)V", "GetSetAlwaysRecoverAssistModelIfNotSet_ZHandler:Com.Fennenor.Okdownload.Core.Listener.Assist.IListenerAssistInvoker, Synolor.Native.Downloader.Android")] void SetAlwaysRecoverAssistModelIfNotSet (bool p0);
+		[Register ("setAlwaysRecoverAssistModelIfNotSet", "(Z)V", "GetSetAlwaysRecoverAssistModelIfNotSet_ZHandler:Com.Fennenor.Okdownload.Core.Listener.Assist.IListenerAssistInvoker, Com.Fennenor.Okdownload")] void SetAlwaysRecoverAssistModelIfNotSet (bool p0);
 	
 	}
 }

@@ -8,7 +8,7 @@ namespace Com.Umeng.Socialize.Net.Dplus.Cache
 	[Register ("com/umeng/socialize/net/dplus/cache/DplusCacheListener", "", "Com.Umeng.Socialize.Net.Dplus.Cache.IDplusCacheListenerInvoker")]
 	public interface IDplusCacheListener : IJavaObject {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.umeng.socialize.net.dplus.cache']/interface[@name='DplusCacheListener']/method[@name='onResult' and count(parameter)=1 and parameter[1][@type='org.json.JSONObject']]"
-		[Register ("onResult", "(Lorg/json/JSONObject;)V", "GetOnResult_Lorg_json_JSONObject_Handler:Com.Umeng.Socialize.Net.Dplus.Cache.IDplusCacheListenerInvoker, Com.Ixnotec.UMShare.Android")]
+		[Register ("onResult", "(Lorg/json/JSONObject;)V", "GetOnResult_Lorg_json_JSONObject_Handler:Com.Umeng.Socialize.Net.Dplus.Cache.IDplusCacheListenerInvoker, Com.Umeng")]
 		void OnResult (global::Org.Json.JSONObject? p0);
 	}
 
