@@ -62,20 +62,20 @@ namespace Wellavio.Teacher.Core
             if (ViewModel != null)
             {
                 var selectors = Resources["_titleListSelector"] as DataTemplateSelector;
-                foreach (HomeworkPageSubViewModel item in (ViewModel as HomeworkViewModel).SubViewModels)
+                foreach (HomeworkPageSubViewModel item in ViewModel.SubViewModels)
                 {
-                    var template = selectors.SelectTemplate(item, null) as DataTemplate;
+                    var template = selectors.SelectTemplate(item, null);
                     var dataView = template.CreateContent() as View;
                     dataView.BindingContext = item;
                     _subViews.Add(dataView);
                 }
-                (ViewModel as HomeworkViewModel).PropertyChanged += _vm_PropertyChanged;
+                ViewModel.PropertyChanged += _vm_PropertyChanged;
             }
         }
 
         private void _vm_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            var vm = ViewModel as HomeworkViewModel;
+            var vm = ViewModel;
             if (e.PropertyName == nameof(vm.SelectedHomeworkVM) && ViewModel != null && vm.SelectedHomeworkVM != null)
             {
                 // Guards the programmatic IsChecked write below so _chkConfirm_CheckedChanged
@@ -94,7 +94,7 @@ namespace Wellavio.Teacher.Core
             // Set while the page writes IsChecked itself, so only a user change (or ConfirmTapped)
             // updates IsSelected and advances to the next homework.
             if (_internal) return;
-            var vm = ViewModel as HomeworkViewModel;
+            var vm = ViewModel;
             if (ViewModel != null && vm.SelectedHomeworkVM != null && vm.SelectedHomeworkVM.IsEnabled)
             {
                 vm.SelectedHomeworkVM.IsSelected = e.Value;

@@ -30,7 +30,7 @@ namespace Wellavio.Teacher.Core
             {
                 // object.Equals takes null on either side; a value that Equals the current one is
                 // not stored and raises no event.
-                if (object.Equals((object)_resource, (object)value))
+                if (object.Equals(_resource, value))
                     return;
 
                 _resource = value;
@@ -44,7 +44,7 @@ namespace Wellavio.Teacher.Core
             get => _oralEval;
             set
             {
-                if (object.Equals((object)_oralEval, (object)value))
+                if (object.Equals(_oralEval, value))
                     return;
 
                 _oralEval = value;

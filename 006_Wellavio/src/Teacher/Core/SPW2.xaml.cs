@@ -128,7 +128,7 @@ namespace Wellavio.Teacher.Core
 
 	        // The lowest resource id among visible rows is taken as the current position.
 	        var currItem = _visibleItems.OrderBy(x => x.Resource.Id).First();
-	        var currIndex = MissionResources.IndexOf(((PW2ListItem)currItem).Resource);
+	        var currIndex = MissionResources.IndexOf(currItem.Resource);
 	        currIndex = currIndex+1;
 	        // When the computed target equals the last row scrolled to, it moves one step further
 	        // so a repeat tap still advances.
@@ -157,7 +157,7 @@ namespace Wellavio.Teacher.Core
             }
 
             var currItem = _visibleItems.OrderBy(x => x.Resource.Id).First();
-            var currIndex = MissionResources.IndexOf(((PW2ListItem)currItem).Resource);
+            var currIndex = MissionResources.IndexOf(currItem.Resource);
             currIndex = currIndex - 1;
             // Mirrors nextUnit_Tapped: a target equal to the last row scrolled to steps one more
             // row back.

@@ -197,7 +197,7 @@ namespace Wellavio.Teacher.Core
                         // The item is removed from the in-memory list first, which fires
                         // CollectionChanged and updates ShowMessage before the database delete
                         // finishes.
-                        GlobalData.Current.MessageList.Remove(data as MessageListItem);
+                        GlobalData.Current.MessageList.Remove(data);
                         await DbHelper.DB.DeleteData(data);
                     }
 

@@ -48,7 +48,7 @@ namespace Wellavio.Teacher.Core
 
         void SfListView_SizeChanged(object sender, EventArgs e)
         {
-            (sender as SfListView).ItemSize = (Wellavio.Shared.CommonConstant.ScreenWidth - (20 + 20 + 10 + 10)) / (double)3;
+            (sender as SfListView).ItemSize = (Wellavio.Shared.CommonConstant.ScreenWidth - (20 + 20 + 10 + 10)) / 3;
             // Re-centres the selected course tab whenever the list is resized, so the current tab
             // stays in view after layout changes.
             var index = ViewModel.CourseTypes.IndexOf(ViewModel.SelectCourse);
