@@ -126,7 +126,7 @@ namespace Wellavio.Shared.Droid
             // From API 26, one AudioFocusRequest with media/music attributes is built and reused,
             // so the same object can later be abandoned. Older versions use the listener-based
             // call on the music stream.
-            if ((int)Build.VERSION.SdkInt >= 26)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
             {
                 if (_focusRequest == null)
                 {
@@ -177,7 +177,7 @@ namespace Wellavio.Shared.Droid
         {
             // Below API 26 this listener object is abandoned, matching the request. On 26 and
             // above nothing is abandoned if no request was ever built.
-            if ((int)Build.VERSION.SdkInt >= 26)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
             {
                 if (_focusRequest != null)
                 {

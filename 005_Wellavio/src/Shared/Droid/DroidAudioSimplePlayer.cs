@@ -330,7 +330,7 @@ namespace Wellavio.Shared.Droid
 
             // Below API 23 the finished player is stopped, prepared again and rewound, since a
             // stopped MediaPlayer must be prepared before Start. A prepare failure is ignored.
-            if ((int)Android.OS.Build.VERSION.SdkInt < 23)
+            if (Android.OS.Build.VERSION.SdkInt < Android.OS.BuildVersionCodes.M)
             {
                 player.Stop();
                 try

@@ -28,7 +28,7 @@ namespace Wellavio.Shared.Droid
         public DroidSoundManager()
         {
             // Below API 21 no pool is created and _soundPool stays null.
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 21)
+            if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.Lollipop)
             {
                 AudioAttributes audioAttributes = new AudioAttributes.Builder()
                     .SetUsage(AudioUsageKind.Game)

@@ -335,7 +335,7 @@ namespace Wellavio.Shared.Droid
         /// </summary>
         public void SaveVideoToDCIM(string filepath, string title, string videoType = "video/mp4")
         {
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 29)
+            if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.Q)
             {
                 //安卓10
                 long timeMillis = Java.Lang.JavaSystem.CurrentTimeMillis();

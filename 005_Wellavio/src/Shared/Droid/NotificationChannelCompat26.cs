@@ -14,7 +14,7 @@ namespace Wellavio.Shared.Droid
         /// </summary>
         public static NotificationChannel CreateNIMMessageNotificationChannel(Context context)
         {
-            if ((int)Build.VERSION.SdkInt < 26)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.O)
             {
                 return null;
             }

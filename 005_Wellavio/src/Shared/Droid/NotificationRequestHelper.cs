@@ -45,7 +45,7 @@ namespace Wellavio.Shared.Droid
             var isOpened = notificationManagerCompat.AreNotificationsEnabled();
             // Below API 26 there are no channels, so the app-wide switch is the whole answer. The
             // same applies when the service lookup returns null.
-            if (notificationManager == null || (int)Build.VERSION.SdkInt < 26)
+            if (notificationManager == null || Build.VERSION.SdkInt < BuildVersionCodes.O)
             {
                 return isOpened;
             }
@@ -76,12 +76,12 @@ namespace Wellavio.Shared.Droid
             {
                 var intent = new Intent();
                 intent.SetAction("android.settings.APP_NOTIFICATION_SETTINGS");
-                if ((int)Build.VERSION.SdkInt >= 26)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
                 {
                     intent.PutExtra(Android.Provider.Settings.ExtraAppPackage, context.PackageName);
                     intent.PutExtra(Android.Provider.Settings.ExtraChannelId, context.ApplicationInfo.Uid);
                 }
-                else if ((int)Build.VERSION.SdkInt >= 21)
+                else if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
                 {
                     intent.PutExtra("app_package", context.PackageName);
                     intent.PutExtra("app_uid", context.ApplicationInfo.Uid);

@@ -37,7 +37,7 @@ namespace Wellavio.Shared.Droid
         protected override void OnCreate(Bundle savedInstanceState)
         {
             // From API 28 the content is kept out of the display cutout area.
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 28)
+            if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.P)
             {
                 var attrs = this.Window.Attributes;
                 attrs.LayoutInDisplayCutoutMode = Android.Views.LayoutInDisplayCutoutMode.Never;
