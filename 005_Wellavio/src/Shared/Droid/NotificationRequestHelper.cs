@@ -60,7 +60,7 @@ namespace Wellavio.Shared.Droid
             }
             // Counts as enabled only if the app switch is on and the channel exists with a
             // non-zero importance. Importance 0 means the user blocked that channel.
-            return isOpened && notificationChannel != null && (int)notificationChannel.Importance != 0;
+            return isOpened && notificationChannel != null && notificationChannel.Importance != NotificationImportance.None;
         }
 
         /// <summary>
