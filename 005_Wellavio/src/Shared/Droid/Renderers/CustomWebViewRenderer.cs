@@ -58,9 +58,9 @@ namespace Wellavio.Shared.Droid.Renderers
             for (int i = 0; i < cookies.Count; i++)
             {
                 var value = cookies[i].Value;
-                var aa = cookies[i].Domain;
+                var domain = cookies[i].Domain;
                 var key = cookies[i].Name;
-                instanceCookieManager.SetCookie(aa, key + "=" + value);
+                instanceCookieManager.SetCookie(domain, key + "=" + value);
             }
 
             // Flush persists the copied cookies before the page starts loading.
