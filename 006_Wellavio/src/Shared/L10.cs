@@ -134,22 +134,22 @@ namespace Wellavio.Shared
             int xCount = 0; int yCount = 0; int yTemp = 0;
             // Title lists the rows separated by "||" and the cells in a row separated by "|". Each
             // cell is one tappable label.
-            var yyyy = Title.Split(new[] { "||" }, StringSplitOptions.None);
-            yCount = yyyy.Count();
-            foreach (var item in yyyy)
+            var rows = Title.Split(new[] { "||" }, StringSplitOptions.None);
+            yCount = rows.Count();
+            foreach (var item in rows)
             {
                 List<OneLetter> letterList = new List<OneLetter>();
-                var xxxx = item.Split(new[] { "|" }, StringSplitOptions.None);
+                var cells = item.Split(new[] { "|" }, StringSplitOptions.None);
                 // Only the first row sets the column count used for centring. For example, width
                 // 300 with 5 columns gives 5*30 + 4*2 = 158, so startX = (300 - 158) / 2 = 71.
                 if (yTemp == 0)
                 {
-                    xCount = xxxx.Count();
+                    xCount = cells.Count();
                     startX = (totalWidth - xCount * size - (xCount - 1) * margin) / 2;
                     startY = (totalHeight - yCount * size - (yCount - 1) * margin) / 2;
                 }
                 var xTemp = 0;
-                foreach (var x in xxxx)
+                foreach (var x in cells)
                 {
                     var lable = new CustomLabel(x)
                     {
