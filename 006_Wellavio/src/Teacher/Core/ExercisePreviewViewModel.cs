@@ -182,20 +182,20 @@ namespace Wellavio.Teacher.Core
 				var db = DbHelper.DB as TeacherDbHelper;
 				var list = new List<ExerciseItem>();
 				var titles = db.GetTitleListFromUnit(_unitId).Result;
-				var gj = SendData.SendHomeworkData.Workbook.data.Select(x => x as TitleId).ToList();
+				var assignedTitles = SendData.SendHomeworkData.Workbook.data.Select(x => x as TitleId).ToList();
 				foreach (var title in titles)
 				{
 					var subs = db.GetSubTitleListFromTitleId(title.Id).Result;
 					foreach (var exercise in subs)
 					{
-						var iv = ExerciseStateType.assignable;
+						var state = ExerciseStateType.assignable;
 						if (NeedDoHomework)
 						{
-							iv = ExerciseStateType.notanswered;
+							state = ExerciseStateType.notanswered;
 						}
 						else
 						{
-							if (gj.Any(x => x.subtitle_id == exercise.Id)) iv = ExerciseStateType.assigned;
+							if (assignedTitles.Any(x => x.subtitle_id == exercise.Id)) state = ExerciseStateType.assigned;
 						}
 
 						list.Add(new ExerciseItem
@@ -204,7 +204,7 @@ namespace Wellavio.Teacher.Core
 							ID = exercise.Id,
 							ExerciseIcon = CommonConstant.RESOURCE_PATH_WORKBOOK + exercise.Thumb,
 							ExerciseTitle = title.Description,
-							ExerciseState = iv
+							ExerciseState = state
 						});
 					}
 				}
