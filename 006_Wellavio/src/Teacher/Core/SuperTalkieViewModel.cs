@@ -140,13 +140,13 @@ namespace Wellavio.Teacher.Core
                 return;
             }
 
-            var ld = JsonConvert.DeserializeObject<List<HomeworkTalkieTitleItem>>(result.Data.ToString());
+            var titleList = JsonConvert.DeserializeObject<List<HomeworkTalkieTitleItem>>(result.Data.ToString());
             var titleItems = new List<TalkieHomeworkDisplayItem>();
             var orderNum = 0;
-            for (var i = 0; i < ld.Count; i++ , orderNum++)
+            for (var i = 0; i < titleList.Count; i++ , orderNum++)
             {
-                var titleItem01 = ld[i];
-                TalkieHomeworkDisplayItem stlt02;
+                var titleItem01 = titleList[i];
+                TalkieHomeworkDisplayItem displayItem;
                 switch (titleItem01.DisplayType)
                 {
                     case TalkieTitleDisplayType.DisplayOnly:
@@ -160,7 +160,7 @@ namespace Wellavio.Teacher.Core
                             break;
                         }
 
-                        var ha = (FormattedString) titleItem01.Content;
+                        var oralEvalText = (FormattedString) titleItem01.Content;
 
                         titleItems.Add(
                             new TalkieHomeworkDisplayItem(RECORDING_ID_PREFIX + LoginInfo.Current.Id + "_" + titleItem01.Id, orderNum)
@@ -168,24 +168,24 @@ namespace Wellavio.Teacher.Core
                                     ResId = titleItem01.Id.ToString(),
                                     Content = titleItem01.Content,
                                     Audio = titleItem01.Description,
-                                    OralEvalResult = ha,
+                                    OralEvalResult = oralEvalText,
                                     OriType = titleItem01.TitleType
                                 });
                         break;
 
                     case TalkieTitleDisplayType.ImageWithRecord:
-                        var ha2 = (FormattedString) (string.IsNullOrEmpty(titleItem01.Content) ? "看图说话" : titleItem01.Content);
+                        var imageCaption = (FormattedString) (string.IsNullOrEmpty(titleItem01.Content) ? "看图说话" : titleItem01.Content);
 
                         // Converting a string yields a single span, so Spans[0] exists; the
                         // fallback text covers missing content. The font is larger on tablets.
-                        ha2.Spans[0].FontSize = new OnIdiom<double> {Default = 20.0, Tablet = 25.0};
+                        imageCaption.Spans[0].FontSize = new OnIdiom<double> {Default = 20.0, Tablet = 25.0};
 
                         titleItems.Add(
                             new TalkieHomeworkDisplayItem(RECORDING_ID_PREFIX + LoginInfo.Current.Id + "_" + titleItem01.Id, orderNum)
                                 {
                                     ResId = titleItem01.Id.ToString(),
                                     Image = titleItem01.Description,
-                                    OralEvalResult = ha2,
+                                    OralEvalResult = imageCaption,
                                     OriType = titleItem01.TitleType
                                 });
                         break;
@@ -197,16 +197,16 @@ namespace Wellavio.Teacher.Core
                         // a number; e.g. entering with orderNum 2 gives this item Order 3 and the
                         // next item Order 4.
                         orderNum++;
-                        stlt02 = new TalkieHomeworkDisplayItem(
+                        displayItem = new TalkieHomeworkDisplayItem(
                                      RECORDING_ID_PREFIX + LoginInfo.Current.Id + "_" + titleItem01.Id,
                                      orderNum)
                                      {
                                          Image = titleItem01.Description
                                      };
 
-                        if (ld.Count > i + 1)
+                        if (titleList.Count > i + 1)
                         {
-                            var titleItem02 = ld[i + 1];
+                            var titleItem02 = titleList[i + 1];
                             // Pairing: an image item followed by an audio item with the same title
                             // id becomes one display item carrying both, and i++ skips the
                             // consumed audio item. Without a match the item shows only the image,
@@ -214,17 +214,17 @@ namespace Wellavio.Teacher.Core
                             if (titleItem02.TitleId == titleItem01.TitleId
                                 && titleItem02.Form == TalkieResourceType.Audio)
                             {
-                                stlt02.Audio = titleItem02.Description;
-                                stlt02.Content = titleItem02.Content;
-                                stlt02.OralEvalResult = (FormattedString) titleItem02.Content;
-                                stlt02.ResId = titleItem02.Id.ToString();
-                                stlt02.IsOralEvalable = true;
-                                stlt02.OriType = titleItem02.TitleType;
+                                displayItem.Audio = titleItem02.Description;
+                                displayItem.Content = titleItem02.Content;
+                                displayItem.OralEvalResult = (FormattedString) titleItem02.Content;
+                                displayItem.ResId = titleItem02.Id.ToString();
+                                displayItem.IsOralEvalable = true;
+                                displayItem.OriType = titleItem02.TitleType;
                                 i++;
                             }
                         }
 
-                        titleItems.Add(stlt02);
+                        titleItems.Add(displayItem);
                         break;
                 }
             }
