@@ -241,8 +241,8 @@ namespace Wellavio.Teacher.Core
             while (current != HomeworkType)
             {
                 current = (next % 3);
-                var ott = SubViewModels[current];
-                if (ott.IsEnabled &&!ott.IsSelected)
+                var subViewModel = SubViewModels[current];
+                if (subViewModel.IsEnabled &&!subViewModel.IsSelected)
                 {
                     SetHomeworkTypeCommand.Execute(current.ToString());
                     break;
@@ -269,8 +269,8 @@ namespace Wellavio.Teacher.Core
 
             if (result.Code == RequestResultCode.Success)
             {
-                var ff = new List<HomeworkWorkbookResource>();
-                var serverContents = JsonConvert.DeserializeAnonymousType(result.Data.ToString(), ff);
+                var shape = new List<HomeworkWorkbookResource>();
+                var serverContents = JsonConvert.DeserializeAnonymousType(result.Data.ToString(), shape);
                 if (serverContents != null && serverContents.Count > 0 && serverContents[0] != null)
                 {
                     var serverContent = serverContents[0];
@@ -298,10 +298,10 @@ namespace Wellavio.Teacher.Core
         /// </summary>
         private void SubViewModel_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            var v = sender as HomeworkPageSubViewModel;
-            if (e.PropertyName == "SelectedIndex1" && v.TAG == 1)
+            var subViewModel = sender as HomeworkPageSubViewModel;
+            if (e.PropertyName == "SelectedIndex1" && subViewModel.TAG == 1)
             {
-                v.ListItems2 = v.SelectedIndex1 == 0 ? _homeworkOptions[1] : _homeworkOptions[2];
+                subViewModel.ListItems2 = subViewModel.SelectedIndex1 == 0 ? _homeworkOptions[1] : _homeworkOptions[2];
             }
         }
         /// <summary>
