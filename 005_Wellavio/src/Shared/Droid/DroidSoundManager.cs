@@ -107,8 +107,7 @@ namespace Wellavio.Shared.Droid
             }
             // Uses equal left and right volume, priority 0, no loop and normal rate 1.0.
             // SoundPool.Play returns 0 when the sound cannot start.
-            var res = _soundPool.Play(_sounds[filename], defaultVolume, defaultVolume, 0, 0, 1.0f);
-            return res;
+            return _soundPool.Play(_sounds[filename], defaultVolume, defaultVolume, 0, 0, 1.0f);
         }
     }
 }

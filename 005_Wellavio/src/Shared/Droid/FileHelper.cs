@@ -280,8 +280,7 @@ namespace Wellavio.Shared.Droid
         public string GetSystemVersion()
         {
             // This is the API level as a string, for example "29", not the release name.
-            var release = Android.OS.Build.VERSION.Sdk;
-            return release;
+            return Android.OS.Build.VERSION.Sdk;
         }
 
 		public Task RequestZxingPermission()
