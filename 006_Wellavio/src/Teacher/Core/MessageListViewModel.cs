@@ -90,14 +90,14 @@ namespace Wellavio.Teacher.Core
                                     break;
                                 case SessionType.RequestAdmin:
                                     var x1 = await NavigationService.Navigate<SystemMessageViewModel, Shared.Model.DB.MessageListItem, CommonMessageContentDetails>(ct);
-                                    if (x1 != null && x1.ContentType == 1)
+                                    if (x1 != null && x1.ContentType == CommonMessageContentDetails.TYPE_URL)
                                     {
                                         await NavigationService.Navigate<WebViewModel, string>(x1.AttachData);
                                     }
                                     break;
                                 case SessionType.SystemNotify:
                                     var x2 = await NavigationService.Navigate<SystemMessageViewModel, Shared.Model.DB.MessageListItem, CommonMessageContentDetails>(ct);
-                                    if (x2 != null && x2.ContentType == 1)
+                                    if (x2 != null && x2.ContentType == CommonMessageContentDetails.TYPE_URL)
                                     {
                                         await NavigationService.Navigate<WebViewModel, string>(x2.AttachData);
                                     }

@@ -165,7 +165,7 @@ namespace Wellavio.Teacher.Core
                                 // result; ContentType 1 means its AttachData is then opened in a
                                 // web view.
                                 var content = await NavigationService.Navigate<SystemMessageViewModel, MessageListItem, CommonMessageContentDetails>(data);
-                                if (content is CommonMessageContentDetails x && x.ContentType == 1)
+                                if (content is CommonMessageContentDetails x && x.ContentType == CommonMessageContentDetails.TYPE_URL)
                                 {
                                     await NavigationService.Navigate<WebViewModel, string>(x.AttachData);
                                 }

@@ -120,7 +120,7 @@ namespace Wellavio.Teacher.Core
                             // navigation to the details.
                             var cmcd = JsonConvert.DeserializeObject<CommonMessageContentDetails>(first.Content);
                             first.Content = cmcd.DisplayContent;
-                            if (cmcd.ContentType == 1)
+                            if (cmcd.ContentType == CommonMessageContentDetails.TYPE_URL)
                             {
                                 _messageDetails = cmcd;
                                 CanNavigate = true;
