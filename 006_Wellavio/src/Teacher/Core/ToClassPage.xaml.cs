@@ -40,10 +40,10 @@ namespace Wellavio.Teacher.Core
         /// </summary>
         void LoadListControl(int type)
         {
-            Resources.TryGetValue(type == 0 ? "_tileClassItemTemplate" : "_listClassItemTemplate",
+            Resources.TryGetValue(type == ToClassViewModel.CLASS_LIST_MODE_TILE ? "_tileClassItemTemplate" : "_listClassItemTemplate",
                 out var resourceTemplate);
             var template = resourceTemplate as DataTemplate;
-            if (type == 0)
+            if (type == ToClassViewModel.CLASS_LIST_MODE_TILE)
             {
                 if (_list != null) _list.IsVisible = false;
                 if (_carousel == null)
@@ -157,7 +157,7 @@ namespace Wellavio.Teacher.Core
             {
                 if (ViewModel.SearchClass(_searchBar.Text))
                 {
-                    if (Settings.ClassListMode == 1)
+                    if (Settings.ClassListMode == ToClassViewModel.CLASS_LIST_MODE_LIST)
                     {
                         // Only the list view scrolls here. In tile mode the carousel follows the
                         // Pos binding instead.
