@@ -231,7 +231,7 @@ namespace Wellavio.Teacher.Core
 
             // Courses 11 to 16 inclusive are flagged new; the flag is passed on to the task
             // screen.
-            IsNewCourse = _courseId >= 11 && _courseId <= 16;
+            IsNewCourse = _courseId >= HomeworkCourse.TYPE_NEW_FIRST && _courseId <= HomeworkCourse.TYPE_NEW_LAST;
             var book = LibraryPageViewModelBase.GetOneBook(x => x.CourseId == _courseId && x.ResourceType == ResourceType.Preview);
             // With no cached book, a fresh one is created needing download, uncompress and data,
             // and registered so later lookups reuse it.
