@@ -299,7 +299,7 @@ namespace Wellavio.Teacher.Core
         private void SubViewModel_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
             var subViewModel = sender as HomeworkPageSubViewModel;
-            if (e.PropertyName == "SelectedIndex1" && subViewModel.TAG == 1)
+            if (e.PropertyName == "SelectedIndex1" && subViewModel.TAG == HOMEWORK_ORDER_DICTATION)
             {
                 subViewModel.ListItems2 = subViewModel.SelectedIndex1 == 0 ? _homeworkOptions[1] : _homeworkOptions[2];
             }
