@@ -280,8 +280,7 @@ namespace Wellavio.Shared.Droid
         public string GetSystemVersion()
         {
             // This is the API level as a string, for example "29", not the release name.
-            var release = Android.OS.Build.VERSION.Sdk;
-            return release;
+            return Android.OS.Build.VERSION.Sdk;
         }
 
 		public Task RequestZxingPermission()
@@ -335,7 +334,7 @@ namespace Wellavio.Shared.Droid
         /// </summary>
         public void SaveVideoToDCIM(string filepath, string title, string videoType = "video/mp4")
         {
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 29)
+            if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.Q)
             {
                 //安卓10
                 long timeMillis = Java.Lang.JavaSystem.CurrentTimeMillis();

@@ -165,7 +165,7 @@ namespace Wellavio.Teacher.Core
                                 // result; ContentType 1 means its AttachData is then opened in a
                                 // web view.
                                 var content = await NavigationService.Navigate<SystemMessageViewModel, MessageListItem, CommonMessageContentDetails>(data);
-                                if (content is CommonMessageContentDetails x && x.ContentType == 1)
+                                if (content is CommonMessageContentDetails x && x.ContentType == CommonMessageContentDetails.TYPE_URL)
                                 {
                                     await NavigationService.Navigate<WebViewModel, string>(x.AttachData);
                                 }
@@ -197,7 +197,7 @@ namespace Wellavio.Teacher.Core
                         // The item is removed from the in-memory list first, which fires
                         // CollectionChanged and updates ShowMessage before the database delete
                         // finishes.
-                        GlobalData.Current.MessageList.Remove(data as MessageListItem);
+                        GlobalData.Current.MessageList.Remove(data);
                         await DbHelper.DB.DeleteData(data);
                     }
 
