@@ -545,7 +545,8 @@ namespace Wellavio.Teacher.Core
             {
                 return new FreshAwaitCommand(async (obj, tcs) =>
                 {
-                    if (IsLoading)
+                    // The school's goods load beside the students; until they have come, a tap does nothing.
+                    if (IsLoading || SchoolGoodsList == null)
                     {
                         tcs.SetResult(true);
                         return;
