@@ -65,11 +65,6 @@ namespace Wellavio.Shared.Control
         private Dictionary<int, HItem> _items = new Dictionary<int, HItem>();
         private ScrollView _scrollView;
         private StackLayout _stackLayout;
-        /// <summary>
-        /// The event is static and shared by every instance. Views are not hooked to it; each view
-        /// subscribes OnItemsChanged to its own ItemsSource.
-        /// </summary>
-        private static event EventHandler<NotifyCollectionChangedEventArgs> _collectionChanged;
         private bool m_MultiSelection;
         private Color m_SelectionBackgroundColor;
 
@@ -355,14 +350,6 @@ namespace Wellavio.Shared.Control
                 {
                     AddItem(item);
                 }
-            }
-        }
-
-        private static void RaiseItemsChanged(object sender, NotifyCollectionChangedEventArgs e)
-        {
-            if (_collectionChanged != null)
-            {
-                _collectionChanged(null, e);
             }
         }
 
