@@ -564,7 +564,7 @@ namespace Wellavio.Tests
         }
 
         /// <summary>A file of the app's downloaded resources on the device (resources/ebook, workbook, cd).</summary>
-        static string DeviceResource(string path) => Path.Combine(Environment.GetEnvironmentVariable("WELLAVIO_DEVICE_DIR"),
+        internal static string DeviceResource(string path) => Path.Combine(Environment.GetEnvironmentVariable("WELLAVIO_DEVICE_DIR"),
             "sdcard/Android/data/wellavio.teacher.droid/files/resources", path);
 
         /// <summary>

@@ -283,7 +283,7 @@ namespace Wellavio.Tests
                 new HomeworkWorkbookSubTitle { Id = 602, CourseId = 231, TitleId = 502, Title = "like||likes", Answer = "1", Order = 1 },
                 new HomeworkWorkbookTitle { Id = 503, CourseId = 231, UnitId = 1201, Template = "L9-3", Description = "涂色写词", Title = "Colour it", ClassHour = -1, Order = 3 },
                 new HomeworkWorkbookSubTitle { Id = 603, CourseId = 231, TitleId = 503, Title = "It is ____.", Image = "apple:0,0,40,30", Answer = "red||0|2", Order = 1 });
-            var pictures = Path.Combine(Environment.GetEnvironmentVariable("WELLAVIO_DEVICE_DIR"), "sdcard/Android/data/wellavio.teacher.droid/files/resources/workbook/1201");
+            var pictures = ResourceTests.DeviceResource("workbook/1201");
             Directory.CreateDirectory(pictures);
             File.WriteAllBytes(Path.Combine(pictures, "apple.png"), ResourceTests.Png());
             OpenClass(s);
