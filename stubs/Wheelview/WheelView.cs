@@ -23,6 +23,7 @@ namespace Com.Wellavio.Control.Wheelview
         public IList Data { get; set; }
         public bool Curved { get; set; }
         public int ItemSpace { get; set; }
+        public int VisibleItemCount { get; set; }
         public int ItemTextColor { get; set; }
         public int ItemTextSize { get; set; }
         public int SelectedItemTextColor { get; set; }

@@ -173,7 +173,7 @@ namespace Wellavio.Shared.Droid.Renderers
 
         void SetVisibleItemsCount()
         {
-            Control.ItemSpace = Element.VisibleItemsCount;
+            Control.VisibleItemCount = Element.VisibleItemsCount;
         }
 
         void SetCurved()
