@@ -216,9 +216,9 @@ namespace Wellavio.Teacher.Core {
             };
             Grid.SetRow (contentGrid, 1);
             contentGrid.RowDefinitions.Add (new RowDefinition { Height = new GridLength (60) });
-            // The list row is Auto-sized under a fixed 60-point search row, and the grid's 5-point
-            // row spacing separates the two.
-            contentGrid.RowDefinitions.Add (new RowDefinition { Height = GridLength.Auto });
+            // The list row takes the rest of the height under a fixed 60-point search row, so the
+            // list scrolls within the page, and the grid's 5-point row spacing separates the two.
+            contentGrid.RowDefinitions.Add (new RowDefinition { Height = new GridLength (1, GridUnitType.Star) });
 
             var searchGrid = new Grid {
                 Padding = new Thickness (0),
