@@ -214,6 +214,38 @@ namespace Wellavio.Tests
             }
         }
 
+        [Fact]
+        public void ClosingTheMistakePreviewWhileItsListLoadsKeepsThePickedMistakes()
+        {
+            using var app = new AppSession();
+            var (_, cls, student) = Arrange(app);
+            AddMistake(app, cls, student, 6700101);
+            AddMistake(app, cls, student, 6700102);
+            OpenHomework(app);
+            app.Tap("hw_mis.png");
+            app.Tap("错题预览");
+            app.Tap("选题");
+            app.Tap("Android/data");
+            app.Device.Tap(app.Device.Find("布置错题") + 1); // the list header's arrow leaves the picking
+            app.Tap("blueLeft.png"); // closing keeps the pick
+
+            // A slow server: while the state is held it answers nothing, so the screen shows with its list still loading.
+            var limit = app.Device.BusyLimit;
+            app.Device.BusyLimit = System.TimeSpan.FromSeconds(5);
+            string screen;
+            lock (app.State)
+            {
+                app.Tap("错题预览");
+                Assert.Contains("MistakePreviewPage", app.WaitFor("MistakePreviewPage"));
+                screen = app.Tap("blueLeft.png");
+            }
+            app.Device.BusyLimit = limit;
+
+            Assert.DoesNotContain("!! crash", screen);
+            screen = app.Tap("错题预览");
+            Assert.Equal(1, screen.Split("已布置").Length - 1);
+        }
+
         /// <summary>Unit 670 sent to the class as it stands in the server; the student has done it (the student app reports that).</summary>
         static HomeworkPart AddSentUnit(AppSession app, Account teacher, ClassRoom cls, Student doneBy)
         {

@@ -246,6 +246,12 @@ namespace Wellavio.Teacher.Core
 
         private void UpdateCustomState()
         {
+            // Until the list has loaded there is nothing to replace the shared selection with, so
+            // it is kept as it was.
+            if (MistakeList == null)
+            {
+                return;
+            }
             var mistake = SendData.SendHomeworkData.Mistake;
             // This replaces the shared selection with the assigned items, so questions that are no
             // longer assigned drop out.
