@@ -273,7 +273,7 @@ namespace Wellavio.Shared
             {
                 // A saved answer has one "||" entry per right-hand row, in row order. Each entry
                 // is the linked left OriId, followed by "|" and the blank texts when the row has
-                // blanks.
+                // blanks, with " " for a blank left empty.
                 var currentAnswer = Result.Answer.Split(new string[] { "||" }, StringSplitOptions.None).ToList();
                 for (int i = 0; i < currentAnswer.Count; i++)
                 {
@@ -293,7 +293,10 @@ namespace Wellavio.Shared
                         // order from the second field onward.
                         foreach (var item in answerlabels[i + 1])
                         {
-                            item.customLabel.Text = answers[j];
+                            if (answers[j] != " ")
+                            {
+                                item.customLabel.Text = answers[j];
+                            }
                             j++;
                         }
                     }
@@ -468,7 +471,8 @@ namespace Wellavio.Shared
         /// <summary>
         /// Builds one "||"-separated entry per row index, in order. Each entry is the OriId of the
         /// left dot linked to the right dot with OriId i + 1, or a single space if that row has no
-        /// link. Rows with blanks then add "|" and each blank's text.
+        /// link. Rows with blanks then add "|" and each blank's text, or " " for an empty blank, so
+        /// its "|" never runs into the "||" between entries.
         /// </summary>
         public override TitleResult GetResult(bool isTimeout)
         {
@@ -485,7 +489,7 @@ namespace Wellavio.Shared
                         resultStr += leftPoint.OriId;
                         foreach (var item in labels)
                         {
-                            resultStr += "|" + item.customLabel.Text;
+                            resultStr += "|" + (string.IsNullOrEmpty(item.customLabel.Text) ? " " : item.customLabel.Text);
                         }
                         resultStr += "||";
                     }
@@ -502,7 +506,7 @@ namespace Wellavio.Shared
                         resultStr += " ";
                         foreach (var item in labels)
                         {
-                            resultStr += "|" + item.customLabel.Text;
+                            resultStr += "|" + (string.IsNullOrEmpty(item.customLabel.Text) ? " " : item.customLabel.Text);
                         }
                         resultStr += "||";
                     }
