@@ -1,6 +1,9 @@
 using System;
+using System.Collections;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using SQLite;
 using Wellavio.Server;
@@ -383,6 +386,64 @@ namespace Wellavio.Tests
             Assert.Single(Regex.Matches(screen, "ColorChangableButton"));
             Assert.Single(Directory.GetFiles(Environment.GetEnvironmentVariable("WELLAVIO_DEVICE_DIR"), "hello.mp4", SearchOption.AllDirectories),
                 f => f.EndsWith(Path.Combine("resources", "preview", "1202", "hello.mp4")));
+        }
+
+        [Fact]
+        public void ThePreviewOpenedAgainWhileItsDownloadEndsKeepsNoSpinnerOverItsProgress()
+        {
+            using var app = new AppSession();
+            var s = Arrange(app);
+            BookOnDevice(s);
+            ResourceTests.Zip(Path.Combine(app.State.FilesDir, "preview_231.zip"), new[] { 1202 }, u => new[]
+            {
+                ("data.json", ResourceTests.Text("{\"mission\":[{\"Id\":901,\"Name\":\"任务1\",\"Title\":\"Say hello\",\"course_id\":231,\"unit_id\":1202,\"order_num\":1,\"Template\":\"PS1\"}]}")),
+            });
+            OpenClass(s);
+            app.Tap("u1");
+            app.Tap("预习");
+            bool? loading = null;
+            // The moment the file has arrived (before it is unpacked), the user leaves the preview and opens it again.
+            app.Device.Command(() =>
+            {
+                var core = app.Device.LaunchAssembly("Wellavio.Teacher.Core");
+                var books = (IEnumerable)core.GetType("Wellavio.Shared.LibraryPageViewModelBase")
+                    .GetField("LoadedResourceItems", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                dynamic preview = books.Cast<dynamic>().Single(b => b.CourseId == 231 && b.ResourceType.ToString() == "Preview");
+                dynamic application = app.Device.LaunchAssembly("Xamarin.Forms.Core").GetType("Xamarin.Forms.Application").GetProperty("Current").GetValue(null);
+                var queue = ((dynamic)app.Device.LaunchAssembly("Mono.Android").GetType("Android.OS.Looper").GetProperty("MainLooper").GetValue(null)).Queue;
+                dynamic Shown(string page)
+                {
+                    var until = DateTime.UtcNow.AddSeconds(20);
+                    object top;
+                    while ((top = ((IEnumerable)application.MainPage.Navigation.NavigationStack).Cast<object>().Last()).GetType().Name != page)
+                    {
+                        Assert.True(DateTime.UtcNow < until, page + " is not shown");
+                        queue.RunFor(TimeSpan.FromMilliseconds(50));
+                    }
+                    return ((dynamic)top).BindingContext;
+                }
+                ((INotifyPropertyChanged)preview.DownloadInfo).PropertyChanged += (info, e) =>
+                {
+                    if (e.PropertyName == "DownloadItem" && ((dynamic)info).DownloadItem is INotifyPropertyChanged item)
+                        item.PropertyChanged += (sender, f) =>
+                        {
+                            if (f.PropertyName == "Status" && ((dynamic)sender).Status.ToString() == "Completed" && loading == null)
+                            {
+                                Shown("SuperPreviewListPage").ClosedCommand.Execute(null);
+                                Shown("SuperCheckHomeworkStatusPage").ToPreviewPageCommand.Execute(null);
+                                loading = Shown("SuperPreviewListPage").IsLoading;
+                            }
+                        };
+                };
+            });
+
+            var screen = app.Tap("下载");
+
+            // Its progress bar shows the download; no spinner stays over it.
+            Assert.False(loading);
+            Assert.Contains("nav: SuperMainPage > SuperCheckHomeworkStatusPage > SuperPreviewListPage", screen);
+            Assert.Contains("任务1 | Say hello", screen);
+            Assert.DoesNotContain("busy: (loading)", screen);
         }
 
         [Fact]

@@ -251,10 +251,10 @@ namespace Wellavio.Teacher.Core
 
             DownloadBook = book;
 
-            CheckDownloadCurrent();
-            // Set after CheckDownloadCurrent starts; since that method is async void, this can
-            // overwrite an IsLoading=false set synchronously inside it.
+            // Set before CheckDownloadCurrent starts, so an IsLoading=false that it sets
+            // synchronously (a download item already exists) stands.
             IsLoading = true;
+            CheckDownloadCurrent();
         }
 
         private async void LoadData()
