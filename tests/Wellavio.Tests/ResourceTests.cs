@@ -523,36 +523,55 @@ namespace Wellavio.Tests
             var items = new List<dynamic>();
             Run(app, "StacksManagerViewModel", vm =>
             {
-                var core = app.Device.LaunchAssembly("Wellavio.Teacher.Core");
-                var books = (IEnumerable)core.GetType("Wellavio.Shared.LibraryPageViewModelBase")
-                    .GetField("LoadedResourceItems", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-                dynamic ebook = books.Cast<dynamic>().Single(b => b.CourseId == Trial && b.ResourceType.ToString() == "Ebook");
                 bool left = false;
-                // The book gets its download item off the UI thread, before the item starts.
-                ((INotifyPropertyChanged)ebook.DownloadInfo).PropertyChanged += (info, e) =>
+                OnDownloadStatus(app, Trial, "Ebook", "Started", () =>
                 {
-                    if (e.PropertyName == "DownloadItem" && ((dynamic)info).DownloadItem is INotifyPropertyChanged item)
-                        item.PropertyChanged += (sender, f) =>
-                        {
-                            if (f.PropertyName == "Status" && ((dynamic)sender).Status.ToString() == "Started" && !left)
-                            {
-                                left = true;
-                                SetNetworkNow(app, "Internet", "Cellular");
-                            }
-                        };
-                };
+                    left = true;
+                    SetNetworkNow(app, "Internet", "Cellular");
+                });
                 vm.BookTappedCommand.Execute(vm.SelectedLibraries[0]);
-                var queue = ((dynamic)app.Device.LaunchAssembly("Mono.Android").GetType("Android.OS.Looper").GetProperty("MainLooper").GetValue(null)).Queue;
-                var until = DateTime.UtcNow.AddSeconds(20);
-                while (!left)
-                {
-                    Assert.True(DateTime.UtcNow < until, "the e-book did not start downloading");
-                    queue.RunFor(TimeSpan.FromMilliseconds(50));
-                }
+                RunUntil(app, () => left, "the e-book did not start downloading");
+                var core = app.Device.LaunchAssembly("Wellavio.Teacher.Core");
                 dynamic downloader = core.GetType("Wellavio.Shared.Interface.FileDownloader").GetProperty("Current").GetValue(null);
                 items = Enumerable.ToList<dynamic>(downloader.DownloadingItems);
             });
             return items;
+        }
+
+        /// <summary>
+        /// Calls the action once, the moment the download item of the book the library has loaded (course and type)
+        /// reaches the status. The book gets its download item off the UI thread, before the item starts.
+        /// </summary>
+        internal static void OnDownloadStatus(AppSession app, int course, string type, string status, Action action)
+        {
+            var books = (IEnumerable)app.Device.LaunchAssembly("Wellavio.Teacher.Core").GetType("Wellavio.Shared.LibraryPageViewModelBase")
+                .GetField("LoadedResourceItems", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            dynamic book = books.Cast<dynamic>().Single(b => b.CourseId == course && b.ResourceType.ToString() == type);
+            bool done = false;
+            ((INotifyPropertyChanged)book.DownloadInfo).PropertyChanged += (info, e) =>
+            {
+                if (e.PropertyName == "DownloadItem" && ((dynamic)info).DownloadItem is INotifyPropertyChanged item)
+                    item.PropertyChanged += (sender, f) =>
+                    {
+                        if (f.PropertyName == "Status" && ((dynamic)sender).Status.ToString() == status && !done)
+                        {
+                            done = true;
+                            action();
+                        }
+                    };
+            };
+        }
+
+        /// <summary>Inside a command: runs the UI thread's queue until done (at most 20 s, else fails with the text).</summary>
+        internal static void RunUntil(AppSession app, Func<bool> done, string failure)
+        {
+            var queue = ((dynamic)app.Device.LaunchAssembly("Mono.Android").GetType("Android.OS.Looper").GetProperty("MainLooper").GetValue(null)).Queue;
+            var until = DateTime.UtcNow.AddSeconds(20);
+            while (!done())
+            {
+                Assert.True(DateTime.UtcNow < until, failure);
+                queue.RunFor(TimeSpan.FromMilliseconds(50));
+            }
         }
 
 

@@ -1,9 +1,7 @@
 using System;
 using System.Collections;
-using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using SQLite;
 using Wellavio.Server;
@@ -405,36 +403,19 @@ namespace Wellavio.Tests
             // The moment the file has arrived (before it is unpacked), the user leaves the preview and opens it again.
             app.Device.Command(() =>
             {
-                var core = app.Device.LaunchAssembly("Wellavio.Teacher.Core");
-                var books = (IEnumerable)core.GetType("Wellavio.Shared.LibraryPageViewModelBase")
-                    .GetField("LoadedResourceItems", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-                dynamic preview = books.Cast<dynamic>().Single(b => b.CourseId == 231 && b.ResourceType.ToString() == "Preview");
                 dynamic application = app.Device.LaunchAssembly("Xamarin.Forms.Core").GetType("Xamarin.Forms.Application").GetProperty("Current").GetValue(null);
-                var queue = ((dynamic)app.Device.LaunchAssembly("Mono.Android").GetType("Android.OS.Looper").GetProperty("MainLooper").GetValue(null)).Queue;
+                dynamic Top() => ((IEnumerable)application.MainPage.Navigation.NavigationStack).Cast<object>().Last();
                 dynamic Shown(string page)
                 {
-                    var until = DateTime.UtcNow.AddSeconds(20);
-                    object top;
-                    while ((top = ((IEnumerable)application.MainPage.Navigation.NavigationStack).Cast<object>().Last()).GetType().Name != page)
-                    {
-                        Assert.True(DateTime.UtcNow < until, page + " is not shown");
-                        queue.RunFor(TimeSpan.FromMilliseconds(50));
-                    }
-                    return ((dynamic)top).BindingContext;
+                    ResourceTests.RunUntil(app, () => Top().GetType().Name == page, page + " is not shown");
+                    return Top().BindingContext;
                 }
-                ((INotifyPropertyChanged)preview.DownloadInfo).PropertyChanged += (info, e) =>
+                ResourceTests.OnDownloadStatus(app, 231, "Preview", "Completed", () =>
                 {
-                    if (e.PropertyName == "DownloadItem" && ((dynamic)info).DownloadItem is INotifyPropertyChanged item)
-                        item.PropertyChanged += (sender, f) =>
-                        {
-                            if (f.PropertyName == "Status" && ((dynamic)sender).Status.ToString() == "Completed" && loading == null)
-                            {
-                                Shown("SuperPreviewListPage").ClosedCommand.Execute(null);
-                                Shown("SuperCheckHomeworkStatusPage").ToPreviewPageCommand.Execute(null);
-                                loading = Shown("SuperPreviewListPage").IsLoading;
-                            }
-                        };
-                };
+                    Shown("SuperPreviewListPage").ClosedCommand.Execute(null);
+                    Shown("SuperCheckHomeworkStatusPage").ToPreviewPageCommand.Execute(null);
+                    loading = Shown("SuperPreviewListPage").IsLoading;
+                });
             });
 
             var screen = app.Tap("下载");
